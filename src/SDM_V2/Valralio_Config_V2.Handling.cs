@@ -1,0 +1,6 @@
+namespace Valralio.SDM_V2
+{
+    public partial class Valralio_Config_V2
+    {
+    }
+}
