@@ -166,8 +166,11 @@ namespace Valralio.Domain
             "ANGLE_RATE,deg/sec",
             "CONSUMPTION,l/100km",
             "CURRENT,A,mA",
-            "DISTANCE,km,m,mm,mile,feet,inch",
+            "DISTANCE,km,m,cm,mm,mile,feet,inch",
+            "DISTANCE,m,km,cm,mm,mile,feet,inch",
+            "DISTANCE,mm,km,m,cm,mile,feet,inch",
             "ENERGY,kJ,kWh",
+            "ENERGY,kWh,kJ",
             "ERROR,bits",
             "FLOW_MASS,g/sec",
             "FLOW_VOLUME,cc/min",
@@ -182,8 +185,8 @@ namespace Valralio.Domain
             "MASS,kg,g,lbs,oz",
             "POWER,kW,hp",
             "PRESSURE,bar,kPa,mbar,psi,mmHg",
-            "PRESSURE,kPa,bar,psi,mmHg",
-            "PRESSURE,mbar,bar,psi,mmHg",
+            "PRESSURE,kPa,bar,mbar,psi,mmHg",
+            "PRESSURE,mbar,bar,kPa,psi,mmHg",
             "RPM,rpm,rpmx100,rpmx1000",
             "SPEED,kph,m/sec,mph",
             "STATUS,bits",
@@ -780,9 +783,7 @@ namespace Valralio.Domain
                             break;
 
                         case 10:
-                            // Huge factor applied in long arithmetic, so the product can wrap for
-                            // large raw values before the conversion to double.
-                            converted_value = (long)data * 3937010;
+                            converted_value = data * 39370.1;
                             break;
                     }
                     break;
@@ -1630,8 +1631,6 @@ namespace Valralio.Domain
                     break;
 
                 case IntUnits.FORCE_N:  // displayed in N by default, change here if more options
-                    // This case assigns the raw data, not the scaled value.
-                    converted_value = data;
                     break;
 
                 case IntUnits.FRACTION:  // displayed in % by default, change here if more options
@@ -2097,9 +2096,9 @@ namespace Valralio.Domain
                             return UNITS.km;
 
                         case 3:
-                        case 4:
                             return UNITS.m;
 
+                        case 4:
                         case 5:
                             return UNITS.mm;
 

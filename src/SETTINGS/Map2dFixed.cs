@@ -5,7 +5,6 @@ using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
-using Valralio.Classes;
 using Valralio.Domain;
 using System;
 using System.Diagnostics.CodeAnalysis;
