@@ -2,7 +2,6 @@ namespace Valralio.SDM_V1
 {
     using System;
     using Valralio.Domain;
-    using Valralio.Interfaces;
     using Valralio.DataTypes_v1;
 
     /// <summary>
@@ -651,7 +650,7 @@ namespace Valralio.SDM_V1
             ADDR_CAN_SETUP = 32032;
             ADDR_CAN_TX = 32160;
             ADDR_CUSTOM_RS232 = 35232;
-            ADDR_CUSTOM_LIN = 35232;
+            ADDR_CUSTOM_LIN = 39328;
             ADDR_RS232_SETUP = 43424;
             // 43424 + 64 = 43488, directly after a 64-byte RS232 setup block.
             ADDR_MATH_CHANNELS = (UInt16)(ADDR_RS232_SETUP + 64);
@@ -663,7 +662,7 @@ namespace Valralio.SDM_V1
             ADDR_TRIGGER_SETUP = 52512;
             ADDR_CAN_RS232_MODES = 54080;
             ADDR_ENG_LOG_PARAMETERS = 54096;
-            ADDR_LOG_RATES_SETUP = 864720;
+            ADDR_LOG_RATES_SETUP = 54224;
             ADDR_TRACK_DATA = 54736;
 
             // The range from 0 to 55296 covers the configuration blocks above that lie below

@@ -2,7 +2,6 @@ using System;
 using System.Diagnostics ;
 using System.Windows.Forms ;
 using Valralio.DataTypes_v1 ;
-using Valralio.Utilities_v1 ;
 
 namespace Valralio.SDM_V1
 {
@@ -787,9 +786,9 @@ namespace Valralio.SDM_V1
 			ADDR_CAN_RX = 15648;
 			ADDR_CAN_SETUP = 32032;
 			ADDR_CAN_TX = 32160;
-			// The custom RS232 and custom LIN blocks are given the same start address, 35232.
+			// The custom RS232 and custom LIN blocks take 4096 bytes each (128 items of 32 bytes).
 			ADDR_CUSTOM_RS232 = 35232;
-			ADDR_CUSTOM_LIN = 35232;
+			ADDR_CUSTOM_LIN = 39328;
 			ADDR_RS232_SETUP = 43424;
 			ADDR_MATH_CHANNELS = 43488;
 			ADDR_MATH_1D_TABLES = 45024;
@@ -800,9 +799,9 @@ namespace Valralio.SDM_V1
 			ADDR_TRIGGER_SETUP = 52512;
 			ADDR_CAN_RS232_MODES = 54080;
 			ADDR_ENG_LOG_PARAMETERS = 54096;
-			// This value (864720) breaks the rising order. It lies above ADDR_TRACK_DATA, above
-			// ADDR_SETTINGS_RANGE_END (55296) and above ADDR_INPUTS_CAL_DATA.
-			ADDR_LOG_RATES_SETUP = 864720;
+			// 128 bytes of engine log parameters before it and 512 bytes of log rates after it, as
+			// on the SDM550 and SDM700.
+			ADDR_LOG_RATES_SETUP = 54224;
 			ADDR_TRACK_DATA = 54736;
 	
 			ADDR_SETTINGS_RANGE_START = 0;

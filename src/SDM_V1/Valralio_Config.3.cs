@@ -2,11 +2,10 @@ using Valralio.DataTypes_v1;
 using System;
 using System.Collections.Generic;
 using static Valralio.QuickFix;
-using static Valralio.TreeList_Functions;
 
 namespace Valralio.SDM_V1
 {
-    public class Valralio_Config
+    public partial class Valralio_Config
     {
         public const int DEVICE_TYPE_EXPa8 = 50;
         public const int DEVICE_TYPE_RCI = 60;

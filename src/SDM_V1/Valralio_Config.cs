@@ -1,6 +1,5 @@
 using Valralio.DataTypes_v1;
 using Valralio.Domain;
-using VelnoNor.MessageProcessors;
 using System;
 using System.Linq;
 using System.Data;
