@@ -322,13 +322,12 @@ namespace Valralio.DataTypes_v1 {
             raw[6] = dlc;
             raw[7] = (byte)(is_fixed[0] + (is_fixed[1] << 1) + (is_fixed[2] << 2) + (is_fixed[3] << 3) + (is_fixed[4] << 4) + (is_fixed[5] << 5) + (is_fixed[6] << 6) + (is_fixed[7] << 7));
             raw[8] = (byte)(is_little_endian[0] + (is_little_endian[1] << 1) + (is_little_endian[2] << 2) + (is_little_endian[3] << 3) + (is_little_endian[4] << 4) + (is_little_endian[5] << 5) + (is_little_endian[6] << 6) + (is_little_endian[7] << 7));
-            // The 32-bit flags are rebuilt from logBuffer, not copied from is_32bit. logBuffer is
-            // indexed by the parameter value as a list position. The bounds check comes first, so
-            // an out-of-range parameter leaves its bit clear instead of throwing. logBuffer must
-            // not be null when any slot is a parameter.
+            // The 32-bit flags are rebuilt from logBuffer, not copied from is_32bit. The parameter
+            // is the item's reference_idx, as in the drawing code; a parameter no item has leaves
+            // its bit clear. logBuffer must not be null when any slot is a parameter.
             raw[9] = 0x00;
             for (int i = 0; i < 8; i++ ) {
-                if (is_fixed[i] == 0 && parameter[i] < logBuffer.Count && ((Data_Item)logBuffer[parameter[i]]).internal_units >= 100) {
+                if (is_fixed[i] == 0 && logBuffer.Exists(x => ((Data_Item)x).reference_idx == parameter[i] && ((Data_Item)x).internal_units >= 100)) {
                     raw[9] |= (byte)(1 << i);
                 }
             }
