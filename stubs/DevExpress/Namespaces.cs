@@ -4,7 +4,6 @@
 namespace DevExpress.XtraEditors { internal static class NamespaceMarker { } }
 namespace DevExpress.XtraEditors.ButtonPanel { internal static class NamespaceMarker { } }
 namespace DevExpress.XtraEditors.DXErrorProvider { internal static class NamespaceMarker { } }
-namespace DevExpress.XtraEditors.Repository { internal static class NamespaceMarker { } }
 namespace DevExpress.XtraGrid { internal static class NamespaceMarker { } }
 namespace DevExpress.XtraGrid.Columns { internal static class NamespaceMarker { } }
 namespace DevExpress.XtraGrid.Views.Grid { internal static class NamespaceMarker { } }

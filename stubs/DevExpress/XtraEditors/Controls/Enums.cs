@@ -1,0 +1,12 @@
+// Stand-in for DevExpress (not served by any registry here): the DevExpress.XtraEditors.Controls
+// enumerations the code uses.
+namespace DevExpress.XtraEditors.Controls
+{
+    public enum BorderStyles { Default, NoBorder, Simple, Flat, HotFlat, UltraFlat, Style3D, Office2003 }
+
+    public enum ButtonPredefines { Ellipsis, Combo, SpinUp, SpinDown, Close, OK, Delete }
+
+    public enum PictureSizeMode { Clip, Stretch, Zoom, StretchHorizontal, StretchVertical, Squeeze }
+
+    public enum TextEditStyles { Standard, DisableTextEditor, HideTextEditor }
+}
