@@ -17,8 +17,10 @@ namespace DevExpress.Utils
 
         public event EventHandler Changed;
 
+        public AppearanceObject() { TextOptions = new TextOptions(OnChanged); }
+
         public AppearanceOptions Options { get; } = new AppearanceOptions();
-        public TextOptions TextOptions { get; } = new TextOptions();
+        public TextOptions TextOptions { get; }
         public LinearGradientMode GradientMode { get; set; }
 
         public Font Font { get => font; set { font = value; OnChanged(); } }
@@ -57,7 +59,13 @@ namespace DevExpress.Utils
 
     public class TextOptions
     {
-        public HorzAlignment HAlignment { get; set; }
-        public VertAlignment VAlignment { get; set; }
+        readonly Action changed;
+        HorzAlignment hAlignment;
+        VertAlignment vAlignment;
+
+        internal TextOptions(Action changed) { this.changed = changed; }
+
+        public HorzAlignment HAlignment { get => hAlignment; set { hAlignment = value; changed(); } }
+        public VertAlignment VAlignment { get => vAlignment; set { vAlignment = value; changed(); } }
     }
 }

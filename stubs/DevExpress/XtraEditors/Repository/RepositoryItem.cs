@@ -6,7 +6,7 @@ using DevExpress.Utils;
 
 namespace DevExpress.XtraEditors.Repository
 {
-    public class RepositoryItem : Component
+    public class RepositoryItem : Component, ISupportInitialize
     {
         bool readOnly;
 
@@ -19,5 +19,8 @@ namespace DevExpress.XtraEditors.Repository
         public bool ReadOnly { get => readOnly; set { readOnly = value; OnPropertiesChanged(); } }
 
         protected void OnPropertiesChanged() => PropertiesChanged?.Invoke(this, EventArgs.Empty);
+
+        public void BeginInit() { }
+        public void EndInit() { }
     }
 }
