@@ -19,6 +19,6 @@ namespace DevExpress.Utils
         public Size SvgImageSize { get; set; }
         public ImageLocation Location { get; set; }
         public ImageAlignToText ImageToTextAlignment { get; set; }
-        public bool AllowGlyphSkinning { get; set; }
+        public DefaultBoolean AllowGlyphSkinning { get; set; }
     }
 }
