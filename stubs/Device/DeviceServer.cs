@@ -43,6 +43,7 @@ namespace DeviceStandIn
         const int MEMORY_SIZE = 0x20000;
         const int MEDIA_SIZE = 0x100000;
         const int PACKET_MS = 10;
+        const int MAX_TRANSFER = 4096;
         byte[] memory = Fill(MEMORY_SIZE);
         uint cfg_length = 0;
         byte[] media = Fill(MEDIA_SIZE);
@@ -135,7 +136,7 @@ namespace DeviceStandIn
                 case DeviceFrame.CMD.IDENTIFY:
                     {
                         byte[] sub = Encoding.ASCII.GetBytes(submodules);
-                        byte[] a = new byte[17 + sub.Length];
+                        byte[] a = new byte[19 + sub.Length];
                         a[0] = (byte)type; a[1] = (byte)(type >> 8);
                         a[2] = (byte)options; a[3] = (byte)(options >> 8);
                         DeviceFrame.Put_UInt32(a, 4, serial);
@@ -143,7 +144,8 @@ namespace DeviceStandIn
                         a[10] = cfg_generation;
                         DeviceFrame.Put_UInt32(a, 11, cfg_length);
                         a[15] = (byte)cfg_version; a[16] = (byte)(cfg_version >> 8);
-                        Array.Copy(sub, 0, a, 17, sub.Length);
+                        a[17] = (byte)(MAX_TRANSFER & 0xFF); a[18] = (byte)(MAX_TRANSFER >> 8);
+                        Array.Copy(sub, 0, a, 19, sub.Length);
                         return a;
                     }
                 case DeviceFrame.CMD.READ_MEMORY:
@@ -157,7 +159,9 @@ namespace DeviceStandIn
                         if (addr + len > MEMORY_SIZE) { status = 1; return null; }
                         if (p[4] != 0) Array.Copy(Fill(len), 0, memory, addr, len);   // erase first
                         Array.Copy(p, 6, memory, addr, len);
-                        if (addr == 0) cfg_length = (uint)len;      // a write from 0 is a whole configuration
+                        // A write from 0 starts a whole configuration; the blocks that follow it extend it.
+                        if (addr == 0) cfg_length = (uint)len;
+                        else if (addr == cfg_length) cfg_length += (uint)len;
                         Save_Memory();
                         if (p[5] != 0) Reset();
                         return null;

@@ -15,7 +15,7 @@ namespace Valralio.SDM_V2.COMMS
 
         public enum CMD : byte
         {
-            IDENTIFY = 1,       // -> type u16, options u16, serial u32, firmware u16, cfg generation u8, cfg length u32, cfg version u16, submodules text
+            IDENTIFY = 1,       // -> type u16, options u16, serial u32, firmware u16, cfg generation u8, cfg length u32, cfg version u16, max bytes per transfer u16, submodules text
             READ_MEMORY = 2,    // addr u32, len u32 -> data
             WRITE_MEMORY = 3,   // addr u32, erase u8, reset u8, data
             GET_TIME = 4,       // -> year u16, month, day, hour, minute, second
