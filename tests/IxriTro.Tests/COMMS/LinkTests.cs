@@ -9,6 +9,7 @@ using Xunit;
 namespace IxriTro.Tests.COMMS
 {
     // The links (USB through the FTDI stand-in, ETH) against the device stand-in run in-process.
+    [Collection("device stand-in")]
     public class LinkTests
     {
         static DeviceServer Start_Device(string memory_file = null)
