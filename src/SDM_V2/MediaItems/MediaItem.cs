@@ -2,7 +2,6 @@ using System;
 using System.Text;
 using System.Drawing;
 using System.IO;
-using Valralio.SDM_V2.Devices;
 using System.Reflection;
 
 namespace Valralio.SDM_V2.MediaItems
