@@ -20,7 +20,7 @@ namespace Valralio.SDM_V2.COMMS
     {
         public delegate void ProgressMade(int min, int max, int val, string text, Color color, bool visible);
 
-        public enum COM_INTERFACE { NONE, USB, ETH, CAN, WIFI }
+        public enum COM_INTERFACE { NONE, USB, CAN, ETH, WIFI }
 
         public enum STREAM_MODE { STOP, REALTIME_DATA_USB, CAN1_MSGS_USB, CAN2_MSGS_USB, RS232_MSGS_USB, LIN_MSGS_USB, GPS_DATA_USB, DEBUG_DATA_USB }
 
