@@ -99,28 +99,30 @@ namespace DevExpress.XtraVerticalGrid
             LayoutRows();
         }
 
-        /// <summary>Puts rows and records on the DataGridView again.</summary>
+        /// <summary>Puts rows and records on the DataGridView; the cells are rebuilt only when their
+        /// number changes, so focus and selection stay.</summary>
         internal void LayoutRows()
         {
             if (updateLock > 0) return;
-            table.RowCount = 0;
-            if (table.ColumnCount != records.Length)
+            if (table.ColumnCount != records.Length || table.RowCount != (records.Length == 0 ? 0 : Rows.Count))
             {
+                table.RowCount = 0;
                 table.Columns.Clear();
                 for (int i = 0; i < records.Length; i++)
                     table.Columns.Add(new DataGridViewTextBoxColumn { Width = recordWidth, SortMode = DataGridViewColumnSortMode.NotSortable });
+                if (records.Length > 0) table.RowCount = Rows.Count;
             }
-            if (records.Length == 0) return;
-            table.RowCount = Rows.Count;
-            foreach (BaseRow row in Rows)
-            {
-                DataGridViewRow r = table.Rows[row.Index];
-                r.HeaderCell.Value = row.Properties.Caption;
-                r.Visible = row.Visible;
-                r.ReadOnly = !row.Properties.AllowEdit;
-                if (!row.AppearanceCell.BackColor.IsEmpty) r.DefaultCellStyle.BackColor = row.AppearanceCell.BackColor;
-                if (row.Appearance.TextOptions.HAlignment == HorzAlignment.Center) r.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
-            }
+            if (records.Length > 0)
+                foreach (BaseRow row in Rows)
+                {
+                    DataGridViewRow r = table.Rows[row.Index];
+                    r.HeaderCell.Value = row.Properties.Caption;
+                    r.Visible = row.Visible;
+                    r.ReadOnly = !row.Properties.AllowEdit;
+                    if (!row.AppearanceCell.BackColor.IsEmpty) r.DefaultCellStyle.BackColor = row.AppearanceCell.BackColor;
+                    if (row.Appearance.TextOptions.HAlignment == HorzAlignment.Center) r.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
+                }
+            table.Invalidate();
         }
 
         BaseRow RowAt(int index) => index >= 0 && index < Rows.Count ? Rows[index] : null;

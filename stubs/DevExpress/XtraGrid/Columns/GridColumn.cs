@@ -37,7 +37,20 @@ namespace DevExpress.XtraGrid.Columns
             set { visibleIndex = value; visible = value >= 0; Changed(); }
         }
 
-        public RepositoryItem ColumnEdit { get => columnEdit; set { columnEdit = value; Changed(); } }
+        /// <summary>The in-place editor; a change of its settings (items, ReadOnly) redraws the column.</summary>
+        public RepositoryItem ColumnEdit
+        {
+            get => columnEdit;
+            set
+            {
+                if (columnEdit != null) columnEdit.PropertiesChanged -= EditChanged;
+                columnEdit = value;
+                if (value != null) value.PropertiesChanged += EditChanged;
+                Changed();
+            }
+        }
+
+        void EditChanged(object sender, System.EventArgs e) => Changed();
 
         public ColumnFilterInfo FilterInfo
         {

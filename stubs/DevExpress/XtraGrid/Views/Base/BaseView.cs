@@ -18,6 +18,7 @@ namespace DevExpress.XtraGrid.Views.Base
             get => gridControl;
             set
             {
+                if (gridControl == value) return;
                 gridControl = value;
                 if (value == null) return;
                 if (value.MainView == null) value.MainView = this;

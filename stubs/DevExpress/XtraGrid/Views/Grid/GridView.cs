@@ -60,17 +60,20 @@ namespace DevExpress.XtraGrid.Views.Grid
             t.CellValuePushed += (s, e) => SetRowCellValue(e.RowIndex, ColumnOf(e.ColumnIndex), e.Value);
             t.CellFormatting += OnCellFormatting;
             t.ColumnHeaderMouseClick += OnHeaderClick;
-            t.MouseClick += (s, e) => RaiseClick(DXMouseEventArgs.GetMouseArgs(e));
-            t.MouseDoubleClick += (s, e) => RaiseDoubleClick(DXMouseEventArgs.GetMouseArgs(e));
+            t.MouseClick += (s, e) => RaiseClick(ToGrid(e));
+            t.MouseDoubleClick += (s, e) => RaiseDoubleClick(ToGrid(e));
             t.DataError += (s, e) => e.ThrowException = false;
             ApplyOptions();
             OnDataSourceChanged();
         }
 
+        /// <summary>Mouse arguments in the grid control's coordinates, as CalcHitInfo takes them.</summary>
+        DXMouseEventArgs ToGrid(MouseEventArgs e) => new DXMouseEventArgs(e.Button, e.Clicks, e.X + Table.Left, e.Y + Table.Top, e.Delta);
+
         internal override void OnDataSourceChanged()
         {
             list = ListData.GetList(GridControl?.DataSource);
-            if (Columns.Count == 0 && list.Count > 0) PopulateColumns();
+            if (Columns.Count == 0) PopulateColumns();
             RefreshData();
         }
 
@@ -128,7 +131,15 @@ namespace DevExpress.XtraGrid.Views.Grid
             foreach (GridColumn c in shown)
             {
                 Type type = list.Count > 0 ? ListData.GetFieldType(list[0], c.FieldName) : null;
-                DataGridViewColumn dc = type == typeof(bool) ? (DataGridViewColumn)new DataGridViewCheckBoxColumn() : new DataGridViewTextBoxColumn();
+                DataGridViewColumn dc;
+                if (c.ColumnEdit is RepositoryItemComboBox combo)
+                {
+                    var cc = new DataGridViewComboBoxColumn { DisplayStyle = DataGridViewComboBoxDisplayStyle.Nothing };
+                    cc.Items.AddRange(combo.Items.ToArray());
+                    dc = cc;
+                }
+                else if (type == typeof(bool) || c.ColumnEdit is RepositoryItemCheckEdit) dc = new DataGridViewCheckBoxColumn();
+                else dc = new DataGridViewTextBoxColumn();
                 dc.Name = c.FieldName;
                 dc.HeaderText = c.Caption;
                 dc.Tag = c;
