@@ -35,6 +35,7 @@ namespace DevExpress.XtraTreeList
             view.DrawNode += OnDrawNode;
             view.AfterExpand += (s, e) => AfterExpand?.Invoke(this, new NodeEventArgs((TreeListNode)e.Node.Tag));
             header.Paint += OnPaintHeader;
+            view.MouseMove += OnViewMouseMove;
             OptionsView.Changed += (s, e) => header.Visible = OptionsView.ShowColumns;
         }
 
@@ -231,6 +232,15 @@ namespace DevExpress.XtraTreeList
                 left += c.Width;
             }
             return new TreeListHitInfo((TreeListNode)tn.Tag, column, column != null ? HitInfoType.Cell : HitInfoType.Row);
+        }
+
+        /// <summary>Asks the default tooltip controller for the tip of the cell under the mouse and
+        /// shows it over the tree.</summary>
+        void OnViewMouseMove(object sender, MouseEventArgs e)
+        {
+            ToolTipController.DefaultController.ShowFor(this, new Point(e.X + view.Left, e.Y + view.Top));
+            string tip = ToolTipController.Shared.GetToolTip(this);
+            if (ToolTipController.Shared.GetToolTip(view) != tip) ToolTipController.Shared.SetToolTip(view, tip);
         }
 
         public void BeginInit() { }
