@@ -26,6 +26,9 @@ namespace DevExpress.XtraGrid.Views.Base
             }
         }
 
+        /// <summary>Gives the keyboard focus to the grid showing the view.</summary>
+        public bool Focus() => GridControl != null && GridControl.Table.Focus();
+
         /// <summary>Called when the view becomes the control's main view.</summary>
         internal virtual void Attach(GridControl grid) { }
 
