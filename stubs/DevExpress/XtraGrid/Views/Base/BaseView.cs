@@ -18,12 +18,16 @@ namespace DevExpress.XtraGrid.Views.Base
             get => gridControl;
             set
             {
+                if (gridControl == value) return;
                 gridControl = value;
                 if (value == null) return;
                 if (value.MainView == null) value.MainView = this;
                 if (value.MainView == this) Attach(value);
             }
         }
+
+        /// <summary>Gives the keyboard focus to the grid showing the view.</summary>
+        public bool Focus() => GridControl != null && GridControl.Table.Focus();
 
         /// <summary>Called when the view becomes the control's main view.</summary>
         internal virtual void Attach(GridControl grid) { }
