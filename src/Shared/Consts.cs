@@ -2,7 +2,7 @@ namespace Valralio.Shared
 {
     public static class Consts
     {
-        // A string of wide characters, measured to size a text box for a full line.
-        public const string BIG_STRING = "WWWWWWWWWWWWWWWWWWWWWWWWWWWWWWWWWWWWWWWWWWWWWWWWWWWWWWWWWWWWWWWW";
+        // Ten wide characters: a tenth of its measured width is the width of one character.
+        public const string BIG_STRING = "WWWWWWWWWW";
     }
 }

@@ -206,7 +206,6 @@ namespace Valralio.Shared
                 // The minimum size equals the computed size, so the dialog can grow but not shrink
                 // below it.
                 parent.MinimumSize = set_size;
-                this.parent.KeyDown += new KeyEventHandler(layoutControl_KeyDown);
             }
         }
 

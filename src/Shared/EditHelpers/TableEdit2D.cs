@@ -245,7 +245,7 @@ namespace Valralio.Shared.EditHelpers
             // rows stay visible.
             if (breakpointCount >= 2)
             {
-                this.gridTable.ActiveFilterString = "[src] Is not null And Iif([ID] < " + breakpointCount.ToString();
+                this.gridTable.ActiveFilterString = "[SRC] Is not null And [ID] < " + breakpointCount.ToString();
             }
             spinBreakpoints.Value = breakpointCount;
             SetupChartAxes();
@@ -268,7 +268,7 @@ namespace Valralio.Shared.EditHelpers
             {
                 for (int n = 0; n < this.tableData.Count; n++)
                 {
-                    var input = tableData[n].GetType().GetProperty("src").GetValue(tableData[n], null);
+                    var input = tableData[n].GetType().GetProperty("SRC").GetValue(tableData[n], null);
                     var output = tableData[n].GetType().GetProperty("Output").GetValue(tableData[n], null);
 
                     // Rows with a null input are left as they are and are not counted, so the
@@ -282,7 +282,7 @@ namespace Valralio.Shared.EditHelpers
                         // 3 rows are counted.
                         if (((double)input <= last_input) || ((decimal)n >= spinBreakpoints.Value))
                         {
-                            tableData[n].GetType().GetProperty("src").SetValue(tableData[n], last_input, null);
+                            tableData[n].GetType().GetProperty("SRC").SetValue(tableData[n], last_input, null);
                             tableData[n].GetType().GetProperty("Output").SetValue(tableData[n], last_value, null);
                         }
                         else
@@ -333,7 +333,7 @@ namespace Valralio.Shared.EditHelpers
             for (int i = 0; i < tableData.Count; i++)
             {
                 var src = tableData[i].GetType().GetProperty("SRC").GetValue(tableData[i], null);
-                var output = tableData[i].GetType().GetProperty("output").GetValue(tableData[i], null);
+                var output = tableData[i].GetType().GetProperty("Output").GetValue(tableData[i], null);
                 if ((src != null) && (output != null))
                 {
 
