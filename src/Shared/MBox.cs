@@ -210,7 +210,7 @@ namespace Valralio.Shared
                     if (i == default_button)
                     {
                         form.AcceptButton = button;
-                        form.ActiveControl = button;
+                        form.Shown += (s, e) => button.Select();
                     }
                 }
                 table.Controls.Add(buttons, 0, 1);

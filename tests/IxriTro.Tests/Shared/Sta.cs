@@ -1,0 +1,61 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+
+// One WinForms thread at a time: Mono's forms do not take several UI threads at once.
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
+namespace IxriTro.Tests.Shared
+{
+    /// <summary>
+    /// Runs WinForms code on an STA thread and answers the dialogs it opens.
+    /// </summary>
+    static class Sta
+    {
+        public static void Run(Action body)
+        {
+            Exception error = null;
+            Thread thread = new Thread(() => { try { body(); } catch (Exception e) { error = e; } });
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+            if (!thread.Join(TimeSpan.FromSeconds(30))) throw new TimeoutException("the form never closed");
+            if (error != null) throw new Exception("on the STA thread: " + error.Message, error);
+        }
+
+        /// <summary>Once a form titled title is shown (e.g. a modal dialog), runs answer on it.</summary>
+        public static void When_Shown(string title, Action<Form> answer)
+        {
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                Form form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Text == title && f.Visible);
+                if (form == null) return;
+                timer.Dispose();
+                answer(form);
+            };
+            timer.Start();
+        }
+
+        public static T Find<T>(Control parent, Func<T, bool> match = null) where T : Control
+        {
+            foreach (Control c in parent.Controls)
+            {
+                if (c is T t && (match == null || match(t))) return t;
+                T inner = Find(c, match);
+                if (inner != null) return inner;
+            }
+            return null;
+        }
+
+        /// <summary>Clicks the button or check button captioned caption.</summary>
+        public static void Click(Control parent, string caption) => Raise(Find<ButtonBase>(parent, b => b.Text == caption), "OnClick", System.EventArgs.Empty);
+
+        /// <summary>A key as the form sees it before its controls (KeyPreview).</summary>
+        public static void Press(Form form, Keys key) => Raise(form, "OnKeyDown", new KeyEventArgs(key));
+
+        static void Raise(Control control, string method, EventArgs args) =>
+            control.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { args.GetType() }, null).Invoke(control, new object[] { args });
+    }
+}
