@@ -55,6 +55,12 @@ namespace IxriTro.Tests.Shared
         /// <summary>A key as the form sees it before its controls (KeyPreview).</summary>
         public static void Press(Form form, Keys key) => Raise(form, "OnKeyDown", new KeyEventArgs(key));
 
+        /// <summary>Typed characters as the form sees them before its controls.</summary>
+        public static void Type(Form form, string text)
+        {
+            foreach (char c in text) Raise(form, "OnKeyPress", new KeyPressEventArgs(c));
+        }
+
         static void Raise(Control control, string method, EventArgs args) =>
             control.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { args.GetType() }, null).Invoke(control, new object[] { args });
     }
