@@ -21,7 +21,7 @@ namespace IxriTro.Tests.Shared
             thread.SetApartmentState(ApartmentState.STA);
             thread.Start();
             if (!thread.Join(TimeSpan.FromSeconds(30))) throw new TimeoutException("the form never closed");
-            if (error != null) throw new Exception("on the STA thread: " + error.Message, error);
+            if (error != null) throw new Exception("on the STA thread: " + error, error);
         }
 
         /// <summary>Once a form titled title is shown (e.g. a modal dialog), runs answer on it.</summary>

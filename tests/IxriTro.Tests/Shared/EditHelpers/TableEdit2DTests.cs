@@ -1,0 +1,42 @@
+using System.Collections.Generic;
+using System.Linq;
+using DevExpress.XtraCharts;
+using DevExpress.XtraEditors;
+using IxriTro.Tests.Shared;
+using Valralio.Shared.EditHelpers;
+using Xunit;
+
+namespace IxriTro.Tests.Shared.EditHelpers
+{
+    public class TableEdit2DTests
+    {
+        public class Breakpoint
+        {
+            public int ID { get; set; }
+            public double? SRC { get; set; }
+            public double? Output { get; set; }
+        }
+
+        [Fact]
+        public void Loading_keeps_the_source_increasing_in_the_list_and_the_chart_follows()
+        {
+            List<object> table = new[] { 0.0, 10, 20, 15 }.Select((s, i) => (object)new Breakpoint { ID = i, SRC = s, Output = i + 1 }).ToList();
+            List<double> chart_outputs = null;
+            Sta.Run(() =>
+            {
+                XtraForm form = new XtraForm { Text = "Table" };
+                form.Controls.Add(new TableEdit2D(table, form));
+                Sta.When_Shown("Table", f =>
+                {
+                    chart_outputs = Sta.Find<ChartControl>(f).Series[0].Points.Select(p => p.Values[0]).ToList();
+                    f.Close();
+                });
+                form.ShowDialog();
+            });
+            Breakpoint[] rows = table.Cast<Breakpoint>().ToArray();
+            Assert.Equal(new double?[] { 0, 10, 20, 20 }, rows.Select(r => r.SRC));
+            Assert.Equal(new double?[] { 1, 2, 3, 3 }, rows.Select(r => r.Output));
+            Assert.Equal(new double[] { 1, 2, 3, 3 }, chart_outputs);
+        }
+    }
+}
