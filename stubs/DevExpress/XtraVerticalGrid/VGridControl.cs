@@ -3,6 +3,7 @@
 // Drawn by a DataGridView in virtual mode; edits are written back to the items.
 using System;
 using System.Collections;
+using System.Drawing;
 using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
@@ -119,11 +120,14 @@ namespace DevExpress.XtraVerticalGrid
                     r.HeaderCell.Value = row.Properties.Caption;
                     r.Visible = row.Visible;
                     r.ReadOnly = !row.Properties.AllowEdit;
-                    if (!row.AppearanceCell.BackColor.IsEmpty) r.DefaultCellStyle.BackColor = row.AppearanceCell.BackColor;
+                    if (!row.AppearanceCell.BackColor.IsEmpty) r.DefaultCellStyle.BackColor = Opaque(row.AppearanceCell.BackColor);
                     if (row.Appearance.TextOptions.HAlignment == HorzAlignment.Center) r.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
                 }
             table.Invalidate();
         }
+
+        // The cell editor takes no translucent colour: blend it over the white cell background.
+        static Color Opaque(Color c) => Color.FromArgb(255 - c.A * (255 - c.R) / 255, 255 - c.A * (255 - c.G) / 255, 255 - c.A * (255 - c.B) / 255);
 
         BaseRow RowAt(int index) => index >= 0 && index < Rows.Count ? Rows[index] : null;
 

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
+using System.Windows.Forms;
 using DevExpress.XtraCharts;
 using DevExpress.XtraEditors;
 using IxriTro.Tests.Shared;
@@ -18,7 +19,7 @@ namespace IxriTro.Tests.Shared.EditHelpers
         }
 
         [Fact]
-        public void Loading_keeps_the_source_increasing_in_the_list_and_the_chart_follows()
+        public void Source_is_kept_increasing_an_edited_value_reaches_the_list_and_the_chart_follows()
         {
             List<object> table = new[] { 0.0, 10, 20, 15 }.Select((s, i) => (object)new Breakpoint { ID = i, SRC = s, Output = i + 1 }).ToList();
             List<double> chart_outputs = null;
@@ -28,6 +29,11 @@ namespace IxriTro.Tests.Shared.EditHelpers
                 form.Controls.Add(new TableEdit2D(table, form));
                 Sta.When_Shown("Table", f =>
                 {
+                    DataGridView cells = Sta.Find<DataGridView>(f);
+                    cells.CurrentCell = cells.Rows.Cast<DataGridViewRow>().First(r => (string)r.HeaderCell.Value == "Output").Cells[1];
+                    cells.BeginEdit(true);
+                    cells.EditingControl.Text = "7";
+                    cells.EndEdit();
                     chart_outputs = Sta.Find<ChartControl>(f).Series[0].Points.Select(p => p.Values[0]).ToList();
                     f.Close();
                 });
@@ -35,8 +41,8 @@ namespace IxriTro.Tests.Shared.EditHelpers
             });
             Breakpoint[] rows = table.Cast<Breakpoint>().ToArray();
             Assert.Equal(new double?[] { 0, 10, 20, 20 }, rows.Select(r => r.SRC));
-            Assert.Equal(new double?[] { 1, 2, 3, 3 }, rows.Select(r => r.Output));
-            Assert.Equal(new double[] { 1, 2, 3, 3 }, chart_outputs);
+            Assert.Equal(new double?[] { 1, 7, 3, 3 }, rows.Select(r => r.Output));
+            Assert.Equal(new double[] { 1, 7, 3, 3 }, chart_outputs);
         }
     }
 }
