@@ -10,7 +10,7 @@ using FTD2XX_NET;
 using Valralio.SDM_V2.FORM_MAIN_;
 using Valralio.SDM_V2.UTILITIES;
 using Valralio.SDM_V2.SettingsPages;
-using Valralio.Domain._UNITS;
+using static Valralio.Domain._UNITS;
 using Valralio.Domain;
 using Valralio.SDM_V2.DataTypes;
 using Valralio.SDM_V2.ANALYSIS.MATH;
@@ -330,11 +330,11 @@ namespace Valralio.SDM_V2
                         // -2 means no image lookup was attempted. A key missing from the image
                         // collection gives -1 from IndexOf instead.
                         int index = -2;
-                        if (bfl != null && index_icon != -1)
+                        if (shared_images != null && index_icon != -1)
                         {
                             if (cols[index_icon] != "")
                             {
-                                index = bfl.ImageSource.Images.Keys.IndexOf(cols[index_icon]);
+                                index = shared_images.ImageSource.Images.Keys.IndexOf(cols[index_icon]);
                             };
                         };
                         string dispname = bz.fra(179920);
@@ -644,7 +644,7 @@ namespace Valralio.SDM_V2
             switch (type)
             {
                 case DEVICE_TYPE.SDM300:
-                case DEVICE_TYPE.SDM301:
+                case DEVICE_TYPE.SDM300IO:
                 case DEVICE_TYPE.SDM500:
                 case DEVICE_TYPE.SDM500GPS:
                     {

@@ -465,7 +465,7 @@ namespace Valralio.SDM_V2
         /// </summary>
         public static Icon Get_Icon_From_Image(string image_name)
         {
-            Image im = bfl.ImageSource.Images[image_name];
+            Image im = shared_images.ImageSource.Images[image_name];
             if(im != null)
             {
                 return IconFromImage(im);

@@ -12,21 +12,21 @@ namespace Valralio.SDM_V2
     public partial class Valralio_Config_V2
     {
         /// <summary>
-        /// Rebuilds the whole navigation list bfn from the device capability fields and binds it to
+        /// Rebuilds the whole navigation list bnd_tree_nodedata from the device capability fields and binds it to
         /// the tree, so it can be called again after a reconnect without leaving stale nodes
         /// behind. Each section appears only when the matching count or flag is non-zero or true.
         /// </summary>
         public void Initialise_DataConfigTree(TreeList reftree, SharedImageCollection images)
         {
             // Keeps a reference to the tree for use by other members of the class.
-            bfp = reftree;
+            channels_tree = reftree;
 
             // BeginUpdate stops the control from repainting while it is cleared and filled. It is
             // paired with EndUpdate at the end; an exception before that point would leave the
             // tree locked.
             reftree.BeginUpdate();
             // Detaching the data source before clearing stops the tree from reacting to changes in
-            // bfn while the list is being rebuilt.
+            // bnd_tree_nodedata while the list is being rebuilt.
             reftree.DataSource = null;
 
             reftree.ClearNodes();
@@ -38,7 +38,7 @@ namespace Valralio.SDM_V2
                 col.OptionsColumn.AllowEdit = false;
                 col.OptionsColumn.ReadOnly = true;
             }
-            bfn.Clear();
+            bnd_tree_nodedata.Clear();
 
             // IDs start at 1000 and go up by one per node. Children refer to them through
             // ParentID, so a parent must be added and take its ID before its children. A ushort
@@ -48,166 +48,166 @@ namespace Valralio.SDM_V2
             if (DEV_notes)
             {
                 // IndexOf returns -1 when an icon key is missing from the image collection.
-                bfn.Add(new NodeObj("Notes", "", images.ImageSource.Images.Keys.IndexOf("programmer.ico")) { ID = id_count++ });
+                bnd_tree_nodedata.Add(new NodeObj("Notes", "", images.ImageSource.Images.Keys.IndexOf("programmer.ico")) { ID = id_count++ });
             }
             if (DEV_data_buffer_size > 0)
             {
-                bfn.Add(new NodeObj("Data Channels", "B:", images.ImageSource.Images.Keys.IndexOf("db_icon.ico")) { ID = id_count++ });
+                bnd_tree_nodedata.Add(new NodeObj("Data Channels", "B:", images.ImageSource.Images.Keys.IndexOf("db_icon.ico")) { ID = id_count++ });
             }
             if (DEV_flag_buffer_size > 0)
             {
-                bfn.Add(new NodeObj("Flag Channels", "B:", images.ImageSource.Images.Keys.IndexOf("sim_tab.ico")) { ID = id_count++ });
+                bnd_tree_nodedata.Add(new NodeObj("Flag Channels", "B:", images.ImageSource.Images.Keys.IndexOf("sim_tab.ico")) { ID = id_count++ });
             }
             if (DataChannel.Channel_Functions.Count > 1)
             {
                 // The check is Count > 1 rather than > 0, so a single channel function does not
                 // get its own node.
-                bfn.Add(new NodeObj("Channel Functions", "", -2) { ID = id_count++ });
+                bnd_tree_nodedata.Add(new NodeObj("Channel Functions", "", -2) { ID = id_count++ });
             }
             if (CAN_Buses.Count > 0 || RS232_Buses.Count > 0 || LIN_Buses.Count > 0)
             {
                 var comsroot = new NodeObj("Communications", "", -2) { ID = id_count++ };
-                bfn.Add(comsroot);
+                bnd_tree_nodedata.Add(comsroot);
 
                 for (int bus = 0; bus < CAN_Buses.Count; bus++)
                 {
                     var bus_master = new NodeObj("CAN Bus " + (bus + 1), "", -2) { ID = id_count++, ParentID = comsroot.ID };
-                    bfn.Add(bus_master);
+                    bnd_tree_nodedata.Add(bus_master);
 
                     var bus_parent = new NodeObj("Mode Settings", "CAN Bus #" + (bus + 1) + " Settings", images.ImageSource.Images.Keys.IndexOf("chip.ico")) { ID = id_count++, ParentID = bus_master.ID };
-                    bfn.Add(bus_parent);
+                    bnd_tree_nodedata.Add(bus_parent);
 
                     NodeObj can_all_channels = new NodeObj("ID Acceptance Filters", "CAN ID acceptance filters (11-bit or 29-bit)", images.ImageSource.Images.Keys.IndexOf("imu.ico")) { ID = id_count++, ParentID = bus_master.ID };
-                    bfn.Add(can_all_channels);
+                    bnd_tree_nodedata.Add(can_all_channels);
 
                     NodeObj tx_parent = new NodeObj("Transmission Messages", "", images.ImageSource.Images.Keys.IndexOf("led.ico")) { ID = id_count++, ParentID = bus_master.ID };
-                    bfn.Add(tx_parent);
+                    bnd_tree_nodedata.Add(tx_parent);
 
                     NodeObj msg_parent = new NodeObj("RS232 Messages", "", images.ImageSource.Images.Keys.IndexOf("settings.ico")) { ID = id_count++, ParentID = bus_master.ID };
-                    bfn.Add(msg_parent);
+                    bnd_tree_nodedata.Add(msg_parent);
 
                     // On CAN buses the "CAN Messages" node depends on DEV_max_can_tx_msgs, while
                     // RS232 buses always add it.
                     if (DEV_max_can_tx_msgs > 0)
                     {
                         NodeObj list_parent = new NodeObj("CAN Messages", "", images.ImageSource.Images.Keys.IndexOf("settings.ico")) { ID = id_count++, ParentID = bus_master.ID };
-                        bfn.Add(list_parent);
+                        bnd_tree_nodedata.Add(list_parent);
                     }
                 }
 
                 for (int bus = 0; bus < RS232_Buses.Count; bus++)
                 {
                     NodeObj bus_master = new NodeObj("RS232 Bus", "", -2) { ID = id_count++, ParentID = comsroot.ID };
-                    bfn.Add(bus_master);
+                    bnd_tree_nodedata.Add(bus_master);
 
                     NodeObj parent = new NodeObj("Mode Settings", "", images.ImageSource.Images.Keys.IndexOf("chip.ico")) { ID = id_count++, ParentID = bus_master.ID };
-                    bfn.Add(parent);
+                    bnd_tree_nodedata.Add(parent);
 
                     NodeObj temp = new NodeObj("Serial Parameters", "", images.ImageSource.Images.Keys.IndexOf("led.ico")) { ID = id_count++, ParentID = bus_master.ID };
-                    bfn.Add(temp);
+                    bnd_tree_nodedata.Add(temp);
 
                     NodeObj temp2 = new NodeObj("RS232 Messages", "", images.ImageSource.Images.Keys.IndexOf("settings.ico")) { ID = id_count++, ParentID = bus_master.ID };
-                    bfn.Add(temp2);
+                    bnd_tree_nodedata.Add(temp2);
 
                     NodeObj list_parent = new NodeObj("CAN Messages", "", images.ImageSource.Images.Keys.IndexOf("settings.ico")) { ID = id_count++, ParentID = bus_master.ID };
-                    bfn.Add(list_parent);
+                    bnd_tree_nodedata.Add(list_parent);
                 }
 
                 for (int bus = 0; bus < LIN_Buses.Count; bus++)
                 {
                     NodeObj bus_master = new NodeObj("LIN Bus", "", -2) { ID = id_count++, ParentID = comsroot.ID };
-                    bfn.Add(bus_master);
+                    bnd_tree_nodedata.Add(bus_master);
 
                     NodeObj parent = new NodeObj("Mode Settings", "", images.ImageSource.Images.Keys.IndexOf("chip.ico")) { ID = id_count++, ParentID = bus_master.ID };
-                    bfn.Add(parent);
+                    bnd_tree_nodedata.Add(parent);
 
                     NodeObj temp = new NodeObj("Serial Parameters", "", images.ImageSource.Images.Keys.IndexOf("led.ico")) { ID = id_count++, ParentID = bus_master.ID };
-                    bfn.Add(temp);
+                    bnd_tree_nodedata.Add(temp);
 
                     NodeObj temp2 = new NodeObj("LIN Messages", "", images.ImageSource.Images.Keys.IndexOf("settings.ico")) { ID = id_count++, ParentID = bus_master.ID };
-                    bfn.Add(temp2);
+                    bnd_tree_nodedata.Add(temp2);
                 }
 
             }
             if (AN_Inputs.Count > 0 || DI_Inputs.Count > 0 || FREQ_Inputs.Count > 0)
             {
                 var IO = new NodeObj("Inputs", "", images.ImageSource.Images.Keys.IndexOf("action_log_filter.ico")) { ID = id_count++ };
-                bfn.Add(IO);
+                bnd_tree_nodedata.Add(IO);
 
                 if (AN_Inputs.Count > 0)
                 {
                     var ans = new NodeObj("Analog Inputs", "", images.ImageSource.Images.Keys.IndexOf("cal_editor.ico")) { ID = id_count++, ParentID = IO.ID };
-                    bfn.Add(ans);
+                    bnd_tree_nodedata.Add(ans);
                 }
 
                 if (DI_Inputs.Count > 0)
                 {
                     var dgs = new NodeObj("Digital Inputs", "", images.ImageSource.Images.Keys.IndexOf("table_2d.ico")) { ID = id_count++, ParentID = IO.ID };
-                    bfn.Add(dgs);
+                    bnd_tree_nodedata.Add(dgs);
                 }
                 if (FREQ_Inputs.Count > 0)
                 {
                     var fgs = new NodeObj("Frequency Inputs", "", images.ImageSource.Images.Keys.IndexOf("msg_format.ico")) { ID = id_count++, ParentID = IO.ID };
-                    bfn.Add(fgs);
+                    bnd_tree_nodedata.Add(fgs);
                 }
 
             }
             if (AUX_Outputs.Count > 0 || LED_Outputs.Count > 0)
             {
                 var outputs = new NodeObj("Outputs", "", images.ImageSource.Images.Keys.IndexOf("dv_step.ico")) { ID = id_count++ };
-                bfn.Add(outputs);
+                bnd_tree_nodedata.Add(outputs);
 
                 if (AUX_Outputs.Count > 0)
                 {
                     var auxs = new NodeObj("Aux Outputs", "", -2) { ID = id_count++, ParentID = outputs.ID };
-                    bfn.Add(auxs);
+                    bnd_tree_nodedata.Add(auxs);
                 }
 
                 if (LED_Outputs.Count > 0)
                 {
                     var leds = new NodeObj("Status LEDs", "", images.ImageSource.Images.Keys.IndexOf("sw_update.ico")) { ID = id_count++, ParentID = outputs.ID };
-                    bfn.Add(leds);
+                    bnd_tree_nodedata.Add(leds);
                 }
             }
             if (INT_Channels.Count > 0 || DEV_max_math_channels > 0 || DEV_max_math_tables_2d > 0 || DEV_max_math_tables_3d > 0 || DEV_max_user_flags > 0 || DEV_max_bitfields > 0 || DEV_max_actions > 0 || DEV_max_preserved_channels > 0)
             {
                 var internals = new NodeObj("Internals", "", -2) { ID = id_count++ };
-                bfn.Add(internals);
+                bnd_tree_nodedata.Add(internals);
 
                 if (INT_Channels.Count > 0)
                 {
                     var int_chs = new NodeObj("Internal Channels", "", -2) { ID = id_count++, ParentID = internals.ID };
-                    bfn.Add(int_chs);
+                    bnd_tree_nodedata.Add(int_chs);
                 }
 
                 if (DEV_max_math_channels > 0)
                 {
                     var math_chs = new NodeObj("Math Channels", "", images.ImageSource.Images.Keys.IndexOf("math_chan.ico")) { ID = id_count++, ParentID = internals.ID };
-                    bfn.Add(math_chs);
+                    bnd_tree_nodedata.Add(math_chs);
                 }
 
                 if (DEV_max_math_tables_2d > 0)
                 {
                     var tables_2d = new NodeObj("2D Lookup Tables", "", images.ImageSource.Images.Keys.IndexOf("table_firte2d.ico")) { ID = id_count++, ParentID = internals.ID };
-                    bfn.Add(tables_2d);
+                    bnd_tree_nodedata.Add(tables_2d);
                 }
 
                 if (DEV_max_math_tables_3d > 0)
                 {
                     var tables_3d = new NodeObj("3D Lookup Tables", "", -2) { ID = id_count++, ParentID = internals.ID };
-                    bfn.Add(tables_3d);
+                    bnd_tree_nodedata.Add(tables_3d);
                 }
 
                 if (DEV_max_user_flags > 0)
                 {
                     var user_f = new NodeObj("User Flags", "", images.ImageSource.Images.Keys.IndexOf("msg_format.ico")) { ID = id_count++, ParentID = internals.ID };
-                    bfn.Add(user_f);
+                    bnd_tree_nodedata.Add(user_f);
                 }
 
                 if (DEV_max_bitfields > 0)
                 {
                     var bfs = new NodeObj("Bitfields", "", images.ImageSource.Images.Keys.IndexOf("json.ico")) { ID = id_count++, ParentID = internals.ID };
-                    bfn.Add(bfs);
+                    bnd_tree_nodedata.Add(bfs);
                 }
 
                 // DEV_max_user_counters is not part of the outer condition, so User Counters only
@@ -215,19 +215,19 @@ namespace Valralio.SDM_V2
                 if (DEV_max_user_counters > 0)
                 {
                     var cntrs = new NodeObj("User Counters", "", images.ImageSource.Images.Keys.IndexOf("table_2d.ico")) { ID = id_count++, ParentID = internals.ID };
-                    bfn.Add(cntrs);
+                    bnd_tree_nodedata.Add(cntrs);
                 }
 
                 if (DEV_max_actions > 0)
                 {
                     var actions = new NodeObj("Action Triggers", "", images.ImageSource.Images.Keys.IndexOf("aux_chans.ico")) { ID = id_count++, ParentID = internals.ID };
-                    bfn.Add(actions);
+                    bnd_tree_nodedata.Add(actions);
                 }
 
                 if (DEV_max_preserved_channels > 0)
                 {
                     var preserved_channels = new NodeObj("Preserved Channels", "", -2) { ID = id_count++, ParentID = internals.ID };
-                    bfn.Add(preserved_channels);
+                    bnd_tree_nodedata.Add(preserved_channels);
                 }
             }
             // Engine Cycle is always added under Combustion, while Cylinders and Outputs depend on
@@ -235,21 +235,21 @@ namespace Valralio.SDM_V2
             if (DEV_has_combustion_channels)
             {
                 var comb = new NodeObj("Combustion", "", -2) { ID = id_count++ };
-                bfn.Add(comb);
+                bnd_tree_nodedata.Add(comb);
 
                 if (HS_AN_Inputs.Count > 0)
                 {
                     var cfg = new NodeObj("Cylinders", "", -2) { ID = id_count++, ParentID = comb.ID };
-                    bfn.Add(cfg);
+                    bnd_tree_nodedata.Add(cfg);
                 }
 
                 var cyls = new NodeObj("Engine Cycle", "", -2) { ID = id_count++, ParentID = comb.ID };
-                bfn.Add(cyls);
+                bnd_tree_nodedata.Add(cyls);
 
                 if (COMBUSTION_Channels.Count > 0)
                 {
                     var outs = new NodeObj("Outputs", "", -2) { ID = id_count++, ParentID = comb.ID };
-                    bfn.Add(outs);
+                    bnd_tree_nodedata.Add(outs);
                 }
             }
 
@@ -298,7 +298,7 @@ namespace Valralio.SDM_V2
                             ((NodeObj)FUNCTION_Settings[i]).Set_Image_Index(images.ImageSource.Images.Keys.IndexOf("drive.ico"));
                         }
 
-                        bfn.Add((NodeObj)FUNCTION_Settings[i]);
+                        bnd_tree_nodedata.Add((NodeObj)FUNCTION_Settings[i]);
                     }
                     else
                     {
@@ -316,95 +316,95 @@ namespace Valralio.SDM_V2
                 // NodeObj.
                 if (fs_rootid != -1) can_lap_tim.ParentID = (ushort)fs_rootid;
 
-                bfn.Add(can_lap_tim);
+                bnd_tree_nodedata.Add(can_lap_tim);
             }
 
             if (DEV_has_realtime_clock)
             {
                 NodeObj real_clock = new NodeObj("Real-Time Clock", "", images.ImageSource.Images.Keys.IndexOf("clock.ico")) { ID = id_count++ };
-                bfn.Add(real_clock);
+                bnd_tree_nodedata.Add(real_clock);
             }
 
             if (DEV_can_calibrate_imu)
             {
                 NodeObj imu_cal = new NodeObj("IMU Calibration", "Position Windows/IMU_Cal_Instructions.txt into this field & press \"R\"", images.ImageSource.Images.Keys.IndexOf("imu.ico")) { ID = id_count++ };
-                bfn.Add(imu_cal);
+                bnd_tree_nodedata.Add(imu_cal);
             }
 
             // Bit 3 (value 8) of supported_coms decides whether the USB Server node is shown.
             if ((supported_coms & 8) > 0)
             {
                 NodeObj uconf = new NodeObj("USB Server", "Idle shutdown (mins):", images.ImageSource.Images.Keys.IndexOf("usb.ico")) { ID = id_count++ };
-                bfn.Add(uconf);
+                bnd_tree_nodedata.Add(uconf);
             }
 
             if (DEV_has_upgrade_options)
             {
                 NodeObj opt_p = new NodeObj("Options", "", images.ImageSource.Images.Keys.IndexOf("insert_tb.ico")) { ID = id_count++ };
-                bfn.Add(opt_p);
+                bnd_tree_nodedata.Add(opt_p);
             }
 
             if (DEV_password_protection)
             {
                 NodeObj perm = new NodeObj("Permissions", "Change Valralio Password", images.ImageSource.Images.Keys.IndexOf("key_protect.ico")) { ID = id_count++ };
-                bfn.Add(perm);
+                bnd_tree_nodedata.Add(perm);
             }
 
             // Preserved channels appear twice: under Internals and under Storage.
             if (DEV_log_memory_size > 0 || DEV_max_engine_log_items > 0 || DEV_max_preserved_channels > 0)
             {
                 NodeObj storage = new NodeObj("Storage", "", -2) { ID = id_count++ };
-                bfn.Add(storage);
+                bnd_tree_nodedata.Add(storage);
 
                 if (DEV_log_memory_size > 0)
                 {
                     NodeObj perm = new NodeObj("Data Logs", "Available @115200bps:", -2) { ID = id_count++, ParentID = storage.ID };
-                    bfn.Add(perm);
+                    bnd_tree_nodedata.Add(perm);
                 }
 
                 if (DEV_max_engine_log_items > 0)
                 {
                     NodeObj elog_items = new NodeObj("Engine Logs", "", -2) { ID = id_count++, ParentID = storage.ID };
-                    bfn.Add(elog_items);
+                    bnd_tree_nodedata.Add(elog_items);
 
                     NodeObj elog_item = new NodeObj("Item", "", images.ImageSource.Images.Keys.IndexOf("config_window.ico")) { ID = id_count++, ParentID = elog_items.ID };
-                    bfn.Add(elog_item);
+                    bnd_tree_nodedata.Add(elog_item);
 
                     NodeObj ladding = new NodeObj("Abort Threshold", "", images.ImageSource.Images.Keys.IndexOf("step_into.ico")) { ID = id_count++, ParentID = elog_items.ID };
-                    bfn.Add(ladding);
+                    bnd_tree_nodedata.Add(ladding);
 
                     NodeObj elog_size = new NodeObj("Memory Size", "", images.ImageSource.Images.Keys.IndexOf("step_into.ico")) { ID = id_count++, ParentID = elog_items.ID };
-                    bfn.Add(elog_size);
+                    bnd_tree_nodedata.Add(elog_size);
 
                     NodeObj pres_elog_items = new NodeObj("Preserved Engine Logs", "", -2) { ID = id_count++, ParentID = storage.ID };
-                    bfn.Add(pres_elog_items);
+                    bnd_tree_nodedata.Add(pres_elog_items);
 
                     NodeObj pres_elog_item = new NodeObj("Item", "", images.ImageSource.Images.Keys.IndexOf("config_window.ico")) { ID = id_count++, ParentID = pres_elog_items.ID };
-                    bfn.Add(pres_elog_item);
+                    bnd_tree_nodedata.Add(pres_elog_item);
 
                     NodeObj pres_size = new NodeObj("Memory Size", "", images.ImageSource.Images.Keys.IndexOf("step_into.ico")) { ID = id_count++, ParentID = pres_elog_items.ID };
-                    bfn.Add(pres_size);
+                    bnd_tree_nodedata.Add(pres_size);
                 }
 
                 if (DEV_max_preserved_channels > 0)
                 {
                     NodeObj pres = new NodeObj("Preserved Channels", "", -2) { ID = id_count++, ParentID = storage.ID };
-                    bfn.Add(pres);
+                    bnd_tree_nodedata.Add(pres);
 
                     NodeObj preschan = new NodeObj("Item", "", images.ImageSource.Images.Keys.IndexOf("config_window.ico")) { ID = id_count++, ParentID = pres.ID };
-                    bfn.Add(preschan);
+                    bnd_tree_nodedata.Add(preschan);
 
                     NodeObj presch = new NodeObj("Data Type", "", images.ImageSource.Images.Keys.IndexOf("step_into.ico")) { ID = id_count++, ParentID = pres.ID };
-                    bfn.Add(presch);
+                    bnd_tree_nodedata.Add(presch);
 
                     NodeObj presl = new NodeObj("Init Field", "", -2) { ID = id_count++, ParentID = pres.ID };
-                    bfn.Add(presl);
+                    bnd_tree_nodedata.Add(presl);
                 }
             }
 
             //update data source
-            reftree.DataSource = bfn;
-            // Binding to bfn creates the columns from NodeObj's properties, so the "Description"
+            reftree.DataSource = bnd_tree_nodedata;
+            // Binding to bnd_tree_nodedata creates the columns from NodeObj's properties, so the "Description"
             // column only exists from this point on.
             reftree.RefreshDataSource();
 

@@ -136,7 +136,7 @@ namespace Valralio.SDM_V2
         {
             // This is a static field, so every config instance shares the one image collection
             // last passed in here.
-            bfl = _images;
+            shared_images = _images;
         }
 
 

@@ -13,36 +13,6 @@ namespace Valralio.SDM_V2
 {
 	public partial class Valralio_Config_V2
 	{
-		//MODULES SETTINGS
-		protected INTERN_Channel builtinalarms1;
-		protected INTERN_Channel builtinalarms2;
-
-		public List<Object> RAW_Realtime_Channels;
-		public List<Object> CAN_Buses;
-		public List<Object> RS232_Buses;
-        public List<Object> LIN_Buses;
-        public List<Object> AN_Inputs;
-		public List<Object> HS_AN_Inputs;
-        public List<Object> DI_Inputs;
-		public List<Object> FREQ_Inputs;
-        public List<Object> AUX_Outputs;
-        public List<Object> LED_Outputs;
-		public List<Object> INT_Channels;
-		public List<Object> COMBUSTION_Channels;
-		public List<Object> MATH_Channels;
-		public List<Object> MATH_2D_Tables;
-		public List<Object> FLAGS_User;
-		public List<Object> USER_Bitfields;
-		public List<Object> USER_Counters;
-        public List<Object> ACTIONS;
-		public List<Object> ENGLOG_Items;
-
-		public BindingList<Object> Display_Pages;
-		public BindingList<Object> FUNCTION_Settings;
-
-		//COMPILER BUFFERS
-		public List<Object> DataBuffer;
-        public List<Object> FlagBuffer;
 
 		/// <summary>
 		/// Rebuilds DataBuffer from scratch in a fixed order: realtime, CAN, RS232, LIN, analog,
@@ -750,7 +720,7 @@ namespace Valralio.SDM_V2
 				((DSet)FUNCTION_Settings[i]).Rematch_Setting();
 			}
 
-			Rematch_Setting_For(true, true);
+			Set_Interrogation_Refs(true, true);
 		}
 
 		/// <summary>

@@ -336,7 +336,7 @@ namespace Valralio.SDM_V2
                 // matches the wrong channel.
                 ushort src_index = dc.Get_Source_Ref();
 
-                cf += Check_for_DISPLAY_Usage(src_index);
+                cf += Check_Pages_for_Channel(src_index);
                 cf += Check_for_ACTION_Usage(src_index);
                 cf += Check_for_AUX_Usage(src_index);
                 cf += Check_for_COMMS_Usage(src_index);
@@ -364,7 +364,7 @@ namespace Valralio.SDM_V2
                 int src_index = fc.Get_Source_Ref();
 
                 string cf = "";
-                cf += Check_for_DISPLAY_Usage(src_index);
+                cf += Check_Pages_for_Channel(src_index);
                 cf += Check_for_ACTION_Usage(src_index);
                 cf += Check_for_AUX_Usage(src_index);
                 cf += Check_for_COMMS_Usage(src_index);
@@ -665,13 +665,13 @@ namespace Valralio.SDM_V2
                 v.ShowIcon = true;
                 v.Icon = Get_Icon_From_Image("Notes");
                 // The old notes reference is kept so the edited copy can be compared with it, and
-                // bfm is set only on a real change in line count, line length or content.
+                // Notes_Changed is set only on a real change in line count, line length or content.
                 List<char[]> w = this.Notes;
                 v.ShowDialog();
                 List<char[]> z = nec.Get_Notes();
                 if (w.Count != z.Count)
                 {
-                    bfm = true;
+                    Notes_Changed = true;
                 }
                 else
                 {
@@ -679,16 +679,16 @@ namespace Valralio.SDM_V2
                     {
                         if (w[i].Length != z[i].Length)
                         {
-                            bfm = true;
+                            Notes_Changed = true;
                             break;
                         }
                         // This break leaves only the inner loop. The outer loop keeps going, but
-                        // bfm is already set, so the result stays the same.
+                        // Notes_Changed is already set, so the result stays the same.
                         for (int j = 0; j < w[i].Length; j++)
                         {
                             if (w[i][j] != z[i][j])
                             {
-                                bfm = true;
+                                Notes_Changed = true;
                                 break;
                             }
                         }
@@ -765,9 +765,9 @@ namespace Valralio.SDM_V2
                 if (DEV_channel_variable_log_rates)
                     checkbuf.Add_Visible_Column("Max Rate");
 
-                // The scale columns only apply to screen types ranked above ECU in the SCREEN_TYPE
+                // The scale columns only apply to screen types ranked above NO_SCREEN in the SCREEN_TYPE
                 // order.
-                if (DEV_screen_type > SCREEN_TYPE.ECU)
+                if (DEV_screen_type > SCREEN_TYPE.NO_SCREEN)
                 {
                     checkbuf.Add_Visible_Column("Linthang");
                     // Values are stored in 64ths of a unit, so a raw value of 64 equals 1 unit.

@@ -74,7 +74,7 @@ namespace Valralio.SDM_V2 {
 
             EditListControl edit = new EditListControl(ref templist, form);
             form.ShowIcon = true;
-            form.Icon = this.Get_Icon_From_Image("greencircled_16x16.png");
+            form.Icon = Get_Icon_From_Image("greencircled_16x16.png");
 
             edit.edit_mode = EditListControl.ITEM_EDIT_MODE.row;
             edit.can_change_edit_mode = false;
@@ -325,7 +325,7 @@ namespace Valralio.SDM_V2 {
 
                     EditListControl edit = new EditListControl(ref templist, form);
                     form.ShowIcon = true;
-                    form.Icon = this.Get_Icon_From_Image("transmit_16x16.png");
+                    form.Icon = Get_Icon_From_Image("transmit_16x16.png");
 
                     edit.edit_mode = EditListControl.ITEM_EDIT_MODE.row;
                     edit.can_change_edit_mode = false;
@@ -353,7 +353,7 @@ namespace Valralio.SDM_V2 {
                     edit.add_remove_list_index = port_idx;
                     edit.Set_Add_Button_Action(new Action<int, int>(this.Add_Can_Tx_Message), "Add New TX Message");
                     edit.Set_Remove_Button_Action(new Action<int, int>(this.Remove_Can_Tx_Message), "Remove Selected TX Message");
-                    edit.Add_Custom_Button("Export DBC", "Export the TM_BmsControlDataTypes to a DBC File", IconHelper.Get_Icon_By_Name(bfl, "csv_export_12x16"), EditListControl.CUSTOM_BUTTON_POS.before_empty, Keys.E, this.Export_TX_DBC);
+                    edit.Add_Custom_Button("Export DBC", "Export the TM_BmsControlDataTypes to a DBC File", IconHelper.Get_Icon_By_Name(shared_images, "csv_export_12x16"), EditListControl.CUSTOM_BUTTON_POS.before_empty, Keys.E, this.Export_TX_DBC);
 
 
                     edit.allow_copy_paste = true;
@@ -394,7 +394,7 @@ namespace Valralio.SDM_V2 {
                         temp_form.Height = Valralio_Config_V2.parent_application_form.Height - 50;
                     }
                     temp_form.ShowIcon = true;
-                    temp_form.Icon = this.Get_Icon_From_Image("receive_16x16.png");
+                    temp_form.Icon = Get_Icon_From_Image("receive_16x16.png");
                     temp_form.ShowDialog();
                     // The bus entry is replaced even if the dialog was closed without changes.
                     this.CAN_Buses[idx] = temp_form.mycanprotocol;
@@ -493,7 +493,7 @@ namespace Valralio.SDM_V2 {
                 form.Text = "Analog INPUTs";
                 EditListControl edit = new EditListControl(ref AN_Inputs, form);
                 form.ShowIcon = true;
-                form.Icon = this.Get_Icon_From_Image("addsensortest_16x16.png");
+                form.Icon = Get_Icon_From_Image("addsensortest_16x16.png");
 
                 edit.edit_mode = EditListControl.ITEM_EDIT_MODE.row;
                 edit.can_change_edit_mode = false;

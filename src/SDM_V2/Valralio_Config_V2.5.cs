@@ -145,7 +145,7 @@ namespace Valralio.SDM_V2 {
                 form.Padding = new Padding(0);
 
                 EditListControl ctrl = new EditListControl(ref AUX_Outputs, form);
-                ctrl.edit_mode = EditListControl.ITEM_EDIT_MODE.column;
+                ctrl.edit_mode = EditListControl.ITEM_EDIT_MODE.cell;
                 ctrl.can_change_edit_mode = false;
                 ctrl.allow_sorting = true;
                 ctrl.allow_grouping = false;

@@ -17,7 +17,7 @@ namespace Valralio.SDM_V2
         /// </summary>
         void Write_FUNCTION_POINTERS(byte[] buf, ref int cur_idx, byte[] self_buf, ref int self_bytes)
         {
-            StartElement2(buf, ref cur_idx, CFGTYP.config_miscellaneous_bitsettings, data_fuction_pointers.Count, self_bytes);
+            Write_FlexCfg_Entry(buf, ref cur_idx, CFGTYP.data_function_pointers, data_fuction_pointers.Count, self_bytes);
             foreach (ushort t in data_fuction_pointers)
             {
                 // Here the first out byte goes to the higher address. The log-review writers below
@@ -37,7 +37,7 @@ namespace Valralio.SDM_V2
         {
             if (Display_Pages.Count > 0)
             {
-                StartElement2(buf, ref cur_idx, CFGTYP.display_pages, Display_Pages.Count, self_bytes);
+                Write_FlexCfg_Entry(buf, ref cur_idx, CFGTYP.pages_list, Display_Pages.Count, self_bytes);
                 ushort i = 0;
                 for (int t = 0; t < Display_Pages.Count; t++)
                 {
@@ -62,7 +62,7 @@ namespace Valralio.SDM_V2
         {
             if (Display_Pages.Count > 0)
             {
-                StartElement2(buf, ref cur_idx, CFGTYP.display_pages_elements, Display_Pages.Count, self_bytes);
+                Write_FlexCfg_Entry(buf, ref cur_idx, CFGTYP.pages_data, Display_Pages.Count, self_bytes);
                 for (int t = 0; t < Display_Pages.Count; t++)
                 {
                     byte[] temp_arr = ((Display_Page_V2)Display_Pages[t]).Get_Bytes();
@@ -84,7 +84,7 @@ namespace Valralio.SDM_V2
             // slot.
             if (Notes.Count > 0)
             {
-                StartElement2(buf, ref cur_idx, CFGTYP.config_notes, Notes.Count, self_bytes);
+                Write_FlexCfg_Entry(buf, ref cur_idx, CFGTYP.config_notes, Notes.Count, self_bytes);
                 foreach (char[] t in Notes)
                 {
                     byte[] temp_arr = Encoding.ASCII.GetBytes(t);
@@ -103,7 +103,7 @@ namespace Valralio.SDM_V2
             //Support for log review, and there are datasets to save
             if (DEV_has_onscreen_log_review && LOG_REVIEW_Datasets.Count > 0)
             {
-                StartElement2(buf, ref cur_idx, CFGTYP.logreview_datasets, LOG_REVIEW_Datasets.Count, self_bytes);
+                Write_FlexCfg_Entry(buf, ref cur_idx, CFGTYP.log_review_datasets, LOG_REVIEW_Datasets.Count, self_bytes);
                 for (int t = 0; t < LOG_REVIEW_Datasets.Count; t++)
                 {
                     DataChannel.TwoBytesFromUShort(log_review_datasets[t][0], out self_buf[self_bytes + 0], out self_buf[self_bytes + 1]);
@@ -125,7 +125,7 @@ namespace Valralio.SDM_V2
             //If there are GRAPH FACTORS saved
             if (DEV_has_onscreen_log_review && DEV_channel_log_review_factors)
             {
-                StartElement2(buf, ref cur_idx, CFGTYP.logreview_datasets, blg(), self_bytes);
+                Write_FlexCfg_Entry(buf, ref cur_idx, CFGTYP.log_review_datasets, Calculate_Data_Log_Buffer(), self_bytes);
                 for (int t = 0; t < log_graph_fact.Count; t++)
                 {
                     DataChannel.TwoBytesFromShort(log_graph_fact[t][0], out self_buf[self_bytes + 0], out self_buf[self_bytes + 1]);
@@ -139,7 +139,7 @@ namespace Valralio.SDM_V2
         {
             if (CUSTOM_Strings.Count > 0)
             {
-                StartElement2(buf, ref cur_idx, CFGTYP.custom_strings, CUSTOM_Strings.Count, self_bytes);
+                Write_FlexCfg_Entry(buf, ref cur_idx, CFGTYP.custom_strings, CUSTOM_Strings.Count, self_bytes);
                 foreach (CUSTOM_String t in CUSTOM_Strings)
                 {
                     byte[] temp_arr = t.Get_Bytes();
@@ -157,7 +157,7 @@ namespace Valralio.SDM_V2
         {
             if (AN_Inputs.Count > 0)
             {
-                StartElement2(buf, ref cur_idx, CFGTYP.analog_inputs, AN_Inputs.Count, self_bytes);
+                Write_FlexCfg_Entry(buf, ref cur_idx, CFGTYP.analog_inputs, AN_Inputs.Count, self_bytes);
                 foreach (ANALOG_Input t in AN_Inputs)
                 {
                     byte[] temp_arr = t.Get_Bytes();
@@ -171,7 +171,7 @@ namespace Valralio.SDM_V2
         {
             if (DI_Inputs.Count > 0)
             {
-                StartElement2(buf, ref cur_idx, CFGTYP.digital_inputs, DI_Inputs.Count, self_bytes);
+                Write_FlexCfg_Entry(buf, ref cur_idx, CFGTYP.digital_inputs, DI_Inputs.Count, self_bytes);
                 foreach (DIGITAL_Input t in DI_Inputs)
                 {
                     byte[] temp_arr = t.Get_Bytes();
@@ -185,7 +185,7 @@ namespace Valralio.SDM_V2
         {
             if (FREQ_Inputs.Count > 0)
             {
-                StartElement2(buf, ref cur_idx, CFGTYP.frequency_inputs, FREQ_Inputs.Count, self_bytes);
+                Write_FlexCfg_Entry(buf, ref cur_idx, CFGTYP.frequency_inputs, FREQ_Inputs.Count, self_bytes);
                 foreach (FREQUENCY_Input t in FREQ_Inputs)
                 {
                     byte[] temp_arr = t.Get_Bytes();
@@ -199,7 +199,7 @@ namespace Valralio.SDM_V2
         {
             if (AUX_Outputs.Count > 0)
             {
-                StartElement2(buf, ref cur_idx, CFGTYP.aux_outputs, AUX_Outputs.Count, self_bytes);
+                Write_FlexCfg_Entry(buf, ref cur_idx, CFGTYP.aux_outputs, AUX_Outputs.Count, self_bytes);
                 foreach (AUX_Output t in AUX_Outputs)
                 {
                     byte[] temp_arr = t.Get_Bytes();
@@ -213,7 +213,7 @@ namespace Valralio.SDM_V2
         {
             if (LED_Outputs.Count > 0)
             {
-                StartElement2(buf, ref cur_idx, CFGTYP.led_outputs, LED_Outputs.Count, self_bytes);
+                Write_FlexCfg_Entry(buf, ref cur_idx, CFGTYP.led_outputs, LED_Outputs.Count, self_bytes);
                 foreach (LED_RGB t in LED_Outputs)
                 {
                     byte[] temp_arr = t.Get_Bytes();
@@ -246,7 +246,7 @@ namespace Valralio.SDM_V2
 
                 if (total_list_items > 0)
                 {
-                    StartElement2(buf, ref cur_idx, CFGTYP.can_device_labels, CAN_Buses.Count, self_bytes);
+                    Write_FlexCfg_Entry(buf, ref cur_idx, CFGTYP.can_device_labels, CAN_Buses.Count, self_bytes);
 
                     //Write out the number of devices per CAN bus
                     for (int t = 0; t < CAN_Buses.Count; t++)
@@ -292,7 +292,7 @@ namespace Valralio.SDM_V2
             if (CAN_Buses.Count > 0)
             {
                 //Write all the CAN Hardware Settings for all CAN buses
-                StartElement2(buf, ref cur_idx, CFGTYP.can_port_setup, CAN_Buses.Count, self_bytes);
+                Write_FlexCfg_Entry(buf, ref cur_idx, CFGTYP.can_port_setup, CAN_Buses.Count, self_bytes);
 
                 //For each CAN bus, write its data
                 foreach (CAN_Protocol temp_bus in CAN_Buses)
@@ -331,7 +331,7 @@ namespace Valralio.SDM_V2
                     total_rx_channels_all_buses += temp_bus.rx_list.Count;
                 }
 
-                StartElement2(buf, ref cur_idx, CFGTYP.can_rx_data, total_rx_channels_all_buses, self_bytes);
+                Write_FlexCfg_Entry(buf, ref cur_idx, CFGTYP.can_rx_data, total_rx_channels_all_buses, self_bytes);
 
                 foreach (CAN_Protocol t in CAN_Buses)
                 {
@@ -371,7 +371,7 @@ namespace Valralio.SDM_V2
                     }
                 }
             }
-            if (total_tx_messages > 0) StartElement2(buf, ref cur_idx, CFGTYP.can_tx_data, total_tx_messages, current_index);
+            if (total_tx_messages > 0) Write_FlexCfg_Entry(buf, ref cur_idx, CFGTYP.can_tx_data, total_tx_messages, current_index);
         }
 
         void Write_RS232_PORT_SETUP(byte[] buf, ref int cur_idx, byte[] self_buf, ref int self_bytes)
@@ -379,7 +379,7 @@ namespace Valralio.SDM_V2
             if (RS232_Buses.Count > 0)
             {
                 //Write all the RS232 Hardware Settings for all RS232 buses
-                StartElement2(buf, ref cur_idx, CFGTYP.rs232_port_setup, RS232_Buses.Count, self_bytes);
+                Write_FlexCfg_Entry(buf, ref cur_idx, CFGTYP.rs232_port_setup, RS232_Buses.Count, self_bytes);
                 //For each RS232 bus, write its data
                 foreach (RS232_Protocol temp_bus in RS232_Buses)
                 {
@@ -418,7 +418,7 @@ namespace Valralio.SDM_V2
                 total_rx_channels = items_in_list;
             }
 
-            if (total_rx_channels > 0) StartElement2(buf, ref cur_idx, CFGTYP.rs232_rx_data, total_rx_channels, self_bytes);
+            if (total_rx_channels > 0) Write_FlexCfg_Entry(buf, ref cur_idx, CFGTYP.rs232_rx_data, total_rx_channels, self_bytes);
             //Write the self buf
             foreach (RS232_Protocol t in RS232_Buses)
             {
@@ -441,7 +441,7 @@ namespace Valralio.SDM_V2
             if (LIN_Buses.Count > 0)
             {
                 //Write all the LIN Hardware Settings for all LIN buses
-                StartElement2(buf, ref cur_idx, CFGTYP.lin_port_setup, LIN_Buses.Count, self_bytes);
+                Write_FlexCfg_Entry(buf, ref cur_idx, CFGTYP.lin_port_setup, LIN_Buses.Count, self_bytes);
 
                 //For each LIN bus, write its data
                 foreach (LIN_Protocol temp_bus in LIN_Buses)
@@ -482,7 +482,7 @@ namespace Valralio.SDM_V2
                 total_rx_channels = items_in_list;
             }
 
-            if (total_rx_channels > 0) StartElement2(buf, ref cur_idx, CFGTYP.lin_rx_data, total_rx_channels, self_bytes);
+            if (total_rx_channels > 0) Write_FlexCfg_Entry(buf, ref cur_idx, CFGTYP.lin_rx_data, total_rx_channels, self_bytes);
 
             //Write the self buf
             foreach (LIN_Protocol t in LIN_Buses)
@@ -501,7 +501,7 @@ namespace Valralio.SDM_V2
         {
             if (FLAGS_User.Count > 0)
             {
-                StartElement2(buf, ref cur_idx, CFGTYP.custom_flags, FLAGS_User.Count, self_bytes);
+                Write_FlexCfg_Entry(buf, ref cur_idx, CFGTYP.custom_flags, FLAGS_User.Count, self_bytes);
                 foreach (USER_Flag t in FLAGS_User)
                 {
                     byte[] temp_arr = t.Get_Bytes();
@@ -530,7 +530,7 @@ namespace Valralio.SDM_V2
                 int tmp_positions = self_bytes;
 
                 //Seek ahead when writing
-                StartElement2(buf, ref cur_idx, CFGTYP.internal_channels, DEV_internal_channel_positions, self_bytes);
+                Write_FlexCfg_Entry(buf, ref cur_idx, CFGTYP.internal_channels, DEV_internal_channel_positions, self_bytes);
 
                 //Run through the list of datachannels and write them out....
                 foreach (INTERN_Channel t in INT_Channels)
@@ -563,7 +563,7 @@ namespace Valralio.SDM_V2
         {
             if (MATH_Channels.Count > 0)
             {
-                StartElement2(buf, ref cur_idx, CFGTYP.math_channels, MATH_Channels.Count, self_bytes);
+                Write_FlexCfg_Entry(buf, ref cur_idx, CFGTYP.math_channels, MATH_Channels.Count, self_bytes);
                 foreach (MATH_Channel t in MATH_Channels)
                 {
                     byte[] temp_arr = t.Get_Bytes();
@@ -577,7 +577,7 @@ namespace Valralio.SDM_V2
         {
             if (MATH_2D_Tables.Count > 0)
             {
-                StartElement2(buf, ref cur_idx, CFGTYP.tables_2d, MATH_2D_Tables.Count, self_bytes);
+                Write_FlexCfg_Entry(buf, ref cur_idx, CFGTYP.tables_2d, MATH_2D_Tables.Count, self_bytes);
                 foreach (MATH_Table_2D t in MATH_2D_Tables)
                 {
                     byte[] temp_arr = t.Get_Bytes();
@@ -593,7 +593,7 @@ namespace Valralio.SDM_V2
 
         /// <summary>
         /// One byte per channel, indexed by the channel's source reference rather than its list
-        /// position, in a block blg() bytes long. Every source reference must be below blg().
+        /// position, in a block Calculate_Data_Log_Buffer() bytes long. Every source reference must be below Calculate_Data_Log_Buffer().
         /// Positions with no channel keep their previous contents.
         /// </summary>
         void Write_CHANNEL_LOG_RATES(byte[] buf, ref int cur_idx, byte[] self_buf, ref int self_bytes)
@@ -601,7 +601,7 @@ namespace Valralio.SDM_V2
             //Support for variable log rates
             if (DEV_channel_variable_log_rates)
             {
-                StartElement2(buf, ref cur_idx, CFGTYP.channel_log_rates, blg(), self_bytes);
+                Write_FlexCfg_Entry(buf, ref cur_idx, CFGTYP.channel_log_rates, Calculate_Data_Log_Buffer(), self_bytes);
 
                 for (int t = 0; t < DataBuffer.Count; t++)
                 {
@@ -611,7 +611,7 @@ namespace Valralio.SDM_V2
                     ushort tmp_int = ((DataChannel)DataBuffer[t]).Get_Source_Ref();
                     self_buf[self_bytes + tmp_int] = ((DataChannel)DataBuffer[t]).log_rate;
                 }
-                self_bytes += blg();
+                self_bytes += Calculate_Data_Log_Buffer();
             }
         }
 
@@ -625,7 +625,7 @@ namespace Valralio.SDM_V2
             //Support for display filtering or variable display refresh
             if (DEV_channel_display_filter || DEV_channel_variable_display_refresh)
             {
-                StartElement2(buf, ref cur_idx, CFGTYP.channel_display_filter_list, blg(), self_bytes);
+                Write_FlexCfg_Entry(buf, ref cur_idx, CFGTYP.channel_refresh_filter, Calculate_Data_Log_Buffer(), self_bytes);
 
                 for (int t = 0; t < DataBuffer.Count; t++)
                 {
@@ -633,7 +633,7 @@ namespace Valralio.SDM_V2
                     int tmp_int = ((DataChannel)DataBuffer[t]).Get_Source_Ref();
                     self_buf[self_bytes + tmp_int] = display_refresh_filter_rates[t];
                 }
-                self_bytes += blg();
+                self_bytes += Calculate_Data_Log_Buffer();
             }
         }
 
@@ -649,7 +649,7 @@ namespace Valralio.SDM_V2
                 //If there are tracks to save
                 if (TRACKS.Count > 0)
                 {
-                    StartElement2(buf, ref cur_idx, CFGTYP.track_data, TRACKS.Count, self_bytes);
+                    Write_FlexCfg_Entry(buf, ref cur_idx, CFGTYP.track_data, TRACKS.Count, self_bytes);
                     foreach (RACE_Track t in TRACKS)
                     {
                         byte[] tmp_track = t.Get_Bytes();
@@ -668,7 +668,7 @@ namespace Valralio.SDM_V2
             //If there are color themes to save
             if (COLOR_Themes.Count > 0)
             {
-                StartElement2(buf, ref cur_idx, CFGTYP.custom_colors, COLOR_Themes.Count, self_bytes);
+                Write_FlexCfg_Entry(buf, ref cur_idx, CFGTYP.custom_colors, COLOR_Themes.Count, self_bytes);
                 foreach (ColorTheme t in COLOR_Themes)
                 {
                     byte[] tmp_color = t.Get_Bytes();
@@ -690,7 +690,7 @@ namespace Valralio.SDM_V2
                 if (COMBUSTION_Channels.Count > 0)
                 {
                     //Seek ahead when writing
-                    StartElement2(buf, ref cur_idx, CFGTYP.combustion_channels, COMBUSTION_Channels.Count, self_bytes);
+                    Write_FlexCfg_Entry(buf, ref cur_idx, CFGTYP.combustion_intern_channels, COMBUSTION_Channels.Count, self_bytes);
                     foreach (INTERN_Channel t in COMBUSTION_Channels)
                     {
                         byte[] temp_arr = t.Get_Bytes();
@@ -703,7 +703,7 @@ namespace Valralio.SDM_V2
                 // exists.
                 if (HS_AN_Inputs.Count > 0)
                 {
-                    StartElement2(buf, ref cur_idx, CFGTYP.hs_analog_inputs, COLOR_Themes.Count, self_bytes);
+                    Write_FlexCfg_Entry(buf, ref cur_idx, CFGTYP.hs_analog_inputs, HS_AN_Inputs.Count, self_bytes);
                     foreach (HS_ANALOG_Input t2 in HS_AN_Inputs)
                     {
 
@@ -715,7 +715,7 @@ namespace Valralio.SDM_V2
                         self_bytes += t2.length_in_bytes;                                  //Increase index
                     }
 
-                    StartElement2(buf, ref cur_idx, CFGTYP.trigger_setup, COLOR_Themes.Count, self_bytes);
+                    Write_FlexCfg_Entry(buf, ref cur_idx, CFGTYP.trigger_setup, 1, self_bytes);
                     byte[] temp_arr1 = new byte[trigger_setup.length_in_bytes];                //Temp array for data
                     trigger_setup.Get_Item_In_Raw_Format(ref temp_arr1);                    //Get the channel encoded data
                     Array.Copy(temp_arr1, 0, self_buf, self_bytes, trigger_setup.length_in_bytes);          //Transfer data to buffer

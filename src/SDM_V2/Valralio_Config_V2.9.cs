@@ -76,7 +76,7 @@ namespace Valralio.SDM_V2
             try
             {
                 // Clears the config-wide changed marker as well as the per-item ones.
-                bfm = false;
+                Notes_Changed = false;
 
                 int index = 0;
 
@@ -219,11 +219,11 @@ namespace Valralio.SDM_V2
                 // The tree's "Changed" column is held separately from the objects, so it has to be
                 // cleared as well to keep the settings tree display in step. The tree may not
                 // exist yet, hence the null check.
-                if (bfp != null)
+                if (channels_tree != null)
                 {
-                    for (index = 0; index < bfp.Nodes.Count; index++)
+                    for (index = 0; index < channels_tree.Nodes.Count; index++)
                     {
-                        bfp.Nodes[index].SetValue("Changed", false);
+                        channels_tree.Nodes[index].SetValue("Changed", false);
                     }
                 }
             }

@@ -58,7 +58,7 @@ namespace Valralio.SDM_V2
         public bool DEV_channel_variable_display_refresh = false;
         public bool DEV_channel_display_filter = false;
 
-        public SCREEN_TYPE DEV_screen_type = SCREEN_TYPE.SCREEN_LCD;
+        public SCREEN_TYPE DEV_screen_type = SCREEN_TYPE.MONOCHROME;
         public bool DEV_has_media_memory = false;
         public ushort DEV_max_display_pages = 0;
         public ushort DEV_max_custom_pages = 0;
@@ -414,7 +414,7 @@ namespace Valralio.SDM_V2
                 {
                     for (int i = input_idx; i >= 0 && i < ((Valralio.SDM_V1.Valralio_Config)config).HS_AN_Inputs.Count; i++)
                     {
-                        if (((Valralio.DataTypes_v1.HS_ANALOG_Input)((Valralio.SDM_V1.Valralio_Config)config).HS_AN_Inputs[input_idx]).data_source > (byte)Valralio.SDM_V1.PDatatypes.HS_ANALOG_Input.HS_DATA_SOURCE.hs_ai_data_src_unused)
+                        if (((Valralio.DataTypes_v1.HS_ANALOG_Input)((Valralio.SDM_V1.Valralio_Config)config).HS_AN_Inputs[i]).data_source > (byte)Valralio.SDM_V1.PDatatypes.HS_ANALOG_Input.HS_DATA_SOURCE.hs_ai_data_src_unused)
                         {
                             return true;
                         }
@@ -541,7 +541,7 @@ namespace Valralio.SDM_V2
 
                         if (data_channel.is_32bit)
                         {
-                            return data_channel.Get_LogBuffer_Index() * 2;
+                            return data_channel.Get_LogBuffer_Index() * 2 + 4;
                         }
                         else
                         {
