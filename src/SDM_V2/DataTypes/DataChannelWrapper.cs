@@ -32,9 +32,7 @@ namespace Valralio.SDM_V2.DataTypes
         public string Functions
         {
             get { return doe.Functions; }
-            // The getter reads Functions but the setter writes Function, so a value set here is
-            // not necessarily what the getter returns next.
-            set { doe.Function = value; }
+            set { doe.Functions = value; }
         }
 
         public virtual string Internal_Units
