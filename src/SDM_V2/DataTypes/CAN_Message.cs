@@ -1,5 +1,5 @@
 using System;
-using Valralio.SDM_V2.COMMS.CAN;
+using static Valralio.SDM_V2.COMMS.CAN;
 
 namespace Valralio.SDM_V2.DataTypes
 {

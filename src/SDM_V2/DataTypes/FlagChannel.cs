@@ -4,8 +4,8 @@ using Valralio.Domain;
 namespace Valralio.SDM_V2.DataTypes
 {
     /// <summary>
-    /// One flag of a data channel: set when the channel's value has the mask bits set, or, for a
-    /// value flag, when the value equals the mask. In the flag buffer its reference is 0x1000 plus
+    /// One flag of a data channel: set when the channel's value has the mask bits set, or, for an
+    /// enumeration flag, when the value equals the mask. In the flag buffer its reference is 0x1000 plus
     /// its position there.
     /// </summary>
     public class FlagChannel
@@ -19,8 +19,8 @@ namespace Valralio.SDM_V2.DataTypes
 
         public DataChannel parent;
         public string label = "";
-        public ushort mask;
-        public bool value_compare;
+        public ushort maskhex;
+        public bool Enumeration;
         public bool invert = false;
         public bool label_editable;
         public bool add_to_flagbuffer = true;
@@ -40,12 +40,12 @@ namespace Valralio.SDM_V2.DataTypes
         {
         }
 
-        public FlagChannel(DataChannel _parent, string _label, int _mask, bool _value_compare, bool _label_editable, int _display_type)
+        public FlagChannel(DataChannel _parent, string _label, int _mask, bool _enumeration, bool _label_editable, int _display_type)
         {
             parent = _parent;
             label = _label;
-            mask = (ushort)_mask;
-            value_compare = _value_compare;
+            maskhex = (ushort)_mask;
+            Enumeration = _enumeration;
             label_editable = _label_editable;
             display_type = _display_type;
         }
@@ -83,10 +83,10 @@ namespace Valralio.SDM_V2.DataTypes
         {
             if (parent == null) return 0;
             bool set;
-            if (value_compare)
-                set = parent.raw_value == mask;
+            if (Enumeration)
+                set = parent.raw_value == maskhex;
             else
-                set = (parent.raw_value & mask) != 0;
+                set = (parent.raw_value & maskhex) != 0;
             return (byte)(set != invert ? 1 : 0);
         }
 
