@@ -49,6 +49,11 @@ namespace Valralio.SDM_V2.DataTypes
             set { channel_enabled = (byte)(value ? 1 : 0); }
         }
 
+        public Valralio_Config_V2 Get_Parent_Config()
+        {
+            return parent_config;
+        }
+
         public override int Size_Bytes()
         {
             return INTERN_BYTES;
