@@ -59,6 +59,7 @@ namespace Valralio.SDM_V2.DataTypes
         public int period_ms
         {
             get { return tx_period_ms; }
+            set { tx_period_ms = (ushort)value; CHANGED = true; }
         }
 
         [DisplayName("Message-Name")]
