@@ -1,21 +1,12 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Valralio.SDM_V2.ANALYSIS.REPORTS;
-using Valralio.SDM_V2.HW_VERSION_V2;
 using DevExpress.Utils;
-using Valralio.SDM_V2.DOWNLOAD_UPLOAD;
 using Valralio.SDM_V2.COMMS;
 using FTD2XX_NET;
-using Valralio.SDM_V2.FORM_MAIN_;
-using Valralio.SDM_V2.UTILITIES;
-using Valralio.SDM_V2.SettingsPages;
 using static Valralio.Domain._UNITS;
 using Valralio.Domain;
 using Valralio.SDM_V2.DataTypes;
-using Valralio.SDM_V2.ANALYSIS.MATH;
-using Valralio.SDM_V2.ANALYSIS.SENSORS;
-using Valralio.SDM_V2.SIMULATION;
 using Valralio.SETTINGS;
 
 

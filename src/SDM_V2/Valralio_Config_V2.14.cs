@@ -5,7 +5,6 @@ using System.ComponentModel;
 using Valralio.SDM_V2.DataTypes;
 using Valralio.SETTINGS;
 using DevExpress.XtraEditors.Repository;
-using Valralio.SDM_V2.Forms;
 
 namespace Valralio.SDM_V2
 {

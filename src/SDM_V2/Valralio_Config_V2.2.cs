@@ -6,7 +6,6 @@ using Valralio.SDM_V2.DataTypes;
 using Valralio.SETTINGS;
 using System.ComponentModel;
 using Valralio.SDM_V2;
-using Valralio.Settings.Lists;
 using DevExpress.Utils.Design.SmartTag;
 
 namespace Valralio.SDM_V2

@@ -172,7 +172,7 @@ namespace Valralio.SDM_V2
 
                     for (int i = 0; i < ((Valralio.SDM_V1.Valralio_Config)config).HS_AN_Inputs.Count; i++)
                     {                        
-                        if (((Valralio.DataTypes_v1.HS_ANALOG_Input)((Valralio.SDM_V1.Valralio_Config)config).HS_AN_Inputs[i]).data_source != (byte)Valralio.SDM_V1.PDatatypes.HS_ANALOG_Input.HS_DATA_SOURCE.hs_ai_data_src_unused)
+                        if (((Valralio.DataTypes_v1.HS_ANALOG_Input)((Valralio.SDM_V1.Valralio_Config)config).HS_AN_Inputs[i]).data_source != (byte)DataTypes.HS_ANALOG_Input.HS_DATA_SOURCE.hs_ai_data_src_unused)
                         {
                             num_inputs++;
                         }
@@ -414,7 +414,7 @@ namespace Valralio.SDM_V2
                 {
                     for (int i = input_idx; i >= 0 && i < ((Valralio.SDM_V1.Valralio_Config)config).HS_AN_Inputs.Count; i++)
                     {
-                        if (((Valralio.DataTypes_v1.HS_ANALOG_Input)((Valralio.SDM_V1.Valralio_Config)config).HS_AN_Inputs[i]).data_source > (byte)Valralio.SDM_V1.PDatatypes.HS_ANALOG_Input.HS_DATA_SOURCE.hs_ai_data_src_unused)
+                        if (((Valralio.DataTypes_v1.HS_ANALOG_Input)((Valralio.SDM_V1.Valralio_Config)config).HS_AN_Inputs[i]).data_source > (byte)DataTypes.HS_ANALOG_Input.HS_DATA_SOURCE.hs_ai_data_src_unused)
                         {
                             return true;
                         }

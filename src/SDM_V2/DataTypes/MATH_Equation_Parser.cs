@@ -1,5 +1,6 @@
 using System;
 using Valralio.Shared;
+using Valralio.SDM_V2.Properties;
 
 
 namespace Valralio.SDM_V2.DataTypes
