@@ -30,6 +30,11 @@ namespace Valralio.SDM_V2
             int cur_idx = 0;
             int self_bytes = 0;
 
+            // Per-channel display refresh (low nibble) and filter (high nibble), in DataBuffer order
+            display_refresh_filter_rates.Clear();
+            foreach (DataChannel d in DataBuffer)
+                display_refresh_filter_rates.Add((byte)((d.display_refresh & 0x0F) | (d.display_filter << 4)));
+
             Write_FUNCTION_POINTERS(dir, ref cur_idx, data, ref self_bytes);
             Write_DISPLAY_PAGES(dir, ref cur_idx, data, ref self_bytes);
             Write_DISPLAY_ELEMENTS(dir, ref cur_idx, data, ref self_bytes);

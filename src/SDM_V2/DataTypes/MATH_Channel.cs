@@ -69,7 +69,7 @@ namespace Valralio.SDM_V2.DataTypes
 
         public override int Size_Bytes()
         {
-            return CHANNEL_BYTES + LABEL_BYTES + 3 * MATH_Equation.MAX_OPERATIONS;
+            return CHANNEL_BYTES + LABEL_BYTES + 5 * MATH_Equation.MAX_OPERATIONS;
         }
 
         public override byte[] Get_Bytes()

@@ -1,0 +1,126 @@
+using System;
+using System.Linq;
+using Valralio.SDM_V2;
+using Valralio.SDM_V2.DataTypes;
+using Valralio.SDM_V2.Properties;
+using Valralio.SETTINGS;
+using Xunit;
+
+namespace IxriTro.Tests.SDM_V2
+{
+    public class ConfigV2Tests
+    {
+        [Theory]
+        [InlineData(550, typeof(SDM_550_Config_V2))] [InlineData(330, typeof(SDM_330_Config_V2))]
+        [InlineData(700, typeof(SDM_700_Config_V2))] [InlineData(2000, typeof(PCA_2000_Config_V2))]
+        [InlineData(2001, typeof(PCA_2001_Config_V2))] [InlineData(10, typeof(PBC_Pro_Config_V2))]
+        [InlineData(50, typeof(EXPa8_50_Config_V2))] [InlineData(100, typeof(SDM_100_Config_V2))]
+        [InlineData(102, typeof(SDM_102_Config_V2))] [InlineData(300, typeof(SDM_300_Config_V2))]
+        [InlineData(301, typeof(SDM_301_Config_V2))] [InlineData(500, typeof(SDM_500_Config_V2))]
+        [InlineData(501, typeof(SDM_500GPS_Config_V2))] [InlineData(1, typeof(CAN_RX_Config_V2))]
+        public void The_factory_makes_each_device_model(uint code, Type model)
+        {
+            Assert.IsType(model, ValralioDevicesFactory.CreateValralioDeviceConfiguration(code, 0));
+        }
+
+        static SDM_550_Config_V2 Sdm550()
+        {
+            var c = new SDM_550_Config_V2(0);
+            ((ANALOG_Input)c.AN_Inputs[0]).channel_enabled = 1;
+            ((DIGITAL_Input)c.DI_Inputs[0]).channel_enabled = 1;
+            ((INTERN_Channel)c.INT_Channels[0]).Enabled = true;
+            c.MATH_Channels.Add(new MATH_Channel(c) { label = "CALC" });
+            c.External_Trigger_Compile_Configuration();
+            return c;
+        }
+
+        [Fact]
+        public void Compile_orders_the_buffer_and_numbers_the_channels()
+        {
+            var c = Sdm550();
+            var kinds = c.DataBuffer.Select(o => o.GetType()).ToList();
+            Assert.True(kinds.IndexOf(typeof(ANALOG_Input)) < kinds.IndexOf(typeof(DIGITAL_Input)));
+            Assert.True(kinds.IndexOf(typeof(DIGITAL_Input)) < kinds.IndexOf(typeof(INTERN_Channel)));
+            Assert.Equal(typeof(MATH_Channel), kinds.Last());
+            ushort next = 0;
+            foreach (DataChannel d in c.DataBuffer.Cast<DataChannel>().Where(d => !d.realtime_only_channel))
+            {
+                Assert.Equal(next, d.Get_Source_Ref());
+                next += (ushort)(d.is_32bit ? 2 : 1);
+            }
+        }
+
+        [Fact]
+        public void A_channel_reference_follows_its_channel_through_a_recompile()
+        {
+            var c = Sdm550();
+            var an2 = (ANALOG_Input)c.AN_Inputs[1];
+            an2.channel_enabled = 1;
+            c.External_Trigger_Compile_Configuration();
+            var aux = (AUX_Output)c.AUX_Outputs[0];
+            aux.enabled = 1;
+            aux.source_ref = an2.Get_Source_Ref();
+            ((ANALOG_Input)c.AN_Inputs[0]).channel_enabled = 0;
+            c.External_Trigger_Compile_Configuration();
+            Assert.Equal(an2.Get_Source_Ref(), aux.source_ref);
+            Assert.Contains("AUX1", an2.usage_report);
+        }
+
+        [Fact]
+        public void Warnings_block_a_config_with_an_unnamed_channel_and_pass_a_sound_one()
+        {
+            var c = Sdm550();
+            Assert.True(c.Check_for_Warnings_Errors(false, false), c.config_warnings + c.config_errors);
+            ((MATH_Channel)c.MATH_Channels[0]).label = "";
+            c.External_Trigger_Compile_Configuration();
+            Assert.False(c.Check_for_Warnings_Errors(false, false));
+        }
+
+        [Fact]
+        public void The_equation_parser_accepts_a_valid_equation_and_names_the_fault_of_another()
+        {
+            var c = Sdm550();
+            MATH_Equation_Parser.Set_Parent_Config(c);
+            MATH_Equation_Parser.Set_Equation(new MATH_Equation());
+            string label = ((DataChannel)c.DataBuffer[0]).Label;
+            MATH_Equation_Parser.Evaluate_Equation("(" + label + "+5)*2", out string pequ, out string err, out string info);
+            Assert.Equal(Resources._None, err);
+            MATH_Equation_Parser.Evaluate_Equation("(" + label + "+5", out pequ, out err, out info);
+            Assert.Equal(Resources._Missing__Right__Parenthesis, err);
+        }
+
+        [Fact]
+        public void The_settings_file_fills_the_alarm_settings_the_compile_reads()
+        {
+            var c = Sdm550();
+            Assert.True(Valralio_Config_V2.Search_For_Setting(c, Valralio_Config_V2.CFGTYP.functions_settings_alarms, "OIL__P_ALARM", "SETTINGS_MODULES_ALARM_1", out string v));
+            Assert.Equal("f", v);
+            var rate = c.FUNCTION_Settings.Cast<DSet>().First(s => s.SETTING == "LOG_RATE");
+            rate.VALUE = "50 Hz";
+            Assert.Equal(2, rate.Get_num_Value());
+        }
+
+        [Fact]
+        public void The_image_reads_back_inputs_and_math_channels()
+        {
+            var c = Sdm550();
+            var back = new SDM_550_Config_V2(0);
+            back.FlexCfg_Fill_Config_from_Array(c.FlexCfg_Export_Config_to_Array(true));
+            Assert.Equal(1, ((ANALOG_Input)back.AN_Inputs[0]).channel_enabled);
+            Assert.Equal("CALC", ((MATH_Channel)back.MATH_Channels[0]).Label);
+        }
+
+        [Fact]
+        public void The_settings_tree_lists_the_nodes_of_the_device_capabilities()
+        {
+            var c = Sdm550();
+            var tree = new DevExpress.XtraTreeList.TreeList();
+            c.Initialise_DataConfigTree(tree, new DevExpress.Utils.SharedImageCollection());
+            var names = ((System.Collections.IEnumerable)tree.DataSource).Cast<NodeObj>().Select(n => n.SETTING).ToList();
+            Assert.Contains("Analog Inputs", names);
+            Assert.Contains("CAN Bus 1", names);
+            Assert.Contains("Driver Shift Lights", names);
+            Assert.DoesNotContain("Combustion", names);
+        }
+    }
+}
