@@ -122,5 +122,42 @@ namespace IxriTro.Tests.SDM_V2
             Assert.Contains("Driver Shift Lights", names);
             Assert.DoesNotContain("Combustion", names);
         }
+
+        [Fact]
+        public void A_16_bit_bitfield_takes_70_bytes_in_the_image_and_the_next_record_follows_it()
+        {
+            var c = Sdm550();
+            c.USER_Bitfields.Add(new USER_Bitfield(c) { label = "BF16" });
+            c.USER_Bitfields.Add(new USER_Bitfield(c) { label = "BF32", is_32bit = true });
+            ((USER_Bitfield)c.USER_Bitfields[1]).bit_sources[31] = 2000;
+            var back = new SDM_550_Config_V2(0);
+            back.FlexCfg_Fill_Config_from_Array(c.FlexCfg_Export_Config_to_Array(true));
+            var b32 = (USER_Bitfield)back.USER_Bitfields[1];
+            Assert.Equal("BF32", b32.Label);
+            Assert.Equal(2000, b32.bit_sources[31]);
+        }
+
+        [Fact]
+        public void A_math_channel_reports_its_channel_operands_but_not_its_constants()
+        {
+            var c = Sdm550();
+            var m = (MATH_Channel)c.MATH_Channels[0];
+            var an1 = (DataChannel)c.DataBuffer[0];
+            var di1 = (DataChannel)c.DataBuffer[1];
+            m.EQUATION = an1.Label + "+" + di1.Get_Source_Ref();
+            Assert.Equal(Resources._None, m.equation_error);
+            Assert.NotNull(m.Check_if_channel_is_used(an1.Get_Source_Ref()));
+            Assert.Null(m.Check_if_channel_is_used(di1.Get_Source_Ref()));
+        }
+
+        [Fact]
+        public void A_number_setting_keeps_to_its_range()
+        {
+            var c = Sdm550();
+            var first = c.FUNCTION_Settings.Cast<DSet>().First(s => s.SETTING == "SHIFT_LIGHT_1");
+            Assert.Equal(60, first.Get_num_Value());
+            first.VALUE = "300";
+            Assert.Equal(255, first.Get_num_Value());
+        }
     }
 }
