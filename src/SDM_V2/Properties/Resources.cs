@@ -14,7 +14,7 @@ namespace Valralio.SDM_V2.Properties
     {
         public static string Internal_Factor____ { get { return "Internal_Factor____"; } }
         public static string _AND { get { return "&"; } }
-        public static string _Break { get { return ") "; } }
+        public static string _Break { get { return "@"; } }
         public static string _Comma { get { return ","; } }
         public static string _Divide { get { return "/"; } }
         public static string _Equals { get { return "EQU["; } }
@@ -63,10 +63,10 @@ namespace Valralio.SDM_V2.Properties
         public static string _Value_Out_of_Range { get { return "_Value_Out_of_Range"; } }
         public static string _XOR { get { return "^"; } }
         public static string ___Equation___ { get { return "___Equation___"; } }
-        public static string _hash { get { return "("; } }
+        public static string _hash { get { return "$"; } }
         public static string _nn { get { return "_nn"; } }
         public static string _op { get { return "@"; } }
-        public static string flag { get { return "("; } }
+        public static string flag { get { return "$"; } }
         public static string oP { get { return "#"; } }
 
         public static Bitmap ExportLocked { get { return new Bitmap(16, 16); } }

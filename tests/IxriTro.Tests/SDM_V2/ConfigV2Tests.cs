@@ -85,6 +85,8 @@ namespace IxriTro.Tests.SDM_V2
             string label = ((DataChannel)c.DataBuffer[0]).Label;
             MATH_Equation_Parser.Evaluate_Equation("(" + label + "+5)*2", out string pequ, out string err, out string info);
             Assert.Equal(Resources._None, err);
+            MATH_Equation_Parser.Evaluate_Equation("SQR[" + label + "]", out pequ, out err, out info);
+            Assert.Equal(Resources._None, err);
             MATH_Equation_Parser.Evaluate_Equation("(" + label + "+5", out pequ, out err, out info);
             Assert.Equal(Resources._Missing__Right__Parenthesis, err);
         }
