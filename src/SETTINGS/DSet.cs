@@ -174,17 +174,25 @@ namespace Valralio.SETTINGS
 
         public string Check_if_channel_is_used(int ch)
         {
-            if (kind == KIND.source_channel && (ushort)num_value == ch)
+            if (Holds_Channel() && (ushort)num_value == ch)
                 return DESCRIPTION + ",";
             return null;
         }
 
         /// <summary>
-        /// A source channel setting follows its channel to the channel's new reference.
+        /// Source channel and channel function settings hold a channel reference.
+        /// </summary>
+        private bool Holds_Channel()
+        {
+            return kind == KIND.source_channel || kind == KIND.channel_function;
+        }
+
+        /// <summary>
+        /// A setting that holds a channel follows it to the channel's new reference.
         /// </summary>
         public void Rematch_Setting()
         {
-            if (kind == KIND.source_channel)
+            if (Holds_Channel())
                 num_value = (short)Valralio_Config_V2.Rematch_Source_Ref(parent_config, (ushort)num_value);
         }
 
