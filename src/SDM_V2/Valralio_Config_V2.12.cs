@@ -1,21 +1,12 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Valralio.SDM_V2.ANALYSIS.REPORTS;
-using Valralio.SDM_V2.HW_VERSION_V2;
 using DevExpress.Utils;
-using Valralio.SDM_V2.DOWNLOAD_UPLOAD;
 using Valralio.SDM_V2.COMMS;
 using FTD2XX_NET;
-using Valralio.SDM_V2.FORM_MAIN_;
-using Valralio.SDM_V2.UTILITIES;
-using Valralio.SDM_V2.SettingsPages;
-using Valralio.Domain._UNITS;
+using static Valralio.Domain._UNITS;
 using Valralio.Domain;
 using Valralio.SDM_V2.DataTypes;
-using Valralio.SDM_V2.ANALYSIS.MATH;
-using Valralio.SDM_V2.ANALYSIS.SENSORS;
-using Valralio.SDM_V2.SIMULATION;
 using Valralio.SETTINGS;
 
 
@@ -330,11 +321,11 @@ namespace Valralio.SDM_V2
                         // -2 means no image lookup was attempted. A key missing from the image
                         // collection gives -1 from IndexOf instead.
                         int index = -2;
-                        if (bfl != null && index_icon != -1)
+                        if (shared_images != null && index_icon != -1)
                         {
                             if (cols[index_icon] != "")
                             {
-                                index = bfl.ImageSource.Images.Keys.IndexOf(cols[index_icon]);
+                                index = shared_images.ImageSource.Images.Keys.IndexOf(cols[index_icon]);
                             };
                         };
                         string dispname = bz.fra(179920);
@@ -644,7 +635,7 @@ namespace Valralio.SDM_V2
             switch (type)
             {
                 case DEVICE_TYPE.SDM300:
-                case DEVICE_TYPE.SDM301:
+                case DEVICE_TYPE.SDM300IO:
                 case DEVICE_TYPE.SDM500:
                 case DEVICE_TYPE.SDM500GPS:
                     {
