@@ -215,8 +215,8 @@ namespace IxriTro
         {
             // The defaults are reset only when a configuration is loaded. The object is cast, so
             // it must be a Valralio_Config_V2.
-            if (devconfiguration != null)
-                Valralio.SDM_V2.Valralio_Config_V2.Initialise_Function_Settings_to_Default_Values((Valralio.SDM_V2.Valralio_Config_V2)devconfiguration);
+            if (Valralio_Config != null)
+                Valralio.SDM_V2.Valralio_Config_V2.Initialise_Function_Settings_to_Default_Values((Valralio.SDM_V2.Valralio_Config_V2)Valralio_Config);
         }
 
         /// <summary>
@@ -288,7 +288,7 @@ namespace IxriTro
         /// </summary>
         private void Update_Comms_Mode()
         {
-            Valralio.SDM_V2.COMMS.DEVICE_Comms.Set_Comms_Mode(Get_Comms_Mode());
+            Valralio.SDM_V2.COMMS.DEVICE_Comms.Set_Comms_Mode(Get_Comm_Options());
         }
         #endregion
 
@@ -300,9 +300,9 @@ namespace IxriTro
         /// </summary>
         private void Read_Configuration_from_Device()
         {
-            Valralio.SDM_V2.COMMS.DEVICE_Comms.ProgressMade pm = Update_Progress_to_Console;
+            Valralio.SDM_V2.COMMS.DEVICE_Comms.ProgressMade pm = UpdateProgressBar;
 
-            byte comms_mode = Get_Comms_Mode();
+            byte comms_mode = Get_Comm_Options();
 
             // Mode 0 means no communication mode is selected, so the user is warned before any
             // port is opened.
@@ -323,7 +323,7 @@ namespace IxriTro
 
             // A return value of 0 from Find_Device means a device was found. Any other value skips
             // the read but still refreshes the controls and resets the console.
-            if (Valralio.SDM_V2.COMMS.DEVICE_Comms.Find_Device(Update_Progress_to_Console, false, false) == 0)
+            if (Valralio.SDM_V2.COMMS.DEVICE_Comms.Find_Device(UpdateProgressBar, false, false) == 0)
             {
                 Refresh_Comms_Controls();
                 byte[] rt = Valralio.SDM_V2.COMMS.DEVICE_Comms.Read_Device_Config(pm);
@@ -336,14 +336,14 @@ namespace IxriTro
                     // When a configuration has unsaved changes, the user must agree to discard
                     // them. Answering No drops the data just read and keeps the edited
                     // configuration.
-                    if (devconfiguration != null && ((Valralio.SDM_V2.Valralio_Config_V2)devconfiguration).CONFIG_STATUS == Valralio.SDM_V2.Valralio_Config_V2.config_status.CHANGED)
+                    if (Valralio_Config != null && ((Valralio.SDM_V2.Valralio_Config_V2)Valralio_Config).CONFIG_STATUS == Valralio.SDM_V2.Valralio_Config_V2.config_status.CHANGED)
                     {
                         if (Valralio.Shared.MBox.WarningQuestion("STR_ERROR_INFORM", "STR_CONFIG_CHANGED_DISCARD", 0) == DialogResult.Yes)
                         {
                             Close_Configuration_File();
                             // The reference is cleared so the new configuration replaces it even
                             // if parsing fails below.
-                            devconfiguration = null;
+                            Valralio_Config = null;
                         }
                         else
                         {
@@ -355,15 +355,15 @@ namespace IxriTro
                     {
                         // The array is parsed using the configuration generation of the detected
                         // device. A null result means the data was not a valid configuration.
-                        devconfiguration = Valralio.SDM_V2.Valralio_Config_V2.Valralio_Config_from_Array(rt, Valralio.SDM_V2.COMMS.DEVICE_Comms.Get_Dev_Id_CFG_Generation());
+                        Valralio_Config = Valralio.SDM_V2.Valralio_Config_V2.Valralio_Config_from_Array(rt, Valralio.SDM_V2.COMMS.DEVICE_Comms.Get_Dev_Id_CFG_Generation());
 
                         Show_Wait_Form("STR_LOAD_CONFIG_FROM_DEV_COMPLETE", "");
 
-                        if (devconfiguration != null)
+                        if (Valralio_Config != null)
                         {
                             // The ID settings are copied from the new configuration before the
                             // views are filled, so the views see the device identity.
-                            Valralio.SDM_V2.COMMS.DEVICE_Comms.Copy_ID_Settings_to_Other_ID(((Valralio.SDM_V2.Valralio_Config_V2)devconfiguration).device_id);
+                            Valralio.SDM_V2.COMMS.DEVICE_Comms.Copy_ID_Settings_to_Other_ID(((Valralio.SDM_V2.Valralio_Config_V2)Valralio_Config).device_id);
                             // The properties, settings, status table, data and charts are filled
                             // in that order from the new configuration. The status becomes synced
                             // only after all of them are filled.
@@ -373,12 +373,12 @@ namespace IxriTro
                             Update_Data_from_Configuration();
                             Update_Charts_from_Configuration();
                             Hide_Wait_Form();
-                            ((Valralio.SDM_V2.Valralio_Config_V2)devconfiguration).Update_Config_Status(Valralio.SDM_V2.Valralio_Config_V2.config_status.SYNCED_WITH_DEVICE);
+                            ((Valralio.SDM_V2.Valralio_Config_V2)Valralio_Config).Update_Config_Status(Valralio.SDM_V2.Valralio_Config_V2.config_status.SYNCED_WITH_DEVICE);
 
                             // Make sure program switches to the configuration panel
-                            if (tab.PageVisible)
+                            if (xtraTabPage_Config.PageVisible)
                             {
-                                this.dataTabControl.SelectedTabPage = this.tab;
+                                this.dataTabControl.SelectedTabPage = this.xtraTabPage_Config;
                                 Visual_Configuration.Focus_Tree();
                             }
                         }
@@ -395,7 +395,7 @@ namespace IxriTro
             Refresh_Comms_Controls();
 
             // The console progress is reset to zero with empty text on every path out of the read.
-            Update_Progress_to_Console(0, 100, 0, "", System.Drawing.Color.Blue, false);
+            UpdateProgressBar(0, 100, 0, "", System.Drawing.Color.Blue, false);
         }
 
         /// <summary>
@@ -405,19 +405,19 @@ namespace IxriTro
         {
             // When no comms mode is selected, the write returns without any message, unlike the
             // read.
-            if (Get_Comms_Mode() == 0)
+            if (Get_Comm_Options() == 0)
                 return;
 
             // A configuration whose device type is unknown cannot be written, because the type
             // check below would have nothing to compare against.
-            if (devconfiguration == null || ((Valralio.SDM_V2.Valralio_Config_V2)devconfiguration).device_id.type == Valralio.SDM_V2.Valralio_Config_V2.DEVICE_TYPE.UNKNOWN)
+            if (Valralio_Config == null || ((Valralio.SDM_V2.Valralio_Config_V2)Valralio_Config).device_id.type == Valralio.SDM_V2.Valralio_Config_V2.DEVICE_TYPE.UNKNOWN)
             {
                 Valralio.Shared.MBox.WarningMessage("STR_ERROR_NO_DATA", "STR_ERROR_NO_DATA1");
                 return;
             }
 
             // The same progress delegate reports both the device search and the write.
-            Valralio.SDM_V2.COMMS.DEVICE_Comms.ProgressMade pm = Update_Progress_to_Console;
+            Valralio.SDM_V2.COMMS.DEVICE_Comms.ProgressMade pm = UpdateProgressBar;
 
             // Live view is paused before any device traffic, so its polling does not overlap the
             // write.
@@ -426,7 +426,7 @@ namespace IxriTro
                 Pause_LiveView();
             }
 
-            if (Valralio.SDM_V2.COMMS.DEVICE_Comms.Find_Device(Update_Progress_to_Console, false, false) == 0)
+            if (Valralio.SDM_V2.COMMS.DEVICE_Comms.Find_Device(UpdateProgressBar, false, false) == 0)
             {
                 Boolean ok = true;
 
@@ -434,20 +434,20 @@ namespace IxriTro
 
                 // The connected device must be the same type as the loaded configuration.
                 // Otherwise the message names both types and every later step is skipped.
-                if (Valralio.SDM_V2.COMMS.DEVICE_Comms.Get_Dev_Id_Type() != ((Valralio.SDM_V2.Valralio_Config_V2)devconfiguration).device_id.type)
+                if (Valralio.SDM_V2.COMMS.DEVICE_Comms.Get_Dev_Id_Type() != ((Valralio.SDM_V2.Valralio_Config_V2)Valralio_Config).device_id.type)
                 {
-                    Valralio.Shared.MBox.ErrorMessage("STR_ERROR_INVALID1", "STR_ERROR_INVALID" + Valralio.SDM_V2.COMMS.DEVICE_Comms.Get_Dev_Id_Type().ToString() + "STR_EXP_CONFIG_TYPE" + ((Valralio.SDM_V2.Valralio_Config_V2)devconfiguration).device_id.type.ToString() + "STR_REL_SELECT_DEVICE_TYPE");
+                    Valralio.Shared.MBox.ErrorMessage("STR_ERROR_INVALID1", "STR_ERROR_INVALID" + Valralio.SDM_V2.COMMS.DEVICE_Comms.Get_Dev_Id_Type().ToString() + "STR_EXP_CONFIG_TYPE" + ((Valralio.SDM_V2.Valralio_Config_V2)Valralio_Config).device_id.type.ToString() + "STR_REL_SELECT_DEVICE_TYPE");
                     ok = false;
                 }
 
                 // Warnings and errors are checked only when the device type matched, so a type
                 // mismatch shows just one message.
                 if (ok)
-                    ok = ((Valralio.SDM_V2.Valralio_Config_V2)devconfiguration).Check_for_Warnings_Errors(true, true);
+                    ok = ((Valralio.SDM_V2.Valralio_Config_V2)Valralio_Config).Check_for_Warnings_Errors(true, true);
 
                 // A true result from the firmware check opens the firmware update and cancels this
                 // write. The user must start the write again afterwards.
-                if (ok && Valralio.SDM_V2.COMMS.DEVICE_Comms.Check_Firmware_Version(devconfiguration))
+                if (ok && Valralio.SDM_V2.COMMS.DEVICE_Comms.Check_Firmware_Version(Valralio_Config))
                 {
                     Open_Firmware_Update();
                     ok = false;
@@ -464,16 +464,16 @@ namespace IxriTro
 
                     // The comms mode is passed on again just before writing, so the write uses the
                     // current menu selection.
-                    Valralio.SDM_V2.COMMS.DEVICE_Comms.Set_Comms_Mode(Get_Comms_Mode());
+                    Valralio.SDM_V2.COMMS.DEVICE_Comms.Set_Comms_Mode(Get_Comm_Options());
 
                     // The device type is compared a second time, after the checks and the mode
                     // change. The write goes ahead only if the connected device still matches the
                     // configuration.
-                    if (Valralio.SDM_V2.COMMS.DEVICE_Comms.Get_Dev_Id_Type() == ((Valralio.SDM_V2.Valralio_Config_V2)devconfiguration).device_id.type)
+                    if (Valralio.SDM_V2.COMMS.DEVICE_Comms.Get_Dev_Id_Type() == ((Valralio.SDM_V2.Valralio_Config_V2)Valralio_Config).device_id.type)
                     {
                         // Only devices that report a real-time clock are read and synced, so other
                         // device types never receive a time command.
-                        if (((Valralio.SDM_V2.Valralio_Config_V2)devconfiguration).DEV_has_realtime_clock)
+                        if (((Valralio.SDM_V2.Valralio_Config_V2)Valralio_Config).DEV_has_realtime_clock)
                         {
                             // Check the device time
                             DateTime dev_time = Valralio.SDM_V2.COMMS.DEVICE_Comms.Read_Device_Time();
@@ -494,7 +494,7 @@ namespace IxriTro
 
                         // When the export returns null or an empty array, nothing is written and
                         // no message is shown.
-                        byte[] data = ((Valralio.SDM_V2.Valralio_Config_V2)devconfiguration).FlexCfg_Export_Config_to_Array(false);
+                        byte[] data = ((Valralio.SDM_V2.Valralio_Config_V2)Valralio_Config).FlexCfg_Export_Config_to_Array(false);
 
                         if (data != null && data.Length>0)
                         {
@@ -502,10 +502,10 @@ namespace IxriTro
 
                             // Counters and the alarm log are cleared only when the configuration
                             // holds log items.
-                            if (((Valralio.SDM_V2.Valralio_Config_V2)devconfiguration).ENGLOG_Items.Count > 0)  // log items are present in the configuration
+                            if (((Valralio.SDM_V2.Valralio_Config_V2)Valralio_Config).ENGLOG_Items.Count > 0)  // log items are present in the configuration
                             {
-                                result = Valralio.SDM_V2.COMMS.DEVICE_Comms.Clear_Max_Min_Cnt_Items((Valralio.SDM_V2.Valralio_Config_V2)this.devconfiguration);
-                                result = Valralio.SDM_V2.COMMS.DEVICE_Comms.Clear_Alarms_Log((Valralio.SDM_V2.Valralio_Config_V2)this.devconfiguration);
+                                result = Valralio.SDM_V2.COMMS.DEVICE_Comms.Clear_Max_Min_Cnt_Items((Valralio.SDM_V2.Valralio_Config_V2)this.Valralio_Config);
+                                result = Valralio.SDM_V2.COMMS.DEVICE_Comms.Clear_Alarms_Log((Valralio.SDM_V2.Valralio_Config_V2)this.Valralio_Config);
                             }
                             result = 0;
 
@@ -519,13 +519,13 @@ namespace IxriTro
                             // still shows as changed.
                             if (result > 0)
                             {
-                                Update_Progress_to_Console(0, 100, 0, "STR_CONFIG_SAVE_FAIL2", System.Drawing.Color.Red, false);
+                                UpdateProgressBar(0, 100, 0, "STR_CONFIG_SAVE_FAIL2", System.Drawing.Color.Red, false);
                             }
                             else
                             {
-                                ((Valralio.SDM_V2.Valralio_Config_V2)devconfiguration).Reset_Data_Config_Changed_Flags();
-                                ((Valralio.SDM_V2.Valralio_Config_V2)devconfiguration).Update_DataConfigStatus(Visual_Configuration.tree);
-                                ((Valralio.SDM_V2.Valralio_Config_V2)devconfiguration).Update_Config_Status(Valralio.SDM_V2.Valralio_Config_V2.config_status.SYNCED_WITH_DEVICE);
+                                ((Valralio.SDM_V2.Valralio_Config_V2)Valralio_Config).Reset_Data_Config_Changed_Flags();
+                                ((Valralio.SDM_V2.Valralio_Config_V2)Valralio_Config).Update_DataConfigStatus(Visual_Configuration.tree);
+                                ((Valralio.SDM_V2.Valralio_Config_V2)Valralio_Config).Update_Config_Status(Valralio.SDM_V2.Valralio_Config_V2.config_status.SYNCED_WITH_DEVICE);
 
                                 // Passing false here returns the controls to their connected state
                                 // after a successful write.
@@ -539,7 +539,7 @@ namespace IxriTro
                     }
                     else
                     {
-                        Valralio.Shared.MBox.ErrorMessage("STR_ERROR_INVALID3", "STR_ERROR_INVALID4" + ((Valralio.SDM_V2.Valralio_Config_V2)devconfiguration).device_id.type.ToString() + "STR_LBL_FOUND" + Valralio.SDM_V2.COMMS.DEVICE_Comms.Get_Dev_Id_Type().ToString() + "STR_REL_SELECT_DEVICE_TYPE");
+                        Valralio.Shared.MBox.ErrorMessage("STR_ERROR_INVALID3", "STR_ERROR_INVALID4" + ((Valralio.SDM_V2.Valralio_Config_V2)Valralio_Config).device_id.type.ToString() + "STR_LBL_FOUND" + Valralio.SDM_V2.COMMS.DEVICE_Comms.Get_Dev_Id_Type().ToString() + "STR_REL_SELECT_DEVICE_TYPE");
                     }
                 }
             }
@@ -559,7 +559,7 @@ namespace IxriTro
             Valralio.Shared.FormDim dim2 = dim;
             dim2.Shadow();
 
-            if (this.devconfiguration != null && ((Valralio.SDM_V2.Valralio_Config_V2)this.devconfiguration).CONFIG_STATUS == Valralio.SDM_V2.Valralio_Config_V2.config_status.CHANGED)
+            if (this.Valralio_Config != null && ((Valralio.SDM_V2.Valralio_Config_V2)this.Valralio_Config).CONFIG_STATUS == Valralio.SDM_V2.Valralio_Config_V2.config_status.CHANGED)
             {
                 // Answering No keeps the edited configuration and removes the dim before
                 // returning.
@@ -577,7 +577,7 @@ namespace IxriTro
             // The file dialog is placed just under the menu button, 2 pixels below its lower edge.
             // Links[0] needs the item to be shown on a bar.
             Rectangle screen_btn = this.barFileLoadFile.Links[0].ScreenBounds;
-            object pc1 = Valralio.SDM_V2.Valralio_Config_V2.Select_and_Load_Configuration_from_File(screen_btn.X, screen_btn.Y + screen_btn.Height + 2, ref last_loc, ref fav_loc, cult);
+            object pc1 = Valralio.SDM_V2.Valralio_Config_V2.Select_and_Load_Configuration_from_File(screen_btn.X, screen_btn.Y + screen_btn.Height + 2, ref last_loc, ref fav_loc, splashScreenManager1);
 
             // The last folder is saved only when a file was actually loaded. The favourite folder
             // below is saved even when the dialog was cancelled.
@@ -598,16 +598,16 @@ namespace IxriTro
                 // The current configuration is closed before it is replaced, so its views are
                 // cleared first.
                 Close_Configuration_File();
-                this.devconfiguration = pc1;
+                this.Valralio_Config = pc1;
                 Update_Config_Properties_from_Configuration();
                 Update_Settings_from_Configuration();
                 Update_Data_File_Status_Table();
                 Update_Data_from_Configuration();
-                ((Valralio.SDM_V2.Valralio_Config_V2)this.devconfiguration).Update_Config_Status(Valralio.SDM_V2.Valralio_Config_V2.config_status.SYNCED_WITH_FILE);
+                ((Valralio.SDM_V2.Valralio_Config_V2)this.Valralio_Config).Update_Config_Status(Valralio.SDM_V2.Valralio_Config_V2.config_status.SYNCED_WITH_FILE);
 
                 // A loaded file does not come from a device, so the detected device ID is reset
                 // after the mode is passed on.
-                Valralio.SDM_V2.COMMS.DEVICE_Comms.Set_Comms_Mode(Get_Comms_Mode());
+                Valralio.SDM_V2.COMMS.DEVICE_Comms.Set_Comms_Mode(Get_Comm_Options());
                 Valralio.SDM_V2.COMMS.DEVICE_Comms.Reset_Detected_DeviceID();
             }
 
@@ -618,12 +618,12 @@ namespace IxriTro
             dim.Close();
 
             // Make sure program switches to the configuration panel
-            if (tab.PageVisible)
-                this.dataTabControl.SelectedTabPage = this.tab;
+            if (xtraTabPage_Config.PageVisible)
+                this.dataTabControl.SelectedTabPage = this.xtraTabPage_Config;
 
             Refresh_Comms_Controls();
 
-            Update_Progress_to_Console(0, 100, 0, "", System.Drawing.Color.Blue, false);
+            UpdateProgressBar(0, 100, 0, "", System.Drawing.Color.Blue, false);
         }
 
         /// <summary>
@@ -631,7 +631,7 @@ namespace IxriTro
         /// </summary>
         private void Save_Configuration_to_File()
         {
-            if (this.devconfiguration != null)
+            if (this.Valralio_Config != null)
             {
                 //  Dim the background
                 Valralio.Shared.FormDim dim = new Valralio.Shared.FormDim(this, 0.6);
@@ -639,18 +639,18 @@ namespace IxriTro
 
                 // The configuration is saved only when the checks pass. Otherwise the dim is
                 // removed and nothing is written.
-                bool ok = ((Valralio.SDM_V2.Valralio_Config_V2)this.devconfiguration).Check_for_Warnings_Errors(true, true);
+                bool ok = ((Valralio.SDM_V2.Valralio_Config_V2)this.Valralio_Config).Check_for_Warnings_Errors(true, true);
 
                 if (ok)
                 {
                     // A return of 0 means the file was saved. config_filename then holds the path,
                     // which becomes the configuration source shown in the compare captions.
-                    if (Valralio.SDM_V2.Valralio_Config_V2.Save_Encrypted_Configuration_To_File((Valralio.SDM_V2.Valralio_Config_V2)this.devconfiguration, null, out config_filename) == 0)
+                    if (Valralio.SDM_V2.Valralio_Config_V2.Save_Encrypted_Configuration_To_File((Valralio.SDM_V2.Valralio_Config_V2)this.Valralio_Config, null, out config_filename) == 0)
                     {
-                        ((Valralio.SDM_V2.Valralio_Config_V2)this.devconfiguration).Update_DataConfigStatus(Visual_Configuration.tree);
-                        ((Valralio.SDM_V2.Valralio_Config_V2)this.devconfiguration).device_id.config_source = config_filename;
+                        ((Valralio.SDM_V2.Valralio_Config_V2)this.Valralio_Config).Update_DataConfigStatus(Visual_Configuration.tree);
+                        ((Valralio.SDM_V2.Valralio_Config_V2)this.Valralio_Config).device_id.config_source = config_filename;
                         Update_Data_File_Status_Table();
-                        ((Valralio.SDM_V2.Valralio_Config_V2)this.devconfiguration).Update_Config_Status(Valralio.SDM_V2.Valralio_Config_V2.config_status.SYNCED_WITH_FILE);
+                        ((Valralio.SDM_V2.Valralio_Config_V2)this.Valralio_Config).Update_Config_Status(Valralio.SDM_V2.Valralio_Config_V2.config_status.SYNCED_WITH_FILE);
                     }
                 }
 
@@ -664,11 +664,11 @@ namespace IxriTro
         /// </summary>
         private void Compare_Configuration_to_File()
         {
-            if (this.devconfiguration != null)
+            if (this.Valralio_Config != null)
             {
                 // The type test guards the casts below. A configuration of unknown device type
                 // cannot be compared.
-                if (this.devconfiguration is Valralio.SDM_V2.Valralio_Config_V2 && ((Valralio.SDM_V2.Valralio_Config_V2)this.devconfiguration).device_id.type != Valralio.SDM_V2.Valralio_Config_V2.DEVICE_TYPE.UNKNOWN)
+                if (this.Valralio_Config is Valralio.SDM_V2.Valralio_Config_V2 && ((Valralio.SDM_V2.Valralio_Config_V2)this.Valralio_Config).device_id.type != Valralio.SDM_V2.Valralio_Config_V2.DEVICE_TYPE.UNKNOWN)
                 {
                     //  Dim the background
                     Valralio.Shared.FormDim dim = new Valralio.Shared.FormDim(this, 0.6);
@@ -678,13 +678,13 @@ namespace IxriTro
                     string fav_loc = IxriTro.Properties.Settings.Default.favorite_config_open_location;
 
                     Rectangle screen_btn = this.barConfigAddToCompare.Links[0].ScreenBounds;
-                    object pc1 = Valralio.SDM_V2.Valralio_Config_V2.Select_and_Load_Configuration_from_File(screen_btn.X, screen_btn.Y + screen_btn.Height + 2, ref last_loc, ref fav_loc, cult);
+                    object pc1 = Valralio.SDM_V2.Valralio_Config_V2.Select_and_Load_Configuration_from_File(screen_btn.X, screen_btn.Y + screen_btn.Height + 2, ref last_loc, ref fav_loc, splashScreenManager1);
 
                     // A cancelled dialog or a different object type leaves compare_config as it
                     // was.
                     if (pc1 != null && pc1 is Valralio.SDM_V2.Valralio_Config_V2)
                     {
-                        Valralio.SDM_V2.Valralio_Config_V2 current = (Valralio.SDM_V2.Valralio_Config_V2)this.devconfiguration;
+                        Valralio.SDM_V2.Valralio_Config_V2 current = (Valralio.SDM_V2.Valralio_Config_V2)this.Valralio_Config;
 
                         current.compare_config = (Valralio.SDM_V2.Valralio_Config_V2)pc1;
 
@@ -718,8 +718,8 @@ namespace IxriTro
 
                         // The handler is removed before it is added so repeated compares never
                         // attach it twice.
-                        Visual_Configuration.tree.GetStateImage -= Visual_Configuration_GetStateImage;
-                        Visual_Configuration.tree.GetStateImage += Visual_Configuration_GetStateImage;
+                        Visual_Configuration.tree.GetStateImage -= TreeList1_GetStateImage;
+                        Visual_Configuration.tree.GetStateImage += TreeList1_GetStateImage;
 
                         current.Update_DataConfigStatus(Visual_Configuration.tree);
 

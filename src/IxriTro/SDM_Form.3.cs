@@ -27,7 +27,7 @@ namespace IxriTro
             // argument is the object's index in that page's Settings, not a page index;
             // out-of-range values, a bad focused row or a standard page all return without
             // changes.
-            Valralio.SDM_V2.Valralio_Config_V2 cfg = (Valralio.SDM_V2.Valralio_Config_V2)device_config;
+            Valralio.SDM_V2.Valralio_Config_V2 cfg = (Valralio.SDM_V2.Valralio_Config_V2)Valralio_Config;
 
             //determine which object is currently selected
             int focused = edit_list.Get_Focused_Row_Handle();
@@ -283,7 +283,7 @@ namespace IxriTro
 
             // Bound by ref to the configuration's own collection, so edits made in the list act on
             // Display_Pages directly.
-            edit_list.Set_DataList(ref ((Valralio.SDM_V2.Valralio_Config_V2)device_config).Display_Pages);
+            edit_list.Set_DataList(ref ((Valralio.SDM_V2.Valralio_Config_V2)Valralio_Config).Display_Pages);
 
             //setup the action to be taken when the selection changes
             edit_list.Set_Row_Selection_Changed_Action(Page_Config_Row_Selection_Changed);
@@ -309,10 +309,10 @@ namespace IxriTro
             // deletion is reflected before the preview and thumbnails are drawn.
             update_custom_page_ref_indices();
 
-            if (((Valralio.SDM_V2.Valralio_Config_V2)device_config).Display_Pages.Count > 0)
+            if (((Valralio.SDM_V2.Valralio_Config_V2)Valralio_Config).Display_Pages.Count > 0)
             {
                 //pre-process - set the visibility of the edit buttons
-                Valralio.SDM_V2.Valralio_Config_V2 cfg = (Valralio.SDM_V2.Valralio_Config_V2)device_config;
+                Valralio.SDM_V2.Valralio_Config_V2 cfg = (Valralio.SDM_V2.Valralio_Config_V2)Valralio_Config;
 
                 // The focused row is read again because the list is sorted and the stored index
                 // can be stale.
@@ -343,7 +343,7 @@ namespace IxriTro
         {
             // Requires selected_page_index to be a valid index into Display_Pages; there is no
             // range check here.
-            Valralio.SDM_V2.Valralio_Config_V2 cfg = (Valralio.SDM_V2.Valralio_Config_V2)device_config;
+            Valralio.SDM_V2.Valralio_Config_V2 cfg = (Valralio.SDM_V2.Valralio_Config_V2)Valralio_Config;
 
             //keep the hotspots of the selected page
             this.page_hotspots = ((Valralio.SDM_V2.Display_Pages.Display_Page_V2)cfg.Display_Pages[selected_page_index]).Hotspots;
@@ -361,9 +361,9 @@ namespace IxriTro
         {
             // With no pages at all nothing is cleared, so the 24 thumbnails keep their last
             // images.
-            if (((Valralio.SDM_V2.Valralio_Config_V2)device_config).Display_Pages.Count > 0)
+            if (((Valralio.SDM_V2.Valralio_Config_V2)Valralio_Config).Display_Pages.Count > 0)
             {
-                Valralio.SDM_V2.Valralio_Config_V2 cfg = (Valralio.SDM_V2.Valralio_Config_V2)device_config;
+                Valralio.SDM_V2.Valralio_Config_V2 cfg = (Valralio.SDM_V2.Valralio_Config_V2)Valralio_Config;
 
                 //update all 24 thumbnails
                 for (int i = 0; i < 24; i++)
@@ -521,9 +521,9 @@ namespace IxriTro
             // Returns true once the custom page count has reached DEV_max_custom_pages, meaning no
             // further custom page fits. Example: with a limit of 4, the fourth custom page already
             // makes this true.
-            for (int i = 0; i < ((Valralio.SDM_V2.Valralio_Config_V2)device_config).Display_Pages.Count; i++)
+            for (int i = 0; i < ((Valralio.SDM_V2.Valralio_Config_V2)Valralio_Config).Display_Pages.Count; i++)
             {
-                if (((Valralio.SDM_V2.Display_Pages.Display_Page_V2)((Valralio.SDM_V2.Valralio_Config_V2)device_config).Display_Pages[i]).is_custom)
+                if (((Valralio.SDM_V2.Display_Pages.Display_Page_V2)((Valralio.SDM_V2.Valralio_Config_V2)Valralio_Config).Display_Pages[i]).is_custom)
                 {
                     customs++;
                 }
@@ -531,7 +531,7 @@ namespace IxriTro
 
 
             //check whether the customs have reached the max allowed
-            if (customs >= ((Valralio.SDM_V2.Valralio_Config_V2)device_config).DEV_max_custom_pages)
+            if (customs >= ((Valralio.SDM_V2.Valralio_Config_V2)Valralio_Config).DEV_max_custom_pages)
             {
                 return true;
             }
@@ -546,9 +546,9 @@ namespace IxriTro
             int dupes = 0;
             // Layout descriptions are compared with an ordinal, case-sensitive Equals; one match
             // is enough for true. A null description on a stored page would throw here.
-            for (int i = 0; i < ((Valralio.SDM_V2.Valralio_Config_V2)device_config).Display_Pages.Count; i++)
+            for (int i = 0; i < ((Valralio.SDM_V2.Valralio_Config_V2)Valralio_Config).Display_Pages.Count; i++)
             {
-                if (((Valralio.SDM_V2.Display_Pages.Display_Page_V2)((Valralio.SDM_V2.Valralio_Config_V2)device_config).Display_Pages[i]).layout_description.Equals(test_page.layout_description))
+                if (((Valralio.SDM_V2.Display_Pages.Display_Page_V2)((Valralio.SDM_V2.Valralio_Config_V2)Valralio_Config).Display_Pages[i]).layout_description.Equals(test_page.layout_description))
                 {
                     dupes++;
                 }
@@ -570,7 +570,7 @@ namespace IxriTro
             selected_page_index = 0;
             idx = 0;
 
-            Valralio.SDM_V2.Valralio_Config_V2 cfg = (Valralio.SDM_V2.Valralio_Config_V2)device_config;
+            Valralio.SDM_V2.Valralio_Config_V2 cfg = (Valralio.SDM_V2.Valralio_Config_V2)Valralio_Config;
             // For an empty collection or an invalid focus the method returns null, and
             // selected_page_index and idx are left at 0.
             if (cfg.Display_Pages.Count <= 0)
@@ -611,10 +611,10 @@ namespace IxriTro
         {
             // The text shows the saved page count against DEV_max_display_pages, built from two
             // resource parts, for example 7 of 12.
-            int max_pages = ((Valralio.SDM_V2.Valralio_Config_V2)device_config).DEV_max_display_pages;
+            int max_pages = ((Valralio.SDM_V2.Valralio_Config_V2)Valralio_Config).DEV_max_display_pages;
 
             //compose the strings
-            int saved_count = ((Valralio.SDM_V2.Valralio_Config_V2)device_config).Display_Pages.Count;
+            int saved_count = ((Valralio.SDM_V2.Valralio_Config_V2)Valralio_Config).Display_Pages.Count;
             this.edit_allowed.Text = resx.st_part_1_saved1 + saved_count.ToString() + resx.st_part_1_saved2 + max_pages.ToString();
         }
 
@@ -625,10 +625,10 @@ namespace IxriTro
             // a page accepts the index, which keeps standard pages from taking a number.
             int total_custom_page_ref_counter = 0;
 
-            for (int i = 0; i < ((Valralio.SDM_V2.Valralio_Config_V2)device_config).Display_Pages.Count; i++)
+            for (int i = 0; i < ((Valralio.SDM_V2.Valralio_Config_V2)Valralio_Config).Display_Pages.Count; i++)
             {
                 //check for confirmation before updating the indices otherwise things get out of sync
-                if (((Valralio.SDM_V2.Display_Pages.Display_Page_V2)((Valralio.SDM_V2.Valralio_Config_V2)device_config).Display_Pages[i]).Set_Custom_Page_Ref_Index((ushort)total_custom_page_ref_counter))
+                if (((Valralio.SDM_V2.Display_Pages.Display_Page_V2)((Valralio.SDM_V2.Valralio_Config_V2)Valralio_Config).Display_Pages[i]).Set_Custom_Page_Ref_Index((ushort)total_custom_page_ref_counter))
                 {
                     total_custom_page_ref_counter++;
                 }
@@ -640,10 +640,10 @@ namespace IxriTro
         {
             // Flags every page so the next update_thumbnails call redraws all thumbnails, not only
             // the changed ones.
-            for (int i = 0; i < ((Valralio.SDM_V2.Valralio_Config_V2)device_config).Display_Pages.Count; i++)
+            for (int i = 0; i < ((Valralio.SDM_V2.Valralio_Config_V2)Valralio_Config).Display_Pages.Count; i++)
             {
                 //flag all pages for a visual update
-                Valralio.SDM_V2.Display_Pages.Display_Page_V2 pg = (Valralio.SDM_V2.Display_Pages.Display_Page_V2)((Valralio.SDM_V2.Valralio_Config_V2)device_config).Display_Pages[i];
+                Valralio.SDM_V2.Display_Pages.Display_Page_V2 pg = (Valralio.SDM_V2.Display_Pages.Display_Page_V2)((Valralio.SDM_V2.Valralio_Config_V2)Valralio_Config).Display_Pages[i];
                 pg.requires_visual_update = true;
             }
         }
@@ -668,7 +668,7 @@ namespace IxriTro
         private void select_index(int idx)
         {
             //head off accessing wrong elements within the collection
-            int collected_pages_count = ((Valralio.SDM_V2.Valralio_Config_V2)device_config).Display_Pages.Count;
+            int collected_pages_count = ((Valralio.SDM_V2.Valralio_Config_V2)Valralio_Config).Display_Pages.Count;
             // Clicking a thumbnail slot with no page behind it starts adding a page instead of
             // selecting one. Example: with 3 pages, slots 3 to 23 all go to Add_Page(true).
             if (collected_pages_count <= idx)
@@ -724,13 +724,13 @@ namespace IxriTro
             // On the device types recognised by isSDM100102 the gallery marks each layout as
             // native or unsupported by looking for the native marker in its description; other
             // devices offer every layout as a custom add-on.
-            bool sdm_49_101 = Valralio.SDM_V2.Valralio_Config_V2.isSDM100102(((Valralio.SDM_V2.Valralio_Config_V2)device_config).device_id.type);
+            bool sdm_49_101 = Valralio.SDM_V2.Valralio_Config_V2.isSDM100102(((Valralio.SDM_V2.Valralio_Config_V2)Valralio_Config).device_id.type);
             if (sdm_49_101)
             {
                 //compose the standard pages
-                for (int i = 0; i < ((Valralio.SDM_V2.Valralio_Config_V2)device_config).Pages_Selection.Count; i++)
+                for (int i = 0; i < ((Valralio.SDM_V2.Valralio_Config_V2)Valralio_Config).Pages_Selection.Count; i++)
                 {
-                    Valralio.SDM_V2.Display_Pages.Display_Page_V2 pg = (Valralio.SDM_V2.Display_Pages.Display_Page_V2)((Valralio.SDM_V2.Valralio_Config_V2)device_config).Pages_Selection[i];
+                    Valralio.SDM_V2.Display_Pages.Display_Page_V2 pg = (Valralio.SDM_V2.Display_Pages.Display_Page_V2)((Valralio.SDM_V2.Valralio_Config_V2)Valralio_Config).Pages_Selection[i];
                     imgs.Add(pg.Page_View);
                     style_names.Add(pg.layout_description);
 
@@ -747,9 +747,9 @@ namespace IxriTro
             else
             {
                 //compose the pages as custom graphics add-ons
-                for (int i = 0; i < ((Valralio.SDM_V2.Valralio_Config_V2)device_config).Pages_Selection.Count; i++)
+                for (int i = 0; i < ((Valralio.SDM_V2.Valralio_Config_V2)Valralio_Config).Pages_Selection.Count; i++)
                 {
-                    Valralio.SDM_V2.Display_Pages.Display_Page_V2 pg = (Valralio.SDM_V2.Display_Pages.Display_Page_V2)((Valralio.SDM_V2.Valralio_Config_V2)device_config).Pages_Selection[i];
+                    Valralio.SDM_V2.Display_Pages.Display_Page_V2 pg = (Valralio.SDM_V2.Display_Pages.Display_Page_V2)((Valralio.SDM_V2.Valralio_Config_V2)Valralio_Config).Pages_Selection[i];
                     imgs.Add(pg.Page_View);
                     style_names.Add(pg.layout_description);
                     style_conf.Add(resx.add_on_custom);
@@ -758,7 +758,7 @@ namespace IxriTro
 
             // Thumbnails are shown at half the device screen size. Returns the selected gallery
             // index from the gallery form.
-            return Valralio.Shared.GallerySelectionForm.Show_Fixed_Gallery(resx.gallery_title, imgs, style_names, style_conf, ((Valralio.SDM_V2.Valralio_Config_V2)device_config).DEV_screen_size.Width / 2, ((Valralio.SDM_V2.Valralio_Config_V2)device_config).DEV_screen_size.Height / 2, 1);
+            return Valralio.Shared.GallerySelectionForm.Show_Fixed_Gallery(resx.gallery_title, imgs, style_names, style_conf, ((Valralio.SDM_V2.Valralio_Config_V2)Valralio_Config).DEV_screen_size.Width / 2, ((Valralio.SDM_V2.Valralio_Config_V2)Valralio_Config).DEV_screen_size.Height / 2, 1);
         }
 
 
@@ -774,7 +774,7 @@ namespace IxriTro
         private void Data_Settings_Tree_List_Show_Valralio_Config()
         {
             //nothing to show without a configuration
-            if (device_config == null)
+            if (Valralio_Config == null)
             {
                 return;
             }
@@ -784,62 +784,62 @@ namespace IxriTro
             this.normal_icon_index = Valralio.Shared.IconHelper.Get_Icon_Index_From_Name(this.st_tree_imglist, "ff_tquarter_32");
 
 
-            this.filt.treeTitle = resx.tree_title;
+            this.Visual_Configuration.treeTitle = resx.tree_title;
             // The filter is cleared before the tree is rebuilt from the configuration, so an old
             // filter does not hide new nodes.
-            this.filt.Clear_Filter();
-            ((Valralio.SDM_V2.Valralio_Config_V2)device_config).Initialise_DataConfigTree(this.filt.tree, this.st_tree_imglist);
-            this.filt.Set_Final_Child_Callback(((Valralio.SDM_V2.Valralio_Config_V2)device_config).DataConfig_Tree_Callback);
-            this.filt.tree.StateImageList = this.st_tree_imglist;
-            this.filt.tree.SelectImageList = this.st_tree_imglist;
-            this.filt.tree.OptionsSelection.MultiSelect = false;
-            this.filt.tree.OptionsSelection.MultiSelectMode = DevExpress.XtraTreeList.TreeListMultiSelectMode.RowSelect;
-            this.filt.tree.OptionsView.ShowIndicator = false;
-            this.filt.tree.OptionsView.ShowColumns = false;
-            this.filt.tree.OptionsSelection.EnableAppearanceFocusedCell = false;
-            this.filt.tree.OptionsSelection.EnableAppearanceFocusedRow = true;
-            this.filt.tree.Appearance.FocusedRow.BackColor = Color.DodgerBlue;
-            this.filt.tree.Appearance.FocusedRow.ForeColor = Color.White;
-            this.filt.tree.OptionsView.FocusRectStyle = DevExpress.XtraTreeList.DrawFocusRectStyle.RowFullFocus;
+            this.Visual_Configuration.Clear_Filter();
+            ((Valralio.SDM_V2.Valralio_Config_V2)Valralio_Config).Initialise_DataConfigTree(this.Visual_Configuration.tree, this.st_tree_imglist);
+            this.Visual_Configuration.Set_Final_Child_Callback(((Valralio.SDM_V2.Valralio_Config_V2)Valralio_Config).DataConfig_Tree_Callback);
+            this.Visual_Configuration.tree.StateImageList = this.st_tree_imglist;
+            this.Visual_Configuration.tree.SelectImageList = this.st_tree_imglist;
+            this.Visual_Configuration.tree.OptionsSelection.MultiSelect = false;
+            this.Visual_Configuration.tree.OptionsSelection.MultiSelectMode = DevExpress.XtraTreeList.TreeListMultiSelectMode.RowSelect;
+            this.Visual_Configuration.tree.OptionsView.ShowIndicator = false;
+            this.Visual_Configuration.tree.OptionsView.ShowColumns = false;
+            this.Visual_Configuration.tree.OptionsSelection.EnableAppearanceFocusedCell = false;
+            this.Visual_Configuration.tree.OptionsSelection.EnableAppearanceFocusedRow = true;
+            this.Visual_Configuration.tree.Appearance.FocusedRow.BackColor = Color.DodgerBlue;
+            this.Visual_Configuration.tree.Appearance.FocusedRow.ForeColor = Color.White;
+            this.Visual_Configuration.tree.OptionsView.FocusRectStyle = DevExpress.XtraTreeList.DrawFocusRectStyle.RowFullFocus;
 
-            this.filt.Set_FontSizeDelta(2);
-            this.filt.Set_Parent_Form(this);
-            this.filt.hide_column_separators = true;
-            this.filt.filter_column = resx.tree_filter;
-            this.filt.Set_Columns_Read_Only();
-            this.filt.Set_Visible_Columns(resx.tree_visibility);
+            this.Visual_Configuration.Set_FontSizeDelta(2);
+            this.Visual_Configuration.Set_Parent_Form(this);
+            this.Visual_Configuration.hide_column_separators = true;
+            this.Visual_Configuration.filter_column = resx.tree_filter;
+            this.Visual_Configuration.Set_Columns_Read_Only();
+            this.Visual_Configuration.Set_Visible_Columns(resx.tree_visibility);
             // Fixes the named column at 100 pixels wide.
-            this.filt.Set_Column_Fixed_Width(resx.tree_column_fixed_width, 100);
+            this.Visual_Configuration.Set_Column_Fixed_Width(resx.tree_column_fixed_width, 100);
 
             //enable tooltips
-            this.filt.show_help_tip_with_F1 = true;
+            this.Visual_Configuration.show_help_tip_with_F1 = true;
             // F1 help and the hover tooltips both read the text from this column.
-            this.filt.help_tip_column_name = resx.tree_help; //this is the column that contains the tooltip text strings for this tree
+            this.Visual_Configuration.help_tip_column_name = resx.tree_help; //this is the column that contains the tooltip text strings for this tree
 
             //resize the tree width to give more space/importance to the value names
-            this.filt.tree.Columns[0].BestFit();
+            this.Visual_Configuration.tree.Columns[0].BestFit();
 
             //resize the ExpandState to look like a correct expandable node
-            this.filt.tree.Columns[resx.tree_filter].BestFit();
+            this.Visual_Configuration.tree.Columns[resx.tree_filter].BestFit();
 
             //handle tree Expand events to set icon status correctly
-            this.filt.tree.AfterExpand -= tree_AfterExpand;
+            this.Visual_Configuration.tree.AfterExpand -= tree_AfterExpand;
             // Removed and then added so repeated calls of this method leave exactly one handler
             // attached.
-            this.filt.tree.AfterExpand += this.tree_AfterExpand;
+            this.Visual_Configuration.tree.AfterExpand += this.tree_AfterExpand;
 
-            this.filt.tree.Name = resx.tree_name;
+            this.Visual_Configuration.tree.Name = resx.tree_name;
 
             //hide the tree headers
-            this.filt.Hide_Headers();
+            this.Visual_Configuration.Hide_Headers();
 
             //tooltip handling for the tree
-            this.default_tooltip_controller.DefaultController.GetActiveObjectInfo -= DefaultTooltipController_GetActiveObjectInfo;
+            this.defaultToolTipController1.DefaultController.GetActiveObjectInfo -= DefaultTooltipController_GetActiveObjectInfo;
             // The same remove-then-add pattern on the shared default tooltip controller, which
             // serves every control in the application, not only this tree.
-            this.default_tooltip_controller.DefaultController.GetActiveObjectInfo += DefaultTooltipController_GetActiveObjectInfo;
-            this.default_tooltip_controller.DefaultController.BeforeShow -= DefaultTooltipController_BeforeShow;
-            this.default_tooltip_controller.DefaultController.BeforeShow += DefaultTooltipController_BeforeShow;
+            this.defaultToolTipController1.DefaultController.GetActiveObjectInfo += DefaultTooltipController_GetActiveObjectInfo;
+            this.defaultToolTipController1.DefaultController.BeforeShow -= DefaultTooltipController_BeforeShow;
+            this.defaultToolTipController1.DefaultController.BeforeShow += DefaultTooltipController_BeforeShow;
         }
 
         //TOOL TIP HANDLING FOR THE DATA SETTINGS TREE LIST VIEW
@@ -893,7 +893,7 @@ namespace IxriTro
                 }
 
                 //repaint the node for icon painting correctly
-                this.filt.tree.InvalidateNode(node);
+                this.Visual_Configuration.tree.InvalidateNode(node);
             }
         }
 
@@ -930,7 +930,7 @@ namespace IxriTro
             formDim.Shadow();
 
             //select the proper firmware updater type
-            if (device_config != null && device_config is Valralio.SDM_V2.PBC_Pro_Config_V2)
+            if (Valralio_Config != null && Valralio_Config is Valralio.SDM_V2.PBC_Pro_Config_V2)
             {
                 Valralio.SDM_V2.FirmwareUpdater OHman = new Valralio.SDM_V2.FirmwareUpdater(Valralio.SDM_V2.COMMS.DEVICE_Comms.COM_INTERFACE.USB, Valralio.SDM_V2.Valralio_Config_V2.DEVICE_TYPE.PBC_Pro, true);
                 OHman.ShowDialog();
@@ -950,7 +950,7 @@ namespace IxriTro
         void P_Rib_Check_Ver_Click(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             // Switches to the progress tab so the updater status is visible while the check runs.
-            this.program_tabs.SelectedTabPage = this.progress;
+            this.dataTabControl.SelectedTabPage = this.progress;
 
             autoUpdate.ForceCheckForUpdate();
             autoUpdate.Show();
@@ -1054,7 +1054,7 @@ namespace IxriTro
         private void Show_Help()
         {
             //dvc specific comms mode
-            Valralio.SDM_V2.COMMS.DEVICE_Comms.Set_Comms_Mode(Selected_Device_Comms_Mode());
+            Valralio.SDM_V2.COMMS.DEVICE_Comms.Set_Comms_Mode(Get_Comm_Options());
             ToggleActivity(true);
         }
 

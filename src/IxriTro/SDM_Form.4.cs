@@ -40,11 +40,11 @@ namespace IxriTro
                 list.Add(msg);
                 // Column widths are refitted only when a row is added, because refreshing an
                 // existing row leaves the widths unchanged.
-                ie.Best_Fit_Columns();
+                list_realtime.Best_Fit_Columns();
             }
 
             // The grid is rebound after every update, whether a row was refreshed or added.
-            ie.Set_DataList(ref dl);
+            list_realtime.Set_DataList(ref realtime_grid_data);
         }
 
         void Initialize_Profile_Form()
@@ -52,54 +52,54 @@ namespace IxriTro
             // The column setup must run after the lists are cleared. With all columns hidden at
             // start, only the columns named here show.
             dm = false;
-            ie.Null_DataList();
-            dl.Clear();
-            ie.Clear_All_Lists();
-            ie.start_with_all_columns_hidden = true;
-            ie.font_size_delta = 1;
-            ie.Add_Visible_Column("CAN ID (hex)");
-            ie.Add_Visible_Column("Protocol");
-            ie.Add_Colored_Column("Protocol", Color.FromArgb(24, Color.Green));
-            ie.Add_Custom_Caption("# of messages");
-            ie.Add_Visible_Column("Total # messages");
-            ie.Add_Right_Aligned_Column("Total # messages");
-            ie.Add_Visible_Column("Data");
+            list_realtime.Null_DataList();
+            realtime_grid_data.Clear();
+            list_realtime.Clear_All_Lists();
+            list_realtime.start_with_all_columns_hidden = true;
+            list_realtime.font_size_delta = 1;
+            list_realtime.Add_Visible_Column("CAN ID (hex)");
+            list_realtime.Add_Visible_Column("Protocol");
+            list_realtime.Add_Colored_Column("Protocol", Color.FromArgb(24, Color.Green));
+            list_realtime.Add_Custom_Caption("# of messages");
+            list_realtime.Add_Visible_Column("Total # messages");
+            list_realtime.Add_Right_Aligned_Column("Total # messages");
+            list_realtime.Add_Visible_Column("Data");
             // The message count cell is tinted red when the row's IS_DIFFERENT property is true.
-            ie.Add_Colored_Cell("Total # messages", "IS_DIFFERENT", true, Color.FromArgb(64, Color.Red), Color.Empty);
-            ie.Add_FontStyle_Column("Data", FontStyle.Italic);
+            list_realtime.Add_Colored_Cell("Total # messages", "IS_DIFFERENT", true, Color.FromArgb(64, Color.Red), Color.Empty);
+            list_realtime.Add_FontStyle_Column("Data", FontStyle.Italic);
         }
 
         void Initialize_GV_DETAIL_Form()
         {
-            ie.Null_DataList();
-            dl.Clear();
-            ie.Clear_All_Lists();
-            ie.start_with_all_columns_hidden = true;
-            ie.font_size_delta = 1;
-            ie.Add_Visible_Column("Global Variable");
-            ie.Add_Visible_Column("Physical (s.i.)");
-            ie.Add_Visible_Column("Physical (MCU)");
-            ie.Add_Visible_Column("Max");
-            ie.Add_Visible_Column("Min");
-            ie.Add_Visible_Column("Signed");
-            ie.Add_Visible_Column("MCU DataType");
-            ie.Add_Visible_Column("Font_Number");
-            ie.Add_Visible_Column("Defaults configuration id string");
-            ie.Add_Visible_Column("Defaults configuration id");
-            ie.Add_Visible_Column("Gauge configuration id");
-            ie.Add_Right_Aligned_Column("Gauge configuration id");
-            ie.Add_Visible_Column("# of scanner elements");
-            ie.Add_Visible_Column("Page grid location summary");
-            ie.Add_Right_Aligned_Column("# of scanner elements");
+            list_realtime.Null_DataList();
+            realtime_grid_data.Clear();
+            list_realtime.Clear_All_Lists();
+            list_realtime.start_with_all_columns_hidden = true;
+            list_realtime.font_size_delta = 1;
+            list_realtime.Add_Visible_Column("Global Variable");
+            list_realtime.Add_Visible_Column("Physical (s.i.)");
+            list_realtime.Add_Visible_Column("Physical (MCU)");
+            list_realtime.Add_Visible_Column("Max");
+            list_realtime.Add_Visible_Column("Min");
+            list_realtime.Add_Visible_Column("Signed");
+            list_realtime.Add_Visible_Column("MCU DataType");
+            list_realtime.Add_Visible_Column("Font_Number");
+            list_realtime.Add_Visible_Column("Defaults configuration id string");
+            list_realtime.Add_Visible_Column("Defaults configuration id");
+            list_realtime.Add_Visible_Column("Gauge configuration id");
+            list_realtime.Add_Right_Aligned_Column("Gauge configuration id");
+            list_realtime.Add_Visible_Column("# of scanner elements");
+            list_realtime.Add_Visible_Column("Page grid location summary");
+            list_realtime.Add_Right_Aligned_Column("# of scanner elements");
 
-            ie.Add_Colored_Cell("Physical (MCU)", "PHY_IS_DIFFERENT", true, Color.FromArgb(64, Color.Red), Color.Empty);
-            ie.Add_Colored_Cell("Max", "MAX_IS_DIFFERENT", true, Color.FromArgb(64, Color.Red), Color.Empty);
-            ie.Add_Colored_Cell("Min", "MIN_IS_DIFFERENT", true, Color.FromArgb(64, Color.Red), Color.Empty);
-            ie.Add_Colored_Cell("Signed", "SIGNED_IS_DIFFERENT", true, Color.FromArgb(64, Color.Red), Color.Empty);
-            ie.Add_Colored_Cell("MCU DataType", "DATATYPE_IS_DIFFERENT", true, Color.FromArgb(64, Color.Red), Color.Empty);
-            ie.Add_Colored_Cell("Font_Number", "FONT_IS_DIFFERENT", true, Color.FromArgb(64, Color.Red), Color.Empty);
-            ie.Add_Colored_Cell("Defaults configuration id string", "DEFAULTS_IS_DIFFERENT", true, Color.FromArgb(64, Color.Red), Color.Empty);
-            ie.Add_Colored_Cell("Defaults configuration id", "DEFAULTS_ID_IS_DIFFERENT", true, Color.FromArgb(64, Color.Red), Color.Empty);
+            list_realtime.Add_Colored_Cell("Physical (MCU)", "PHY_IS_DIFFERENT", true, Color.FromArgb(64, Color.Red), Color.Empty);
+            list_realtime.Add_Colored_Cell("Max", "MAX_IS_DIFFERENT", true, Color.FromArgb(64, Color.Red), Color.Empty);
+            list_realtime.Add_Colored_Cell("Min", "MIN_IS_DIFFERENT", true, Color.FromArgb(64, Color.Red), Color.Empty);
+            list_realtime.Add_Colored_Cell("Signed", "SIGNED_IS_DIFFERENT", true, Color.FromArgb(64, Color.Red), Color.Empty);
+            list_realtime.Add_Colored_Cell("MCU DataType", "DATATYPE_IS_DIFFERENT", true, Color.FromArgb(64, Color.Red), Color.Empty);
+            list_realtime.Add_Colored_Cell("Font_Number", "FONT_IS_DIFFERENT", true, Color.FromArgb(64, Color.Red), Color.Empty);
+            list_realtime.Add_Colored_Cell("Defaults configuration id string", "DEFAULTS_IS_DIFFERENT", true, Color.FromArgb(64, Color.Red), Color.Empty);
+            list_realtime.Add_Colored_Cell("Defaults configuration id", "DEFAULTS_ID_IS_DIFFERENT", true, Color.FromArgb(64, Color.Red), Color.Empty);
         }
 
         void Update_CAN_Status()
@@ -114,9 +114,9 @@ namespace IxriTro
                 ex.Caption = DEVICE_Comms.Get_DevId_Info();
                 ex.Hint = DEVICE_Comms.Get_DevId_Submodules_Info();
             }
-            else if (dg != null && ((Valralio_Config_V2)dg).device_id != null)
+            else if (Valralio_Config != null && ((Valralio_Config_V2)Valralio_Config).device_id != null)
             {
-                ex.Caption = ((Valralio_Config_V2)dg).device_id.Device_Info();
+                ex.Caption = ((Valralio_Config_V2)Valralio_Config).device_id.Device_Info();
                 ex.Hint = "";
             }
         }
@@ -129,17 +129,17 @@ namespace IxriTro
             // Wi-Fi, matching the log tooltips below.
             if (link_mask == 0) return;
 
-            if ((link_mask & 1) > 0) ht.Checked = true;
-            else ht.Checked = false;
-            if ((link_mask & 2) > 0) hu.Checked = true;
-            else hu.Checked = false;
-            if ((link_mask & 4) > 0) hv.Checked = true;
-            else hv.Checked = false;
-            if ((link_mask & 8) > 0) hz.Checked = true;
-            else hz.Checked = false;
+            if ((link_mask & 1) > 0) btn_ttip_USB.Checked = true;
+            else btn_ttip_USB.Checked = false;
+            if ((link_mask & 2) > 0) btn_ttip_ETH.Checked = true;
+            else btn_ttip_ETH.Checked = false;
+            if ((link_mask & 4) > 0) btn_ttip_CAN.Checked = true;
+            else btn_ttip_CAN.Checked = false;
+            if ((link_mask & 8) > 0) btn_ttip_WIFI.Checked = true;
+            else btn_ttip_WIFI.Checked = false;
         }
 
-        private void UpdateProgressBar(int min, int max, int val, string text, Color color, bool progressbar_visible)
+        private void UpdateProgressBar(int min, int max, int val, string text, Color color, bool progressbar_visible = false)
         {
             fa.Minimum = min;
             fa.Maximum = max;
@@ -157,12 +157,12 @@ namespace IxriTro
                 eu.Enabled = false;
                 ev.Enabled = false;
                 ew.Enabled = false;
-                ds.Enabled = false;
+                dataTabControl.Enabled = false;
                 gk.Enabled = false;
-                hv.Enabled = false;
-                hu.Enabled = false;
-                ht.Enabled = false;
-                hz.Enabled = false;
+                btn_ttip_CAN.Enabled = false;
+                btn_ttip_ETH.Enabled = false;
+                btn_ttip_USB.Enabled = false;
+                btn_ttip_WIFI.Enabled = false;
             }
             else
             {
@@ -171,27 +171,27 @@ namespace IxriTro
                 eu.Enabled = true;
                 ev.Enabled = true;
                 ew.Enabled = true;
-                ds.Enabled = true;
+                dataTabControl.Enabled = true;
                 gk.Enabled = true;
-                hv.Enabled = true;
-                hu.Enabled = true;
-                ht.Enabled = true;
-                hz.Enabled = true;
+                btn_ttip_CAN.Enabled = true;
+                btn_ttip_ETH.Enabled = true;
+                btn_ttip_USB.Enabled = true;
+                btn_ttip_WIFI.Enabled = true;
             }
 
             // A tooltip is only set or refreshed when a log text exists, so an older tooltip stays
             // when the log is empty.
             if (!string.IsNullOrEmpty(USB.comms_log))
-                SetCheckedMenuIcon(ht, "USB Log", USB.comms_log);
+                SetCheckedMenuIcon(btn_ttip_USB, "USB Log", USB.comms_log);
 
             if (!string.IsNullOrEmpty(ETH.comms_log))
-                SetCheckedMenuIcon(hu, "ETH Log", ETH.comms_log);
+                SetCheckedMenuIcon(btn_ttip_ETH, "ETH Log", ETH.comms_log);
 
             if (!string.IsNullOrEmpty(WIFI.comms_log))
-                SetCheckedMenuIcon(hz, "WIFI Log", WIFI.comms_log);
+                SetCheckedMenuIcon(btn_ttip_WIFI, "WIFI Log", WIFI.comms_log);
 
             if (!string.IsNullOrEmpty(CAN.comms_log))
-                SetCheckedMenuIcon(hv, "CAN Log", CAN.comms_log);
+                SetCheckedMenuIcon(btn_ttip_CAN, "CAN Log", CAN.comms_log);
 
             ez.Refresh();
         }
@@ -231,21 +231,21 @@ namespace IxriTro
 
         void xtraTabControl_SelectedPageChanged(object sender, DevExpress.XtraTab.TabPageChangedEventArgs e)
         {
-            if (dg != null)
+            if (Valralio_Config != null)
             {
-                // Leaving the dy tab while dd is enabled triggers pr().
-                if (dd.Enabled && ds.SelectedTabPage != dy)
+                // Leaving the xtraTabPage_Realtime tab while liveViewTimer is enabled triggers Pause_LiveView().
+                if (liveViewTimer.Enabled && dataTabControl.SelectedTabPage != xtraTabPage_Realtime)
                 {
-                    pr();
+                    Pause_LiveView();
                 }
 
-                // Opening the dw tab clears the tree filter and gives it focus.
-                if (ds.SelectedTabPage == dw)
+                // Opening the xtraTabPage_Config tab clears the tree filter and gives it focus.
+                if (dataTabControl.SelectedTabPage == xtraTabPage_Config)
                 {
-                    hw.Clear_Filter();
-                    hw.Select();
-                    hw.Focus();
-                    hw.Focus_Tree();
+                    Visual_Configuration.Clear_Filter();
+                    Visual_Configuration.Select();
+                    Visual_Configuration.Focus();
+                    Visual_Configuration.Focus_Tree();
                 }
             }
         }
@@ -254,23 +254,23 @@ namespace IxriTro
         {
             // The wait form is shown only once. Later calls just update its text, so they can be
             // repeated while it is open.
-            if (!gt.IsSplashFormVisible)
+            if (!splashScreenManager1.IsSplashFormVisible)
             {
-                gt.ShowWaitForm();
+                splashScreenManager1.ShowWaitForm();
             }
             // A null title or subtitle leaves the current text unchanged. The trailing spaces pad
             // the text shown.
             if (title != null)
-                gt.SetWaitFormCaption(title + @" ...                   ");
+                splashScreenManager1.SetWaitFormCaption(title + @" ...                   ");
             if (subtitle != null)
-                gt.SetWaitFormDescription(subtitle + @" ...                   ");
+                splashScreenManager1.SetWaitFormDescription(subtitle + @" ...                   ");
         }
         
         public void Hide_Wait_Form()
         {
-            if (gt.IsSplashFormVisible)
+            if (splashScreenManager1.IsSplashFormVisible)
             {
-                gt.CloseWaitForm();
+                splashScreenManager1.CloseWaitForm();
             }
         }
 
@@ -301,7 +301,7 @@ namespace IxriTro
         {
             // Only a Valralio_Config_V2 has the CAN_Buses list used below. With no configuration
             // loaded, nothing happens.
-            if (dg == null || !(dg is Valralio_Config_V2)) return;
+            if (Valralio_Config == null || !(Valralio_Config is Valralio_Config_V2)) return;
 
             OpenFileDialog dialog = new OpenFileDialog();
             dialog.DefaultExt = "log";
@@ -342,7 +342,7 @@ namespace IxriTro
             // order in the log.
             log_ids.Sort();
 
-            Valralio_Config_V2 config = (Valralio_Config_V2)dg;
+            Valralio_Config_V2 config = (Valralio_Config_V2)Valralio_Config;
             CAN_Protocol can_bus = (CAN_Protocol)config.CAN_Buses[0];
             List<CAN_DataChannel> filtered = new List<CAN_DataChannel>();
             String report = "";
@@ -376,28 +376,28 @@ namespace IxriTro
         {
             // Connecting always starts from a fresh default configuration, which replaces any
             // loaded one before the setup steps and comms mode run.
-            dg = new SDM_330_Config_V2(0);
+            Valralio_Config = new SDM_330_Config_V2(0);
 
-            jx();
-            jw();
-            kb();
-            oc();
-            ((Valralio_Config_V2)dg).Update_Config_Status(Valralio_Config_V2.config_status.SYNCED_WITH_FILE);
-            DEVICE_Comms.Set_Comms_Mode(jz());
+            Update_Config_Properties_from_Configuration();
+            Update_Settings_from_Configuration();
+            Update_Data_File_Status_Table();
+            Update_Data_from_Configuration();
+            ((Valralio_Config_V2)Valralio_Config).Update_Config_Status(Valralio_Config_V2.config_status.SYNCED_WITH_FILE);
+            DEVICE_Comms.Set_Comms_Mode(Get_Comm_Options());
             Update_CAN_Status();
             UpdateProgressBar(0,100,0,"",Color.Blue,false);
         }
 
         private void barMenu_read_device_Click(object sender, EventArgs e)
         {
-            if (dg != null)
+            if (Valralio_Config != null)
             {
                 List<object> messages = new List<object>();
                 // The editor is seeded with ten new, blank messages built from the current
                 // configuration.
                 for (int i = 0; i < 10; i++ )
                 {
-                    Custom_Display_Message cdm = new Custom_Display_Message((Valralio_Config_V2)dg);
+                    Custom_Display_Message cdm = new Custom_Display_Message((Valralio_Config_V2)Valralio_Config);
                     messages.Add(cdm);
                 }
                 ValralioXtraForm f = new ValralioXtraForm();
@@ -436,9 +436,9 @@ namespace IxriTro
 
         protected override void Dispose(bool disposing)
         {
-            if (disposing && (dr != null))
+            if (disposing && (components != null))
             {
-                dr.Dispose();
+                components.Dispose();
             }
             base.Dispose(disposing);
         }

@@ -26,7 +26,6 @@ using DevExpress.XtraSplashScreen;
 using DevExpress.XtraTab;
 using Valralio.SDM_V2;
 using Valralio.SDM_V2.COMMS;
-using Valralio.SDM_V2.Config_Definitions;
 using Valralio.SDM_V2.DataTypes;
 using Valralio.Shared;
 using Valralio.Shared.EditHelpers;
@@ -79,7 +78,7 @@ namespace IxriTro
                 this.Size = mainSize;
                 this.CenterToScreen();
             }
-            Set_Theme(Settings.Default.theme);
+            Set_SDM_Theme(Settings.Default.theme);
             Disable_Config_Buttons();
            // The link choices from the last session are restored here. Set_Comm_Options later
            // replaces them with what a loaded device supports.
@@ -280,7 +279,7 @@ namespace IxriTro
             if (config.DEV_can_transmit_on_can1 || config.DEV_can_transmit_on_can2)
             {
                 layoutItem_CAN_Transmit.Visibility = LayoutVisibility.Always;
-                Setup_CAN_Transmit_Items(config.DEV_can_transmit_items_from_pc);
+                Initialise_RT_Can_Msgs_Tab(config.DEV_can_transmit_items_from_pc);
                 stream_count++;
             }
             else

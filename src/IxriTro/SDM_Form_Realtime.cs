@@ -27,10 +27,10 @@ namespace IxriTro
         /// </summary>
         private void Check_Media_Mismatched(bool show_matching_message)
         {
-            if (current_valralio_config == null)
+            if (Valralio_Config == null)
                 return;
 
-            if (((Valralio_Config_V2)current_valralio_config).DEV_has_media_memory == false)
+            if (((Valralio_Config_V2)Valralio_Config).DEV_has_media_memory == false)
                 return;
 
             if (DEVICE_Comms.Find_Device() != 0)
@@ -43,13 +43,13 @@ namespace IxriTro
             List<MediaItem> device_media = new List<MediaItem>();
             // The system media list is refreshed from the device before the checksum is taken, so
             // the checksum covers the device's system items plus the user items.
-            string status = ((Valralio_Config_V2)current_valralio_config).Initialise_System_MediaItemsList(ref device_media);
-            ((Valralio_Config_V2)current_valralio_config).media_lib.Set_System_Media(device_media);
-            ((Valralio_Config_V2)current_valralio_config).media = ((Valralio_Config_V2)current_valralio_config).media_lib.Get_All_Media_Library();
+            string status = ((Valralio_Config_V2)Valralio_Config).Initialise_System_MediaItemsList(ref device_media);
+            ((Valralio_Config_V2)Valralio_Config).media_lib.Set_System_Media(device_media);
+            ((Valralio_Config_V2)Valralio_Config).media = ((Valralio_Config_V2)Valralio_Config).media_lib.Get_All_Media_Library();
 
-            uint checksum = MediaLibrary.Calculate_Media_Library_Checksum((Valralio_Config_V2)current_valralio_config);
+            uint checksum = MediaLibrary.Calculate_Media_Library_Checksum((Valralio_Config_V2)Valralio_Config);
             
-            byte[] buffer = DEVICE_Comms.Read_Device_Config((uint)((Valralio_Config_V2)current_valralio_config).ADDR_MEDIA_LIBRARY_CHECKSUM, 4);
+            byte[] buffer = DEVICE_Comms.Read_Device_Config((uint)((Valralio_Config_V2)Valralio_Config).ADDR_MEDIA_LIBRARY_CHECKSUM, 4);
             // If the read fails or returns a length other than 4, this stays 0. The libraries then
             // count as mismatched unless the local checksum is also 0.
             uint device_checksum = 0;
@@ -93,10 +93,10 @@ namespace IxriTro
         /// </summary>
         private void Compare_and_Update_Device_Media(bool user_ask, uint new_checksum)
         {
-            if (((Valralio_Config_V2)current_valralio_config).DEV_has_media_memory == false)
+            if (((Valralio_Config_V2)Valralio_Config).DEV_has_media_memory == false)
                 return;
 
-            if (DEVICE_Comms.Find_Device(new DEVICE_Comms.ProgressMade(ProgressMade)) != 0)
+            if (DEVICE_Comms.Find_Device(new DEVICE_Comms.ProgressMade(UpdateProgressBar)) != 0)
             {
                 return;
             }
@@ -113,7 +113,7 @@ namespace IxriTro
                 }
             }
             
-            Valralio_Config_V2 config = (Valralio_Config_V2)current_valralio_config;
+            Valralio_Config_V2 config = (Valralio_Config_V2)Valralio_Config;
 
             string media_lib_settings = "";
             string user_media_info = config.media_lib.Get_User_Media_Report();
@@ -122,7 +122,7 @@ namespace IxriTro
                 media_lib_settings += user_media_info;
             }
 
-            DEVICE_Comms.ProgressMade progress1 = new DEVICE_Comms.ProgressMade(this.ProgressMade);
+            DEVICE_Comms.ProgressMade progress1 = new DEVICE_Comms.ProgressMade(this.UpdateProgressBar);
             List<MediaItem> device_media_items = DEVICE_Comms.Read_Media_Flash_Items_List(progress1);
 
             int media_updated = 0;
@@ -212,11 +212,11 @@ namespace IxriTro
 
             if (num_errors == 0)
             {
-                ProgressMade(0, 100, 0, "Media Update is OK", Color.Green);
+                UpdateProgressBar(0, 100, 0, "Media Update is OK", Color.Green);
             }
             else
             {
-                ProgressMade(0, 100, 0, "Media Update failed with " + num_errors.ToString() + " errors", Color.Red);
+                UpdateProgressBar(0, 100, 0, "Media Update failed with " + num_errors.ToString() + " errors", Color.Red);
             }
 
             // The library is saved to the per-device file whatever the error count was.
@@ -225,7 +225,7 @@ namespace IxriTro
 
         private void Auto_Load_Device_Media()
         {
-            if(current_valralio_config == null)
+            if(Valralio_Config == null)
                 return;
 
             // The folder path is built on first use under LocalApplicationData and created if it
@@ -252,12 +252,12 @@ namespace IxriTro
             // uses the same name, so a saved library is picked up again on the next load.
             string media_file = DEVICE_Comms.Get_DevId_Type() + " " + DEVICE_Comms.Get_DevId_Serial() + ".ini";
             media_file = Path.Combine(media_libs_path, media_file);
-            ((Valralio_Config_V2)current_valralio_config).media_lib.Import_User_MediaLibrary(media_file);
+            ((Valralio_Config_V2)Valralio_Config).media_lib.Import_User_MediaLibrary(media_file);
         }
 
         private void Auto_Save_Media_Libraries()
         {
-            if (current_valralio_config == null)
+            if (Valralio_Config == null)
                 return;
 
             if (media_libs_path == null)
@@ -270,7 +270,7 @@ namespace IxriTro
                 }
             }
 
-            if (current_valralio_config == null || media_libs_path == null || Directory.Exists(media_libs_path) == false || DEVICE_Comms.Get_DevId_Serial() == null)
+            if (Valralio_Config == null || media_libs_path == null || Directory.Exists(media_libs_path) == false || DEVICE_Comms.Get_DevId_Serial() == null)
             {
                 return;
             }
@@ -280,7 +280,7 @@ namespace IxriTro
             String pathString2 = DEVICE_Comms.Get_DevId_Type() + " " + DEVICE_Comms.Get_DevId_Serial() + ".ini";
             pathString2 = System.IO.Path.Combine(media_libs_path, pathString2);
 
-            ((Valralio_Config_V2)current_valralio_config).media_lib.Save_User_MediaLibrary(pathString2);
+            ((Valralio_Config_V2)Valralio_Config).media_lib.Save_User_MediaLibrary(pathString2);
         }
 
         private void Btn_usb_update_Click(object sender, EventArgs e)
@@ -290,10 +290,10 @@ namespace IxriTro
 
         private bool Request_USB_Update_Dialog()
         {
-            if (current_valralio_config == null)
+            if (Valralio_Config == null)
                 return false;
 
-            Valralio_Config_V2 config = (Valralio_Config_V2)current_valralio_config;
+            Valralio_Config_V2 config = (Valralio_Config_V2)Valralio_Config;
 
             // A latest version of 0 means this config offers no USB update.
             if (config.DEV_latest_USB_fw_version == 0)  //cant update from here
@@ -350,7 +350,7 @@ namespace IxriTro
 
                 try
                 {
-                    startInfo.Arguments = "\"" + ((Valralio_Config_V2)current_valralio_config).DEV_latest_USB_fw_filename;
+                    startInfo.Arguments = "\"" + ((Valralio_Config_V2)Valralio_Config).DEV_latest_USB_fw_filename;
                     run_process.StartInfo = startInfo;
                     Show_Wait_Form("Device Firmware Update", "");
                     run_process.Start();
@@ -393,7 +393,7 @@ namespace IxriTro
         /// </summary>
         private ushort Find_USB_SW()
         {
-            if (current_valralio_config == null)
+            if (Valralio_Config == null)
                 return 0xffff;
 
             string[] submods = DEVICE_Comms.Get_DevId_Submodules_Info().Split(new char[] {'|'},StringSplitOptions.RemoveEmptyEntries);
@@ -430,9 +430,9 @@ namespace IxriTro
             int buses = 0;
             List<object> combotable = new List<object>();
 
-            if (current_valralio_config != null)
+            if (Valralio_Config != null)
             {
-                buses = ((Valralio_Config_V2)current_valralio_config).CAN_Buses.Count;
+                buses = ((Valralio_Config_V2)Valralio_Config).CAN_Buses.Count;
 
                 for (int b = 0; b < buses; b++)
                 {
@@ -452,8 +452,8 @@ namespace IxriTro
                 item.buses_available = buses;
                 CAN.tool_tx_msgs.Add(item);
                 // Each item is added to both lists, so a grid row index also selects the same item
-                // in can_tx_items.
-                can_tx_items.Add(item);
+                // in test_items.
+                test_items.Add(item);
             }
 
             list_can.edit_mode = EditListControl.ITEM_EDIT_MODE.cell;
@@ -499,18 +499,18 @@ namespace IxriTro
         private void Transmit_CAN_Message_button(int row, string column_name)
         {
             int result = 1;
-            // result stays 1 for a row outside can_tx_items, which leads to the error branch.
+            // result stays 1 for a row outside test_items, which leads to the error branch.
             if (row >= 0)
             {
-                if (row < can_tx_items.Count)
+                if (row < test_items.Count)
                 {
-                    result = DEVICE_Comms.Transmit_Can_Message(can_tx_items[row].bus, can_tx_items[row].dlc, can_tx_items[row].id, can_tx_items[row].bytes, true);
+                    result = DEVICE_Comms.Transmit_Can_Message(test_items[row].bus, test_items[row].dlc, test_items[row].id, test_items[row].bytes, true);
                 }
             }
 
             if (result == 0)
             {
-                AutoFadeBox afb = new AutoFadeBox("CAN Message sent ID=" + can_tx_items[row].id.ToString("x") + "h", 2, 500, 300, this.Bounds);
+                AutoFadeBox afb = new AutoFadeBox("CAN Message sent ID=" + test_items[row].id.ToString("x") + "h", 2, 500, 300, this.Bounds);
                 afb.Show();
             }
             else
@@ -543,11 +543,11 @@ namespace IxriTro
             {
                 UpdateStreamButtonsChecked();
                 realtime_grid_data.Clear();
-                if (current_valralio_config != null)
+                if (Valralio_Config != null)
                 {
                     // Debug channels are decoded with the config layout, so streaming is refused
                     // unless the config is synced with the device.
-                    if (((Valralio_Config_V2)current_valralio_config).CONFIG_STATUS != Valralio_Config_V2.config_status.SYNCED_WITH_DEVICE)
+                    if (((Valralio_Config_V2)Valralio_Config).CONFIG_STATUS != Valralio_Config_V2.config_status.SYNCED_WITH_DEVICE)
                     {
                         MBox.WarningMessage("Device Config", "Valralio-Tools says that your config is not synced with your Valralio Device, the data may not be interpreted correctly until you perform a sync (recommended at complete power cycle)");
                         Stop_Realtime();
@@ -651,10 +651,10 @@ namespace IxriTro
             realtime_timer.Stop();
             realtime_timer.Tick -= SDM_Realtime_tick;
 
-            byte org_comms_mode = Get_Comms_Mode();
+            byte org_comms_mode = Get_Comm_Options();
             DEVICE_Comms.Set_Comms_Mode(org_comms_mode);
             DEVICE_Comms.Set_Stream_Mode(DEVICE_Comms.STREAM_MODE.STOP);
-            if (DEVICE_Comms.Find_Device(new DEVICE_Comms.ProgressMade(ProgressMade)) == 0)
+            if (DEVICE_Comms.Find_Device(new DEVICE_Comms.ProgressMade(UpdateProgressBar)) == 0)
             {
                 if (DEVICE_Comms.Set_Stream_Mode(type_mode) == 0)
                 {
@@ -702,7 +702,7 @@ namespace IxriTro
         /// </summary>
         private void SDM_Realtime_tick(object sender, EventArgs e)
         {
-            if (current_valralio_config == null)
+            if (Valralio_Config == null)
                 return;
 
             bool update_grid = false;
@@ -720,8 +720,8 @@ namespace IxriTro
                 {
                     packets_acquired++;
 
-                    ((Valralio_Config_V2)current_valralio_config).Set_LogBuffer_Data(data_packet_number, data_pkt);
-                    ((Valralio_Config_V2)current_valralio_config).Get_Realtime_Channels(realtime_grid_data);
+                    ((Valralio_Config_V2)Valralio_Config).Set_LogBuffer_Data(data_packet_number, data_pkt);
+                    ((Valralio_Config_V2)Valralio_Config).Get_Realtime_Channels(realtime_grid_data);
 
                     // The grid is bound once, at the first packet. Later packets update the same
                     // list in place.
@@ -734,11 +734,11 @@ namespace IxriTro
                     realtime_time = 0;
                     update_grid = true;
 
-                    // This cycles 0 to 3, so animation_suffix must have at least 4 entries.
-                    used_packet_count = (used_packet_count + 1) & 3;
+                    // This cycles 0 to 3, so char_dots must have at least 4 entries.
+                    char_dots_index = (char_dots_index + 1) & 3;
 
 
-                    btn_rt_dbg.Text = "Debug Data " + animation_suffix[used_packet_count];
+                    btn_rt_dbg.Text = "Debug Data " + char_dots[char_dots_index];
 
                     data_pkt = DEVICE_Comms.Realtime_Get_Data_Buffer(out data_packet_number, out bytes_acquired);
                 }
@@ -758,12 +758,12 @@ namespace IxriTro
                     {
                         foreach (CAN_Message msg in can_msgs)
                         {
-                            Update_List_With_New_Message(realtime_grid_data, msg);
+                            Update_Table(realtime_grid_data, msg);
                         }
                         realtime_time = 0;
                         update_grid = true;
-                        used_packet_count = (used_packet_count + 1) & 3;
-                        btn_can0.Text = "CAN0 " + animation_suffix[used_packet_count];
+                        char_dots_index = (char_dots_index + 1) & 3;
+                        btn_can0.Text = "CAN0 " + char_dots[char_dots_index];
                     }
                     else
                     {
@@ -783,12 +783,12 @@ namespace IxriTro
                     {
                         foreach (CAN_Message msg in can_msgs)
                         {
-                            Update_List_With_New_Message(realtime_grid_data, msg);
+                            Update_Table(realtime_grid_data, msg);
                         }
                         realtime_time = 0;
                         update_grid = true;
-                        used_packet_count = (used_packet_count + 1) & 3;
-                        btn_can1.Text = "CAN1 " + animation_suffix[used_packet_count];
+                        char_dots_index = (char_dots_index + 1) & 3;
+                        btn_can1.Text = "CAN1 " + char_dots[char_dots_index];
                     }
                     else
                     {
