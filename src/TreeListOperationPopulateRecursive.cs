@@ -2,6 +2,7 @@ using System;
 using DevExpress.XtraTreeList.Nodes.Operations;
 using DevExpress.XtraTreeList.Nodes;
 using Valralio.SDM_V2;
+using Valralio.SDM_V2.DataTypes;
 using System.Linq;
 
 /// <summary>
@@ -112,17 +113,17 @@ internal sealed class TreeListOperationPopulateRecursive : TreeListOperation
             // The current config is indexed directly, so it must hold the bus named by the parent.
             // The compare config is checked with Count and gets an empty DATA2 when it has fewer
             // buses.
-            node.SetValue("DATA1", this.config.CAN_Buses[0].Get_Can_Devices_Info());
+            node.SetValue("DATA1", ((CAN_Protocol)this.config.CAN_Buses[0]).Get_Can_Devices_Info());
             if (this.config.compare_config != null && this.config.compare_config.CAN_Buses.Count > 0)
-              node.SetValue("DATA2", this.config.compare_config.CAN_Buses[0].Get_Can_Devices_Info());
+              node.SetValue("DATA2", ((CAN_Protocol)this.config.compare_config.CAN_Buses[0]).Get_Can_Devices_Info());
             else
               node.SetValue("DATA2", "");
           }
           else if (str13 == "CAN_Bus_1")
           {
-            node.SetValue("DATA1", this.config.CAN_Buses[1].Get_Can_Devices_Info());
+            node.SetValue("DATA1", ((CAN_Protocol)this.config.CAN_Buses[1]).Get_Can_Devices_Info());
             if (this.config.compare_config != null && this.config.compare_config.CAN_Buses.Count > 1)
-              node.SetValue("DATA2", this.config.compare_config.CAN_Buses[1].Get_Can_Devices_Info());
+              node.SetValue("DATA2", ((CAN_Protocol)this.config.compare_config.CAN_Buses[1]).Get_Can_Devices_Info());
             else
               node.SetValue("DATA2", "");
           }
@@ -135,46 +136,46 @@ internal sealed class TreeListOperationPopulateRecursive : TreeListOperation
           {
             // CHANGED is read before Evaluate_Difference runs. DIFFERENT must be read after it, so
             // the value reflects the current comparison and not a stale one.
-            node.SetValue("CHANGED", this.config.CAN_Buses[0].hardware.CHANGED);
-            node.SetValue("DATA1", this.config.CAN_Buses[0].hardware.INFO);
+            node.SetValue("CHANGED", ((CAN_Protocol)this.config.CAN_Buses[0]).hardware.CHANGED);
+            node.SetValue("DATA1", ((CAN_Protocol)this.config.CAN_Buses[0]).hardware.INFO);
             // This call must stay before the DIFFERENT read on the next line.
-            this.config.CAN_Buses[0].hardware.Evaluate_Difference();
-            node.SetValue("DIFFERENT", this.config.CAN_Buses[0].hardware.DIFFERENT);
+            ((CAN_Protocol)this.config.CAN_Buses[0]).hardware.Evaluate_Difference();
+            node.SetValue("DIFFERENT", ((CAN_Protocol)this.config.CAN_Buses[0]).hardware.DIFFERENT);
             if (this.config.compare_config != null && this.config.compare_config.CAN_Buses.Count > 0)
-              node.SetValue("DATA2", this.config.compare_config.CAN_Buses[0].hardware.INFO);
+              node.SetValue("DATA2", ((CAN_Protocol)this.config.compare_config.CAN_Buses[0]).hardware.INFO);
             else
               node.SetValue("DATA2", "");
           }
           else if (parentName == "CAN_Bus_1")
           {
-            node.SetValue("CHANGED", this.config.CAN_Buses[1].hardware.CHANGED);
-            node.SetValue("DATA1", this.config.CAN_Buses[1].hardware.INFO);
-            this.config.CAN_Buses[1].hardware.Evaluate_Difference();
-            node.SetValue("DIFFERENT", this.config.CAN_Buses[1].hardware.DIFFERENT);
+            node.SetValue("CHANGED", ((CAN_Protocol)this.config.CAN_Buses[1]).hardware.CHANGED);
+            node.SetValue("DATA1", ((CAN_Protocol)this.config.CAN_Buses[1]).hardware.INFO);
+            ((CAN_Protocol)this.config.CAN_Buses[1]).hardware.Evaluate_Difference();
+            node.SetValue("DIFFERENT", ((CAN_Protocol)this.config.CAN_Buses[1]).hardware.DIFFERENT);
             if (this.config.compare_config != null && this.config.compare_config.CAN_Buses.Count > 1)
-              node.SetValue("DATA2", this.config.compare_config.CAN_Buses[1].hardware.INFO);
+              node.SetValue("DATA2", ((CAN_Protocol)this.config.compare_config.CAN_Buses[1]).hardware.INFO);
             else
               node.SetValue("DATA2", "");
           }
           else if (parentName == "RS232_Bus_0")
           {
-            node.SetValue("CHANGED", this.config.RS232_Buses[0].hardware.CHANGED);
-            node.SetValue("DATA1", this.config.RS232_Buses[0].hardware.INFO);
-            this.config.RS232_Buses[0].hardware.Evaluate_Difference();
-            node.SetValue("DIFFERENT", this.config.RS232_Buses[0].hardware.DIFFERENT);
+            node.SetValue("CHANGED", ((RS232_Protocol)this.config.RS232_Buses[0]).hardware.CHANGED);
+            node.SetValue("DATA1", ((RS232_Protocol)this.config.RS232_Buses[0]).hardware.INFO);
+            ((RS232_Protocol)this.config.RS232_Buses[0]).hardware.Evaluate_Difference();
+            node.SetValue("DIFFERENT", ((RS232_Protocol)this.config.RS232_Buses[0]).hardware.DIFFERENT);
             if (this.config.compare_config != null && this.config.compare_config.RS232_Buses.Count > 0)
-              node.SetValue("DATA2", this.config.compare_config.RS232_Buses[0].hardware.INFO);
+              node.SetValue("DATA2", ((RS232_Protocol)this.config.compare_config.RS232_Buses[0]).hardware.INFO);
             else
               node.SetValue("DATA2", "");
           }
           else if (parentName == "LIN_Bus_0")
           {
-            node.SetValue("CHANGED", this.config.LIN_Buses[0].hardware.CHANGED);
-            node.SetValue("DATA1", this.config.LIN_Buses[0].hardware.INFO);
-            this.config.LIN_Buses[0].hardware.Evaluate_Difference();
-            node.SetValue("DIFFERENT", this.config.LIN_Buses[0].hardware.DIFFERENT);
+            node.SetValue("CHANGED", ((LIN_Protocol)this.config.LIN_Buses[0]).hardware.CHANGED);
+            node.SetValue("DATA1", ((LIN_Protocol)this.config.LIN_Buses[0]).hardware.INFO);
+            ((LIN_Protocol)this.config.LIN_Buses[0]).hardware.Evaluate_Difference();
+            node.SetValue("DIFFERENT", ((LIN_Protocol)this.config.LIN_Buses[0]).hardware.DIFFERENT);
             if (this.config.compare_config != null && this.config.compare_config.LIN_Buses.Count > 0)
-              node.SetValue("DATA2", this.config.compare_config.LIN_Buses[0].hardware.INFO);
+              node.SetValue("DATA2", ((LIN_Protocol)this.config.compare_config.LIN_Buses[0]).hardware.INFO);
             else
               node.SetValue("DATA2", "");
           }
@@ -187,21 +188,21 @@ internal sealed class TreeListOperationPopulateRecursive : TreeListOperation
           {
             // Any over an empty tx_list gives false, so a bus with no Tx frames is never marked
             // changed.
-            node.SetValue("CHANGED", this.config.CAN_Buses[0].tx_list.Any(n => n.CHANGED));
+            node.SetValue("CHANGED", ((CAN_Protocol)this.config.CAN_Buses[0]).tx_list.Any(n => n.CHANGED));
             // The frame IDs are joined with commas. For example, frames with IDs 100 and 200 show
             // as "100,200", and an empty list shows as an empty string.
-            node.SetValue("DATA1", string.Join(",", this.config.CAN_Buses[0].tx_list.Select(n => n.ID_hex.ToString())));
+            node.SetValue("DATA1", string.Join(",", ((CAN_Protocol)this.config.CAN_Buses[0]).tx_list.Select(n => n.ID_hex.ToString())));
             if (this.config.compare_config != null && this.config.compare_config.CAN_Buses.Count > 0)
-              node.SetValue("DATA2", string.Join(",", this.config.compare_config.CAN_Buses[0].tx_list.Select(n => n.ID_hex.ToString())));
+              node.SetValue("DATA2", string.Join(",", ((CAN_Protocol)this.config.compare_config.CAN_Buses[0]).tx_list.Select(n => n.ID_hex.ToString())));
             else
               node.SetValue("DATA2", "");
           }
           else if (str12 == "CAN_Bus_1")
           {
-            node.SetValue("CHANGED", this.config.CAN_Buses[1].tx_list.Any(n => n.CHANGED));
-            node.SetValue("DATA1", string.Join(",", this.config.CAN_Buses[1].tx_list.Select(n => n.ID_hex.ToString())));
+            node.SetValue("CHANGED", ((CAN_Protocol)this.config.CAN_Buses[1]).tx_list.Any(n => n.CHANGED));
+            node.SetValue("DATA1", string.Join(",", ((CAN_Protocol)this.config.CAN_Buses[1]).tx_list.Select(n => n.ID_hex.ToString())));
             if (this.config.compare_config != null && this.config.compare_config.CAN_Buses.Count > 1)
-              node.SetValue("DATA2", string.Join(",", this.config.compare_config.CAN_Buses[1].tx_list.Select(n => n.ID_hex.ToString())));
+              node.SetValue("DATA2", string.Join(",", ((CAN_Protocol)this.config.compare_config.CAN_Buses[1]).tx_list.Select(n => n.ID_hex.ToString())));
             else
               node.SetValue("DATA2", "");
           }
@@ -212,21 +213,21 @@ internal sealed class TreeListOperationPopulateRecursive : TreeListOperation
           string str14 = node.ParentNode.GetValue("NAME") as string;
           if (str14 == "CAN_Bus_0")
           {
-            node.SetValue("CHANGED", this.config.CAN_Buses[0].rx_list.Any(n => n.CHANGED));
+            node.SetValue("CHANGED", ((CAN_Protocol)this.config.CAN_Buses[0]).rx_list.Any(n => n.CHANGED));
             // Only the count of Rx frames is shown, not their IDs. Per-frame differences feed the
             // DIFFERENT flag instead.
-            node.SetValue("DATA1", this.config.CAN_Buses[0].rx_list.Count.ToString());
+            node.SetValue("DATA1", ((CAN_Protocol)this.config.CAN_Buses[0]).rx_list.Count.ToString());
             if (this.config.compare_config != null && this.config.compare_config.CAN_Buses.Count > 0)
-              node.SetValue("DATA2", this.config.compare_config.CAN_Buses[0].rx_list.Count.ToString());
+              node.SetValue("DATA2", ((CAN_Protocol)this.config.compare_config.CAN_Buses[0]).rx_list.Count.ToString());
             else
               node.SetValue("DATA2", "");
             // Every frame is evaluated, with no early exit once one differs. Each frame's own
             // DIFFERENT therefore stays current for later use.
             bool flag1 = false;
-            for (int index = 0; index < this.config.CAN_Buses[0].rx_list.Count; ++index)
+            for (int index = 0; index < ((CAN_Protocol)this.config.CAN_Buses[0]).rx_list.Count; ++index)
             {
-              this.config.CAN_Buses[0].rx_list[index].Evaluate_Difference();
-              if (this.config.CAN_Buses[0].rx_list[index].DIFFERENT)
+              ((CAN_Protocol)this.config.CAN_Buses[0]).rx_list[index].Evaluate_Difference();
+              if (((CAN_Protocol)this.config.CAN_Buses[0]).rx_list[index].DIFFERENT)
                 flag1 = true;
             }
             // This is true if at least one Rx frame reports a difference. An empty list gives
@@ -235,17 +236,17 @@ internal sealed class TreeListOperationPopulateRecursive : TreeListOperation
           }
           else if (str14 == "CAN_Bus_1")
           {
-            node.SetValue("CHANGED", this.config.CAN_Buses[1].rx_list.Any(n => n.CHANGED));
-            node.SetValue("DATA1", this.config.CAN_Buses[1].rx_list.Count.ToString());
+            node.SetValue("CHANGED", ((CAN_Protocol)this.config.CAN_Buses[1]).rx_list.Any(n => n.CHANGED));
+            node.SetValue("DATA1", ((CAN_Protocol)this.config.CAN_Buses[1]).rx_list.Count.ToString());
             if (this.config.compare_config != null && this.config.compare_config.CAN_Buses.Count > 1)
-              node.SetValue("DATA2", this.config.compare_config.CAN_Buses[1].rx_list.Count.ToString());
+              node.SetValue("DATA2", ((CAN_Protocol)this.config.compare_config.CAN_Buses[1]).rx_list.Count.ToString());
             else
               node.SetValue("DATA2", "");
             bool flag2 = false;
-            for (int index = 0; index < this.config.CAN_Buses[1].rx_list.Count; ++index)
+            for (int index = 0; index < ((CAN_Protocol)this.config.CAN_Buses[1]).rx_list.Count; ++index)
             {
-              this.config.CAN_Buses[1].rx_list[index].Evaluate_Difference();
-              if (this.config.CAN_Buses[1].rx_list[index].DIFFERENT)
+              ((CAN_Protocol)this.config.CAN_Buses[1]).rx_list[index].Evaluate_Difference();
+              if (((CAN_Protocol)this.config.CAN_Buses[1]).rx_list[index].DIFFERENT)
                 flag2 = true;
             }
             node.SetValue("DIFFERENT", flag2);
@@ -254,19 +255,19 @@ internal sealed class TreeListOperationPopulateRecursive : TreeListOperation
           {
             // The RS232 and LIN Rx branches never set DIFFERENT, so these leaves keep the false
             // written by the reset at the top.
-            node.SetValue("CHANGED", this.config.RS232_Buses[0].rx_list.Any(n => n.CHANGED));
-            node.SetValue("DATA1", this.config.RS232_Buses[0].rx_list.Count.ToString());
+            node.SetValue("CHANGED", ((RS232_Protocol)this.config.RS232_Buses[0]).rx_list.Any(n => n.CHANGED));
+            node.SetValue("DATA1", ((RS232_Protocol)this.config.RS232_Buses[0]).rx_list.Count.ToString());
             if (this.config.compare_config != null && this.config.compare_config.RS232_Buses.Count > 0)
-              node.SetValue("DATA2", this.config.compare_config.RS232_Buses[0].rx_list.Count.ToString());
+              node.SetValue("DATA2", ((RS232_Protocol)this.config.compare_config.RS232_Buses[0]).rx_list.Count.ToString());
             else
               node.SetValue("DATA2", "");
           }
           else if (str14 == "LIN_Bus_0")
           {
-            node.SetValue("CHANGED", this.config.LIN_Buses[0].rx_list.Any(n => n.CHANGED));
-            node.SetValue("DATA1", this.config.LIN_Buses[0].rx_list.Count.ToString());
+            node.SetValue("CHANGED", ((LIN_Protocol)this.config.LIN_Buses[0]).rx_list.Any(n => n.CHANGED));
+            node.SetValue("DATA1", ((LIN_Protocol)this.config.LIN_Buses[0]).rx_list.Count.ToString());
             if (this.config.compare_config != null && this.config.compare_config.LIN_Buses.Count > 0)
-              node.SetValue("DATA2", this.config.compare_config.LIN_Buses[0].rx_list.Count.ToString());
+              node.SetValue("DATA2", ((LIN_Protocol)this.config.compare_config.LIN_Buses[0]).rx_list.Count.ToString());
             else
               node.SetValue("DATA2", "");
           }

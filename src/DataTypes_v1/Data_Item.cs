@@ -90,7 +90,7 @@ namespace Valralio.DataTypes_v1
             return (short)((high << 8) | low);
         }
 
-        public static int FourBytesToInt(byte b0, byte b1, byte b2, byte b3)
+        public static int FourBytesToInt(int b0, int b1, int b2, int b3)
         {
             return (b0 << 24) | (b1 << 16) | (b2 << 8) | b3;
         }

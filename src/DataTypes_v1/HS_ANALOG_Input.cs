@@ -19,10 +19,10 @@ namespace Valralio.DataTypes_v1
         public byte data_source;
         public byte data_function;
         public byte cylinder;
-        public short crankoffset;
+        public ushort crankoffset;
         public int multiplier = 1;
         public int divisor = 1;
-        public int offset;
+        public short offset;
 
         public string DATA_SOURCE { get { return data_source.ToString(); } }
         public string FUNCTION { get { return data_function.ToString(); } }

@@ -9,6 +9,9 @@ namespace Valralio.DataTypes_v1
     public class TRIGGER_Setup
     {
         public short post_trigger_correction;
+        public byte fix_status;
+        public short crank_offset;
+        public int trigger_offset_resolution = 1;
 
         public string Get_Trigger_Info()
         {

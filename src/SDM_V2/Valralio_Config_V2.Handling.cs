@@ -43,10 +43,6 @@ namespace Valralio.SDM_V2
         protected void Refresh_Config_Status()
         {
             Check_for_Configuration_Anomaly();
-            if (DEV_config_max_size > 0 && config_size_bytes > DEV_config_max_size)
-            {
-                config_errors += (config_errors != "" ? "\n" : "") + "ERROR: [Configuration needs " + config_size_bytes.ToString() + " bytes. Maximum " + DEV_config_max_size.ToString() + "]";
-            }
             Generate_Usage_Report();
             Update_Config_Status(CONFIG_STATUS);
         }

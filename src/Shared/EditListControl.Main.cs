@@ -98,7 +98,7 @@ namespace Valralio.Shared
         {
             public string column;
             public string condition_field;
-            public bool condition_value;
+            public object condition_value;
             public Color back_color;
             public Color fore_color;
         }
@@ -386,6 +386,15 @@ namespace Valralio.Shared
         public void Add_Colored_Cell(string name, string condition_field, bool condition_value, Color back_color, Color fore_color)
         {
             colored_cells.Add(new Colored_Cell { column = name, condition_field = condition_field, condition_value = condition_value, back_color = back_color, fore_color = fore_color });
+        }
+
+        /// <summary>
+        /// Colours the cell of column name where its own text equals cell_value; rule_name only names
+        /// the rule.
+        /// </summary>
+        public void Add_Colored_Cell(string name, string rule_name, string cell_value, Color back_color, Color fore_color)
+        {
+            colored_cells.Add(new Colored_Cell { column = name, condition_field = name, condition_value = cell_value, back_color = back_color, fore_color = fore_color });
         }
 
         public void Add_Image_Column(string name)
@@ -888,7 +897,7 @@ namespace Valralio.Shared
                 }
                 GridColumn condition = Get_Column(cc.condition_field);
                 object value = condition != null ? ffc.GetRowCellValue(e.RowHandle, condition) : null;
-                if (value is bool b && b == cc.condition_value)
+                if (value != null && value.ToString() == cc.condition_value.ToString())
                 {
                     if (!cc.back_color.IsEmpty)
                     {

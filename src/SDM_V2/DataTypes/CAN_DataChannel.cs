@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Linq;
 using Valralio.Domain;
 
 namespace Valralio.SDM_V2.DataTypes
@@ -69,6 +70,20 @@ namespace Valralio.SDM_V2.DataTypes
         public void Set_Parent_Config(Valralio_Config_V2 _config)
         {
             parent_config = _config;
+        }
+
+        /// <summary>
+        /// DIFFERENT is set when the compared configuration's bus on the same port has no channel
+        /// equal to this one at the same position.
+        /// </summary>
+        public void Evaluate_Difference()
+        {
+            DIFFERENT = false;
+            if (parent_protocol == null || parent_config == null || parent_config.compare_config == null)
+                return;
+            int idx = parent_protocol.rx_list.IndexOf(this);
+            CAN_Protocol other = parent_config.compare_config.CAN_Buses.OfType<CAN_Protocol>().FirstOrDefault(p => p.hardware.CAN_Port == parent_protocol.hardware.CAN_Port);
+            DIFFERENT = other == null || idx >= other.rx_list.Count || !other.rx_list[idx].Get_Bytes().SequenceEqual(Get_Bytes());
         }
 
         public override string Source

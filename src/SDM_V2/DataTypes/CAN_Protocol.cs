@@ -19,6 +19,11 @@ namespace Valralio.SDM_V2.DataTypes
         public List<CAN_DataChannel> rx_list = new List<CAN_DataChannel>();
         public List<CAN_TX_Message> tx_list = new List<CAN_TX_Message>();
         public List<string> can_devices = new List<string>();
+
+        public string Get_Can_Devices_Info()
+        {
+            return string.Join(",", can_devices);
+        }
         public bool can_devices_CHANGED = false;
 
         public CAN_Protocol(Valralio_Config_V2 _config)

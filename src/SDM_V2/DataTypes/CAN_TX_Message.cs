@@ -70,7 +70,7 @@ namespace Valralio.SDM_V2.DataTypes
         }
 
         [DisplayName("CAN Identifier")]
-        public string CAN_Identifier
+        public string ID_hex
         {
             get { return can_id.ToString("X"); }
             set { can_id = Convert.ToUInt32(value, 16); extended_id = can_id > 0x7FF; CHANGED = true; }

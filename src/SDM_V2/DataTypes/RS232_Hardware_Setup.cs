@@ -25,6 +25,11 @@ namespace Valralio.SDM_V2.DataTypes
         /// </summary>
         public RS232_Hardware_Setup compare_setup = null;
 
+        public string INFO
+        {
+            get { return "RS232 " + RS232_Port.ToString(); }
+        }
+
         public bool Enabled
         {
             get { return RS232_Decoding_Mode > 0; }
@@ -52,7 +57,7 @@ namespace Valralio.SDM_V2.DataTypes
 
         public void Edit()
         {
-            if (DataChannel.Edit_Properties(this, "RS232 " + RS232_Port.ToString()))
+            if (DataChannel.Edit_Properties(this, INFO))
                 CHANGED = true;
         }
 

@@ -25,9 +25,9 @@ namespace DevExpress.XtraCharts
 
     public class SeriesPoint
     {
-        public SeriesPoint(double argument, double[] values)
+        public SeriesPoint(object argument, double[] values)
         {
-            Argument = argument;
+            Argument = System.Convert.ToDouble(argument);
             Values = values;
         }
 
