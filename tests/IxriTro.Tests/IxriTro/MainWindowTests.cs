@@ -1,0 +1,243 @@
+extern alias standin;
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DevExpress.XtraBars;
+using DevExpress.XtraTab;
+using IxriTro.Properties;
+using IxriTro.Tests.Shared;
+using standin::DeviceStandIn;
+using Valralio.SDM_V2;
+using Valralio.Shared.EditHelpers;
+using Xunit;
+
+namespace IxriTro.Tests
+{
+    // The main window's jobs, driven through its menus as a user would. Kept out of the test build
+    // (IxriTro.Tests.csproj) until the form files build with the V2 chain.
+    [Collection("device stand-in")]
+    public class MainWindowTests
+    {
+        static readonly string dir = Path.Combine(Path.GetTempPath(), "ixritro-ui-tests");
+
+        public MainWindowTests()
+        {
+            Directory.CreateDirectory(dir);
+        }
+
+        static T Field<T>(SDM_Form f, string name) => (T)typeof(SDM_Form).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f);
+
+        static Valralio_Config_V2 Config(SDM_Form f) => Field<object>(f, "Valralio_Config") as Valralio_Config_V2;
+
+        /// <summary>Clicks the menu item reached through the captions (bar item, then its sub-items).</summary>
+        static void Menu(SDM_Form f, params string[] path)
+        {
+            ToolStripItem item = null;
+            foreach (ToolStrip strip in All<ToolStrip>(f))
+                item = item ?? strip.Items.Cast<ToolStripItem>().FirstOrDefault(i => i.Text == path[0]);
+            foreach (string caption in path.Skip(1))
+                item = ((ToolStripMenuItem)item).DropDownItems.Cast<ToolStripItem>().First(i => i.Text == caption);
+            item.PerformClick();
+        }
+
+        static System.Collections.Generic.IEnumerable<T> All<T>(Control parent) where T : Control
+        {
+            foreach (Control c in parent.Controls)
+            {
+                if (c is T t) yield return t;
+                foreach (T inner in All<T>(c)) yield return inner;
+            }
+        }
+
+        /// <summary>Opens the window, runs the steps once it is shown, then closes it.</summary>
+        static void With_Window(Action<SDM_Form> steps)
+        {
+            Exception error = null;
+            Sta.Run(() =>
+            {
+                SDM_Form f = new SDM_Form();
+                f.Shown += (s, e) =>
+                {
+                    try { steps(f); } catch (Exception ex) { error = ex; }
+                    Valralio_Config_V2 cfg = Config(f);
+                    if (cfg != null && cfg.CONFIG_STATUS == Valralio_Config_V2.config_status.CHANGED)
+                        cfg.Update_Config_Status(Valralio_Config_V2.config_status.SYNCED_WITH_FILE);
+                    f.Close();
+                };
+                Application.Run(f);
+            });
+            if (error != null) throw new Exception("in the window: " + error, error);
+        }
+
+        /// <summary>A saved SDM330 configuration file, as the device stand-in is an SDM330.</summary>
+        static string Config_File(string name)
+        {
+            Valralio_Config_V2 cfg = (Valralio_Config_V2)ValralioDevicesFactory.CreateValralioDeviceConfiguration(330, 0);
+            string path = Path.Combine(dir, name);
+            string saved;
+            Assert.Equal(0, Valralio_Config_V2.Save_Encrypted_Configuration_To_File(cfg, path, out saved));
+            return path;
+        }
+
+        /// <summary>File, Load File: answers the location and file dialogs with the file.</summary>
+        static void Load(SDM_Form f, string path)
+        {
+            Sta.When_Shown("Open configuration from ...", d => Sta.Click(d, "Desktop"));
+            Sta.When_Shown("Select configuration file to load ...", d =>
+            {
+                All<ComboBox>(d).First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
+                Sta.Click(d, "Open");
+            });
+            Menu(f, "File", "Load File");
+        }
+
+
+        [Fact]
+        public void Opens_with_its_title_no_configuration_tabs_and_the_links_of_the_last_session()
+        {
+            Settings.Default.comms_USB = false;
+            Settings.Default.comms_ETH = true;
+            Settings.Default.comms_CAN = false;
+            Settings.Default.comms_WIFI = false;
+            With_Window(f =>
+            {
+                Assert.Equal(strings.program_title + strings.name + strings.ver, f.Text);
+                var pages = Field<XtraTabControl>(f, "dataTabControl").TabPages.Cast<TabPage>().Select(p => p.Text).ToList();
+                Assert.DoesNotContain("General", pages);
+                Assert.DoesNotContain("Display", pages);
+                Assert.DoesNotContain("Realtime", pages);
+                Assert.True(Field<BarCheckItem>(f, "btn_ttip_ETH").Checked);
+                Assert.False(Field<BarCheckItem>(f, "btn_ttip_USB").Checked);
+            });
+        }
+
+        [Fact]
+        public void A_link_chosen_on_the_bar_is_saved_for_the_next_start()
+        {
+            Settings.Default.comms_CAN = false;
+            With_Window(f => Menu(f, "CAN"));
+            Settings.Default.Reload();
+            Assert.True(Settings.Default.comms_CAN);
+        }
+
+        [Fact]
+        public void A_loaded_file_fills_the_tree_shows_the_tabs_and_names_the_file_in_the_title()
+        {
+            string path = Config_File("load.esav");
+            With_Window(f =>
+            {
+                Load(f, path);
+                Assert.Contains("load.esav", f.Text);
+                Assert.Contains("General", Field<XtraTabControl>(f, "dataTabControl").TabPages.Cast<TabPage>().Select(p => p.Text));
+                Assert.True(Field<ValralioTreeList>(f, "Visual_Configuration").tree.Nodes.Count > 0);
+                Assert.Equal(Valralio_Config_V2.config_status.SYNCED_WITH_FILE, Config(f).CONFIG_STATUS);
+            });
+        }
+            [Fact]
+        public void Saving_writes_the_file_again_and_marks_the_configuration_synced_with_it()
+        {
+            string path = Config_File("save.esav");
+            File.SetLastWriteTime(path, DateTime.Now.AddHours(-1));
+            With_Window(f =>
+            {
+                Load(f, path);
+                Config(f).Update_Config_Status(Valralio_Config_V2.config_status.CHANGED);
+                Sta.When_Shown("Save configuration to file", d => Sta.Press(d, Keys.Enter));
+                Menu(f, "File", "Save File");
+                Assert.Equal(Valralio_Config_V2.config_status.SYNCED_WITH_FILE, Config(f).CONFIG_STATUS);
+            });
+            Assert.True(File.GetLastWriteTime(path) > DateTime.Now.AddMinutes(-10));
+        }
+
+        [Fact]
+        public void Closing_with_unsaved_changes_asks_and_no_keeps_the_window()
+        {
+            bool still_open = false;
+            With_Window(f =>
+            {
+                Load(f, Config_File("close.esav"));
+                Config(f).Update_Config_Status(Valralio_Config_V2.config_status.CHANGED);
+                Sta.When_Shown(strings.quest_ClosingUnsavedChanges, d => Sta.Click(d, "No"));
+                f.Close();
+                still_open = f.Visible && !f.IsDisposed;
+                Menu(f, "File", "Close");
+                Assert.DoesNotContain("General", Field<XtraTabControl>(f, "dataTabControl").TabPages.Cast<TabPage>().Select(p => p.Text));
+                Assert.Equal(strings.program_title + strings.name + strings.ver, f.Text);
+            });
+            Assert.True(still_open);
+        }
+
+        [Fact]
+        public void Writes_to_the_device_with_time_sync_and_reset_then_reads_it_back()
+        {
+            DeviceServer dev = new DeviceServer { clock_offset_seconds = -3600 };
+            dev.Start(0);
+            try
+            {
+                Settings.Default.eth_host = "127.0.0.1";
+                Settings.Default.eth_port = dev.Port;
+                string path = Config_File("device.esav");
+                With_Window(f =>
+                {
+                    Load(f, path);
+                    Menu(f, "ETH");
+                    Menu(f, "Device", "Write Configuration");
+                    Assert.True(dev.Reset_Count > 0);
+                    Assert.True(Math.Abs((Valralio.SDM_V2.COMMS.DEVICE_Comms.Read_Device_Time() - DateTime.Now).TotalSeconds) < 5);
+
+                    Menu(f, "Device", "Read Configuration");
+                    Assert.Equal(Valralio_Config_V2.config_status.SYNCED_WITH_DEVICE, Config(f).CONFIG_STATUS);
+                    Assert.Equal(Valralio_Config_V2.DEVICE_TYPE.SDM330, Config(f).device_id.type);
+                });
+            }
+            finally
+            {
+                dev.Stop();
+            }
+        }
+
+        [Fact]
+        public void A_theme_chosen_in_the_menu_is_applied_and_kept()
+        {
+            Settings.Default.theme = null;
+            With_Window(f => Menu(f, "Help", "Theme: Intense Blue City", "Office Blue"));
+            Assert.Equal("Office Blue", DevExpress.LookAndFeel.UserLookAndFeel.Default.SkinName);
+            Settings.Default.Reload();
+            Assert.Equal("STR_THEME_OFFICE_BLUE", Settings.Default.theme);
+        }
+
+        [Fact]
+        public void About_shows_the_program_and_its_version()
+        {
+            string shown = null;
+            With_Window(f =>
+            {
+                Sta.When_Shown(strings.program_title, d => { shown = string.Join(" ", All<Control>(d).Select(c => c.Text)); Sta.Click(d, "OK"); });
+                Menu(f, "Help", "About");
+            });
+            Assert.Contains(strings.name + strings.ver, shown);
+        }
+
+        [Theory]
+        [InlineData("99.0.0.0", "Update available")]
+        [InlineData("0.0.0.0", "Up to date")]
+        [InlineData(null, "Checking for updates failed")]
+        public void Checking_for_updates_reports_what_the_feed_says(string feed_version, string outcome)
+        {
+            string feed = Path.Combine(dir, "feed.txt");
+            File.Delete(feed);
+            if (feed_version != null)
+                File.WriteAllText(feed, feed_version);
+            Settings.Default.update_feed = feed;
+            string shown = null;
+            With_Window(f =>
+            {
+                Menu(f, "Help", "Check for Updates");
+                shown = Field<wyDay.Controls.AutomaticUpdater>(f, "autoUpdate").Text;
+            });
+            Assert.StartsWith(outcome, shown);
+        }
+    }
+}
