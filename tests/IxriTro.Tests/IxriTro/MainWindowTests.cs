@@ -133,6 +133,10 @@ namespace IxriTro.Tests
                 Assert.Contains("General", Field<XtraTabControl>(f, "dataTabControl").TabPages.Cast<TabPage>().Select(p => p.Text));
                 Assert.True(Field<ValralioTreeList>(f, "Visual_Configuration").tree.Nodes.Count > 0);
                 Assert.Equal(Valralio_Config_V2.config_status.SYNCED_WITH_FILE, Config(f).CONFIG_STATUS);
+                // The links follow what the configuration's device supports (USB and WiFi here).
+                Assert.Equal(9, Config(f).supported_coms);
+                Assert.True(Field<BarCheckItem>(f, "btn_ttip_USB").Checked && Field<BarCheckItem>(f, "btn_ttip_WIFI").Checked);
+                Assert.False(Field<BarCheckItem>(f, "btn_ttip_ETH").Checked);
             });
         }
             [Fact]
@@ -199,6 +203,62 @@ namespace IxriTro.Tests
         }
 
         [Fact]
+        public void A_device_of_another_type_is_not_written()
+        {
+            DeviceServer dev = new DeviceServer { type = 550 };
+            dev.Start(0);
+            try
+            {
+                Settings.Default.eth_host = "127.0.0.1";
+                Settings.Default.eth_port = dev.Port;
+                string path = Config_File("other.esav");
+                bool told = false;
+                With_Window(f =>
+                {
+                    Load(f, path);
+                    Menu(f, "ETH");
+                    Sta.When_Shown("STR_ERROR_INVALID1", d => { told = true; Sta.Click(d, "OK"); });
+                    Menu(f, "Device", "Write Configuration");
+                });
+                Assert.True(told);
+                Assert.Equal(0, dev.Reset_Count);
+            }
+            finally
+            {
+                dev.Stop();
+            }
+        }
+
+        [Fact]
+        public void Reading_over_unsaved_changes_asks_and_no_keeps_the_edited_configuration()
+        {
+            DeviceServer dev = new DeviceServer();
+            dev.Start(0);
+            try
+            {
+                Settings.Default.eth_host = "127.0.0.1";
+                Settings.Default.eth_port = dev.Port;
+                string path = Config_File("keep.esav");
+                With_Window(f =>
+                {
+                    Load(f, path);
+                    Menu(f, "ETH");
+                    Menu(f, "Device", "Write Configuration");
+                    Valralio_Config_V2 edited = Config(f);
+                    edited.Update_Config_Status(Valralio_Config_V2.config_status.CHANGED);
+                    Sta.When_Shown("STR_ERROR_INFORM", d => Sta.Click(d, "No"));
+                    Menu(f, "Device", "Read Configuration");
+                    Assert.Same(edited, Config(f));
+                    Assert.Equal(Valralio_Config_V2.config_status.CHANGED, edited.CONFIG_STATUS);
+                });
+            }
+            finally
+            {
+                dev.Stop();
+            }
+        }
+
+        [Fact]
         public void A_theme_chosen_in_the_menu_is_applied_and_kept()
         {
             Settings.Default.theme = null;
@@ -209,15 +269,20 @@ namespace IxriTro.Tests
         }
 
         [Fact]
-        public void About_shows_the_program_and_its_version()
+        public void Help_and_about_show()
         {
-            string shown = null;
+            bool help_shown = false;
+            string about = null;
             With_Window(f =>
             {
-                Sta.When_Shown(strings.program_title, d => { shown = string.Join(" ", All<Control>(d).Select(c => c.Text)); Sta.Click(d, "OK"); });
+                // Mono shows the help file's place in a message box of its own (untitled).
+                Sta.When_Shown("", d => { help_shown = true; d.Close(); });
+                Menu(f, "Help", "Help");
+                Sta.When_Shown(strings.program_title, d => { about = string.Join(" ", All<Control>(d).Select(c => c.Text)); Sta.Click(d, "OK"); });
                 Menu(f, "Help", "About");
             });
-            Assert.Contains(strings.name + strings.ver, shown);
+            Assert.True(help_shown);
+            Assert.Contains(strings.name + strings.ver, about);
         }
 
         [Theory]
