@@ -259,6 +259,40 @@ namespace IxriTro.Tests
         }
 
         [Fact]
+        public void A_can_stream_fills_the_stream_view_until_stopped()
+        {
+            DeviceServer dev = new DeviceServer();
+            dev.Start(0);
+            try
+            {
+                Settings.Default.eth_host = "127.0.0.1";
+                Settings.Default.eth_port = dev.Port;
+                string path = Config_File("stream.esav");
+                int rows = 0;
+                With_Window(f =>
+                {
+                    Load(f, path);
+                    Menu(f, "ETH");
+                    Field<TabControl>(f, "dataTabControl").SelectedTab = Field<TabPage>(f, "xtraTabPage_Realtime");
+                    Sta.Click(f, "CAN0");
+                    for (int i = 0; i < 50 && rows == 0; i++)
+                    {
+                        System.Threading.Thread.Sleep(20);
+                        Application.DoEvents();
+                        rows = Field<System.ComponentModel.BindingList<object>>(f, "realtime_grid_data").Count;
+                    }
+                    Sta.Click(f, "Stop");
+                    Assert.False(Field<Timer>(f, "realtime_timer").Enabled);
+                });
+                Assert.True(rows > 0);
+            }
+            finally
+            {
+                dev.Stop();
+            }
+        }
+
+        [Fact]
         public void A_theme_chosen_in_the_menu_is_applied_and_kept()
         {
             Settings.Default.theme = null;
