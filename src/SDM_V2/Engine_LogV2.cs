@@ -30,7 +30,7 @@ namespace Valralio.SDM_V2
 
             ValralioXtraForm cvl_form = new ValralioXtraForm();
             cvl_form.Text = "Engine Log";
-            var list = new EditListControl(lcv_log_items, cvl_form);
+            var list = new EditListControl(ref lcv_log_items, cvl_form);
             list.edit_mode = EditListControl.ITEM_EDIT_MODE.row;
             list.can_change_edit_mode = false;
             list.allow_sorting = true;
@@ -76,7 +76,7 @@ namespace Valralio.SDM_V2
 
                         ValralioXtraForm cvl_form = new ValralioXtraForm();
                         cvl_form.Text = "Engine Log";
-                        var list = new EditListControl(lcv_log_items, cvl_form);
+                        var list = new EditListControl(ref lcv_log_items, cvl_form);
                         list.edit_mode = EditListControl.ITEM_EDIT_MODE.row;
                         list.can_change_edit_mode = false;
                         list.allow_sorting = true;
@@ -533,7 +533,7 @@ namespace Valralio.SDM_V2
                             {
                                 for (int i = 0; i < device_config.PRESERVED_Channels.Count; i++)
                                 {
-                                    int idx = ((PRESERVED_Channel)device_config.PRESERVED_Channels[i]).preserved_channel_src_idx;
+                                    int idx = ((PRESERVED_Channel)device_config.PRESERVED_Channels[i]).source_ref;
 
                                     Valralio_Config_V2.Get_Channel_Source_and_Label(device_config, idx, true);
 

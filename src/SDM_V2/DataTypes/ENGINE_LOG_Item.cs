@@ -4,17 +4,29 @@ using System.Text;
 namespace Valralio.SDM_V2.DataTypes
 {
     /// <summary>
-    /// One entry of the engine log: what is totalled (ENGLOG_ITEM_TYPE) from which channel. The raw
-    /// form is 17 bytes: the type, the source reference (low byte first) and a 14-byte label.
+    /// One configured entry of the engine log (items 11 on): what is kept (ENGINE_LOG_ITEM_TYPE) of
+    /// which channel. The raw form is 17 bytes: the type, the source reference (low byte first) and
+    /// a 14-byte label.
     /// </summary>
     public class ENGINE_LOG_Item : Byte_To_From
     {
         private static Dictionary<string, string> property_tips = new Dictionary<string, string>();
         private const int LABEL_BYTES = 14;
 
+        /// <summary>
+        /// What the device keeps of the channel (the order of the cleared values Engine_LogV2 writes).
+        /// </summary>
+        public enum ENGINE_LOG_ITEM_TYPE
+        {
+            min = 0,
+            max = 1,
+            total_time = 2,
+            count = 3,
+        }
+
         protected Valralio_Config_V2 parent_config;
 
-        public Valralio_Config_V2.ENGLOG_ITEM_TYPE item_type = Valralio_Config_V2.ENGLOG_ITEM_TYPE.Operation_Time;
+        public ENGINE_LOG_ITEM_TYPE item_type = ENGINE_LOG_ITEM_TYPE.min;
         public ushort source_ref = DataChannel.UNDEFINED_REF;
         public string label = "";
         public bool CHANGED = false;
@@ -43,7 +55,7 @@ namespace Valralio.SDM_V2.DataTypes
 
         public int Set_from_Bytes(byte[] raw)
         {
-            item_type = (Valralio_Config_V2.ENGLOG_ITEM_TYPE)raw[0];
+            item_type = (ENGINE_LOG_ITEM_TYPE)raw[0];
             source_ref = (ushort)(raw[1] | raw[2] << 8);
             label = Encoding.ASCII.GetString(raw, 3, LABEL_BYTES).Replace('\0', ' ').Trim();
             return Size_Bytes();
@@ -59,6 +71,41 @@ namespace Valralio.SDM_V2.DataTypes
         public void Rematch_Setting()
         {
             source_ref = Valralio_Config_V2.Rematch_Source_Ref(parent_config, source_ref);
+        }
+
+        public ENGINE_LOG_ITEM_TYPE Get_Item_Type()
+        {
+            return item_type;
+        }
+
+        /// <summary>
+        /// The item's name and the text of a value read from the device log: a min/max is a value of
+        /// the source channel (with its units), a total time is in seconds (shown in hours), a
+        /// count is shown as it is.
+        /// </summary>
+        public void Get_Info(int value, out string name, out string value_text)
+        {
+            name = label;
+            switch (item_type)
+            {
+                case ENGINE_LOG_ITEM_TYPE.min:
+                case ENGINE_LOG_ITEM_TYPE.max:
+                    {
+                        DataChannel dc = Valralio_Config_V2.Get_Channel(parent_config, source_ref) as DataChannel;
+                        value_text = dc != null ? DataChannel.Get_Real_Value_with_Units(value, dc) : value.ToString();
+                        break;
+                    }
+                case ENGINE_LOG_ITEM_TYPE.total_time:
+                    {
+                        value_text = ((uint)value / 3600d).ToString("0.000") + " ho";
+                        break;
+                    }
+                default:
+                    {
+                        value_text = ((uint)value).ToString();
+                        break;
+                    }
+            }
         }
 
         public static void Add_Property_Tip(string property, string tip)
