@@ -12,6 +12,8 @@ namespace Valralio.DataTypes_v1
         public int units;
         public int multiplier = 1;
         public int divisor = 1;
+        /// <summary>The bit of the bit-field channel a flag item (internal_units 49) stands for.</summary>
+        public int maskhex;
         public int INSTANCE { get; set; }
     }
 }

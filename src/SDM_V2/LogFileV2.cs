@@ -10,7 +10,7 @@ using Valralio.DataTypes_v1;
 using Valralio.Domain;
 using Valralio.Shared;
 using Valralio.SDM_V1;
-using Valralio.CryptoHelp;
+using nb;
 
 namespace Valralio.SDM_V2
 {
@@ -2271,7 +2271,7 @@ namespace Valralio.SDM_V2
                 if (config.FlagBuffer[i] is FLAG_Item)
                 {
                     ref_index = ((FLAG_Item)config.FlagBuffer[i]).reference_idx;
-                    ref_mask = ((FLAG_Item)config.FlagBuffer[i]).maskhex;
+                    ref_mask = (ushort)((FLAG_Item)config.FlagBuffer[i]).mask;
                 }
                 else if (config.FlagBuffer[i] is CAN_Data_Item)
                 {
