@@ -17,7 +17,7 @@ namespace Valralio.SDM_V2
     /// <summary>
     /// SDL File Handling
     /// </summary>
-    public class LogFileV2
+    public partial class LogFileV2
     {
         public enum LogFileType
         {
@@ -650,7 +650,7 @@ namespace Valralio.SDM_V2
 
                     Add_Flag_Reference((ushort)(lp.raw[offset + 12] * 256 + lp.raw[offset + 13]));
                     FlagReferenceMask.Add((ushort)(lp.raw[offset + 14] * 256 + lp.raw[offset + 15]));
-                    FlagZone.Add(Add_Flag_Zone_from_Reference());
+                    Add_Flag_Zone_from_Reference();
 
                     offset += 16;
                     count = count + 1;
@@ -1220,7 +1220,7 @@ namespace Valralio.SDM_V2
                     FlagNames.Add(Get_String_From_ASCII_Bytes(ref x, 12, true));
                     Add_Flag_Reference(Get_short_From_SDL(ref x, true));
                     FlagReferenceMask.Add(Get_short_From_SDL(ref x, true));
-                    FlagZone.Add(Add_Flag_Zone_from_Reference());
+                    Add_Flag_Zone_from_Reference();
                 }
 
                 for (int g = 0; g < DecimationGroupCount; g++)
@@ -1457,7 +1457,7 @@ namespace Valralio.SDM_V2
                 timestamp_read = true;
                 uint raw_timestamp = Get_uint_From_SDL(ref offset, true);
                 DateTime row_time = file_timestamp.AddMilliseconds(raw_timestamp * TimeStampMultiplier);
-                long diff = raw_timestamp - raw_ch_timestamp;
+                long diff = (long)raw_timestamp - raw_ch_timestamp;
 
                 if ((diff < 0 || diff > 1000) && prev_row[0] != null)
                 {
@@ -1934,10 +1934,13 @@ namespace Valralio.SDM_V2
             long stream_length = binary_stream.Length;
             uint last_timestamp = 0;
 
+            bool row_added = false;
+
             fileDataTable.BeginLoadData();
             while (offset < stream_length)
             {
-                if (Decode_USB_Log_Row(data_row, prev_row, ref offset, ref last_timestamp) > 0)
+                row_added = Decode_USB_Log_Row(data_row, prev_row, ref offset, ref last_timestamp) > 0;
+                if (row_added)
                 {
                     fileDataTable.Rows.Add(data_row);
                     if (fileDataTable.Rows.Count > 0)
@@ -1948,7 +1951,7 @@ namespace Valralio.SDM_V2
             }
 
             //Drop a partial last row
-            if (offset % file_datarecordsize < step && fileDataTable.Rows.Count > 1)
+            if (row_added && offset % file_datarecordsize < step && fileDataTable.Rows.Count > 1)
                 fileDataTable.Rows.RemoveAt(fileDataTable.Rows.Count - 1);
 
             fileDataTable.EndLoadData();
@@ -2388,6 +2391,8 @@ namespace Valralio.SDM_V2
                 SA.FilterIndex = 0;
                 SA.RestoreDirectory = true;
                 DialogResult DR = SA.ShowDialog();
+                if (DR == DialogResult.OK)
+                    Save_CSV(SA.FileName, special_time_format, true, progress_feedback);
             }
         }
 
@@ -2519,11 +2524,11 @@ namespace Valralio.SDM_V2
             if (SA.ShowDialog() == DialogResult.OK)
             {
                 string datapath = SA.FileName.Trim();
-                if (!datapath.EndsWith(".csv"))
+                if (!datapath.EndsWith(".csv", StringComparison.OrdinalIgnoreCase))
                 {
                     datapath = datapath + ".csv";
                 }
-                return SA.FileName;
+                return datapath;
             }
 
             return null;
@@ -3227,7 +3232,7 @@ namespace Valralio.SDM_V2
                 {
                     misc = misc + (new string(a)).Trim() + " / ";
                 }
-                misc.Trim();
+                misc = misc.Trim();
                 DataTableHelpers.SetExtProperty(dt, ColumnEnum.PLX_EVENT_STR, misc);
             }
 

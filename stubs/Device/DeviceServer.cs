@@ -18,7 +18,7 @@ using Valralio.SDM_V2.COMMS;
 
 namespace DeviceStandIn
 {
-    public class DeviceServer
+    public partial class DeviceServer
     {
         // Identity, as the command line gives it.
         public ushort type = 330;
@@ -203,6 +203,7 @@ namespace DeviceStandIn
                     return null;
                 case DeviceFrame.CMD.SCREENSHOT:
                     return Screen_Image();
+                case DeviceFrame.CMD.LOG_INFO: case DeviceFrame.CMD.READ_LOG: return Answer_Log(cmd, p, ref status);
             }
             status = 2;     // unknown command
             return null;

@@ -356,6 +356,24 @@ namespace Valralio.SDM_V2.COMMS
             return Read_Device_Config((uint)cfg.ADDR_ENGINE_LOG, 8 + (11 + cfg.ENGLOG_Items.Count) * 20);
         }
 
+        /// <summary>
+        /// The recorded log from the device's log memory (an SDL file as LogFileV2 reads it) and
+        /// where it lies there; null when there is none or it cannot be read.
+        /// </summary>
+        public static byte[] Read_Log_Memory(out uint start, out uint end, ProgressMade mybar)
+        {
+            start = 0;
+            end = 0;
+            byte[] a;
+            if (Request(DeviceFrame.CMD.LOG_INFO, null, out a) != 0 || a == null || a.Length < 8)
+                return null;
+            start = DeviceFrame.Get_UInt32(a, 0);
+            end = DeviceFrame.Get_UInt32(a, 4);
+            if (end <= start)
+                return null;
+            return Read_Memory(DeviceFrame.CMD.READ_LOG, start, (int)(end - start), mybar, "Downloading Log");
+        }
+
         static byte[] Read_Media(uint addr, int len, ProgressMade mybar)
         {
             if (detected.comms_interface == COM_INTERFACE.CAN)

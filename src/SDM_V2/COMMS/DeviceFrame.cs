@@ -28,6 +28,8 @@ namespace Valralio.SDM_V2.COMMS
             STREAM_POLL = 11,   // -> kind u8 + packet (see DEVICE_Comms), or nothing
             CAN_TRANSMIT = 12,  // bus u8, id u32, dlc u8, extended u8, 8 data bytes
             SCREENSHOT = 13,    // -> PNG image
+            LOG_INFO = 14,      // -> start u32, end u32 of the recorded log in the log memory
+            READ_LOG = 15,      // addr u32, len u32 -> data of the log memory
         }
 
         public static byte[] Build(byte code, byte[] payload)
