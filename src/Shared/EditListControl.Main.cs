@@ -142,6 +142,7 @@ namespace Valralio.Shared
             InitializeComponent();
             fef = list;
             Set_Parent_Form(parent);
+            Bind_Data(true);
         }
 
         public EditListControl(ref BindingList<object> list, Form parent)
@@ -149,6 +150,7 @@ namespace Valralio.Shared
             InitializeComponent();
             fef = list;
             Set_Parent_Form(parent);
+            Bind_Data(true);
         }
 
         void InitializeComponent()
