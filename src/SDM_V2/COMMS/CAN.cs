@@ -7,7 +7,7 @@ using System.IO;
 using System.Threading;
 using System.Windows.Forms;
 using Valralio.SDM_V2.DataTypes;
-using Valralio_Config_V2;
+using static Valralio.SDM_V2.Valralio_Config_V2;
 using Valralio.Shared;
 using DevExpress.XtraSplashScreen;
 
@@ -222,7 +222,7 @@ namespace Valralio.SDM_V2.COMMS
         /// </summary>
         public static int Reset_Device(ValralioDeviceCommsID DevId)
         {
-            CAN_Message tx1 = new CAN_Message(CAN_Message.CAN_MSG_TYPE.RX, 0x1F1F0000 | DevId.node_id, 8, new byte[] { 4, 82, 69, 83, 0, 0, 0, 4 });
+            CAN_Message tx1 = new CAN_Message(CAN_Message.CAN_MSG_TYPE.RX, 0x1F1F0000u | DevId.node_id, 8, new byte[] { 4, 82, 69, 83, 0, 0, 0, 4 });
             (pTool as Can_Tool).Transmit_Message(tx1, true);
             return 1;
         }
@@ -254,14 +254,14 @@ namespace Valralio.SDM_V2.COMMS
         {
             mybar(0, 100, 0, "Sending Erase Flash command", Color.Green, true);
 
-            CAN_Message tx1 = new CAN_Message(CAN_Message.CAN_MSG_TYPE.RX, 0x1F1F0000 | DevId.node_id, 8, new byte[] { 0x05, 1, 0, 0, 0, 0, 0, 0 });
+            CAN_Message tx1 = new CAN_Message(CAN_Message.CAN_MSG_TYPE.RX, 0x1F1F0000u | DevId.node_id, 8, new byte[] { 0x05, 1, 0, 0, 0, 0, 0, 0 });
             bool ok = (pTool as Can_Tool).Transmit_Message(tx1, true);
             int wait_time = 50;
             // Waits 50 ms after the first command and then empties the RX queue, so frames sent in
             // reply to it are not read as erase progress.
             Thread.Sleep(wait_time);
             (pTool as Can_Tool).Clear_RX_Queue();
-            tx1 = new CAN_Message(CAN_Message.CAN_MSG_TYPE.RX, 0x1F1F0000 | DevId.node_id, 8, new byte[] { 0x02, 0, 0, 0, 0, 0, 0, 0 });
+            tx1 = new CAN_Message(CAN_Message.CAN_MSG_TYPE.RX, 0x1F1F0000u | DevId.node_id, 8, new byte[] { 0x02, 0, 0, 0, 0, 0, 0, 0 });
             (pTool as Can_Tool).Transmit_Message(tx1, true);
             int wait_time_msec = 1000;
             WDT.Restart();
@@ -299,7 +299,7 @@ namespace Valralio.SDM_V2.COMMS
             Logger.Log(Logger.TYPE.INFO, "Can.Program_Binary - Starting Firmware Programming...");
             mybar(0, 100, 0, "Sending Bootloader Mode command", Color.Green, true);
 
-            CAN_Message tx1 = new CAN_Message(CAN_Message.CAN_MSG_TYPE.RX, 0x1F1F0000 | DevId.node_id, 8, new byte[] { 0x05, 1, 0, 0, 0, 0, 0, 0 });
+            CAN_Message tx1 = new CAN_Message(CAN_Message.CAN_MSG_TYPE.RX, 0x1F1F0000u | DevId.node_id, 8, new byte[] { 0x05, 1, 0, 0, 0, 0, 0, 0 });
             bool ok = (pTool as Can_Tool).Transmit_Message(tx1, true);
             // Sends the same 0x05 command as Erase_Flash, waits 25 ms, and then empties the RX
             // queue, so its reply is not taken as the first data acknowledgement.
@@ -330,10 +330,10 @@ namespace Valralio.SDM_V2.COMMS
                 }
                 // Byte 0 is command 0x30. Bytes 1 to 3 hold the address little-endian, so only the
                 // low 24 bits of i are sent (up to 0xFFFFFF). Bytes 4 to 7 are the data.
-                tx1 = new CAN_Message(CAN_Message.CAN_MSG_TYPE.RX, 0x1F1F0000 | DevId.node_id, 8, new byte[] { 0x30, (byte)(i), (byte)(i >> 8), (byte)(i >> 16), firmware_binary[i], firmware_binary[i + 1], firmware_binary[i + 2], firmware_binary[i + 3] });
+                tx1 = new CAN_Message(CAN_Message.CAN_MSG_TYPE.RX, 0x1F1F0000u | DevId.node_id, 8, new byte[] { 0x30, (byte)(i), (byte)(i >> 8), (byte)(i >> 16), firmware_binary[i], firmware_binary[i + 1], firmware_binary[i + 2], firmware_binary[i + 3] });
                 (pTool as Can_Tool).Transmit_Message(tx1, true);
                 //here we wait for an ACK back 0x1F1E00xx
-                if(Check_RX_Pattern(200, 5, 0x1F1E0000 | DevId.node_id, new byte[] {  0, 0, 0, 0, 0, 0, 0, 0 }, new byte[] { 0, 0, 0, 0, 0, 0, 0, 0 }) == false) 
+                if(Check_RX_Pattern(200, 5, 0x1F1E0000u | DevId.node_id, new byte[] {  0, 0, 0, 0, 0, 0, 0, 0 }, new byte[] { 0, 0, 0, 0, 0, 0, 0, 0 }) == false) 
                 {
                     errcnt++;
                 }
@@ -404,8 +404,8 @@ namespace Valralio.SDM_V2.COMMS
         public static bool Select_Can_Tool(bool at_cursor, ref String previous_tool, ref String previous_speed)
         {
             SelectFromList sfl = new SelectFromList();
-            // The list shown is built from the CAN_TOOLS enum names. The cases below are compared
-            // with whatever string the dialog returns, and any unmatched result returns false.
+            // The list shown is built from the CAN_TOOLS enum names; a tool without a case below
+            // returns false.
             String[] can_tool_list = Enum.GetNames(typeof(CAN_TOOLS));
             sfl.Add(can_tool_list);
             sfl.Set_Title("Select CAN TOOL");
@@ -433,22 +433,22 @@ namespace Valralio.SDM_V2.COMMS
                     pTool = null;
                     return true;
 
-                case "SDMv1 CAN INTERFACE":
+                case "ValralioSDMv1":
                     return Activate_SDMv1_Can();
 
-                case "Valralio SDM V2":
+                case "ValralioSDMv2":
                     return Activate_SDMv2_Can();
 
-                case "PCAN CAN INTERFACE":
+                case "ValralioPCA":
                     return Activate_PCA_Can();
 
-                case "CAN-DO-NIC CAN INTERFACE":
+                case "CanDo":
                     return Activate_CanDo(at_cursor);
                     
-                case "KVASER CAN INTERFACE":
+                case "Kvaser":
                     return Activate_Kvaser();
 
-                case "PEAK CAN INTERFACE":
+                case "Peak":
                     return false;
             }
             return false;
@@ -583,9 +583,7 @@ namespace Valralio.SDM_V2.COMMS
                 (pTool as Can_Tool).Clear_Filters();
                 return (pTool as Can_Tool).Start(clear_previous_data);
             }
-            String selected_tool = "";
-            String selected_speed = "";
-            if (Select_Can_Tool(at_cursor, ref selected_tool, ref selected_speed) == false)
+            if (Select_Can_Tool(at_cursor, ref previous_tool, ref prev_speed) == false)
                 return false;
             // The selection can succeed while leaving no tool, as with NONE, so this check is
             // needed before the cast.
@@ -949,11 +947,11 @@ namespace Valralio.SDM_V2.COMMS
                 byte[] frame = new byte[8];
                 // The first frame carries the total length in byte 1 and the low nibble of byte 0,
                 // followed by the first 6 payload bytes.
-                frame[0] = (byte)(1 | length >> 8);
+                frame[0] = (byte)(0x10 | length >> 8);
                 frame[1] = (byte)(length & 0xFF);
                 Array.Copy(data, 0, frame, 2, 6);
                 offset += 6;
-                CAN_Message first = new CAN_Message(CAN_Message.CAN_MSG_TYPE.TX, canid, (byte)(length + 1), frame);
+                CAN_Message first = new CAN_Message(CAN_Message.CAN_MSG_TYPE.TX, canid, 8, frame);
                 if (first_msg)
                 {
                     (pTool as Can_Tool).Clear_RX_Queue();
@@ -972,15 +970,13 @@ namespace Valralio.SDM_V2.COMMS
                     if (frame_no > 15)
                         frame_no = 0;
                     frame = new byte[8];
-                    frame[0] = (byte)(2 | frame_no);
+                    frame[0] = (byte)(0x20 | frame_no);
                     int bytes_remain = length - offset;
                     if (bytes_remain > 7)
                         bytes_remain = 7;
                     Array.Copy(data, offset, frame, 1, bytes_remain);
                     offset += bytes_remain;
-                    Array.Copy(data, 0, frame, 2, 6);
-                    offset += 6;
-                    CAN_Message next = new CAN_Message(CAN_Message.CAN_MSG_TYPE.TX, canid, (byte)(length + 1), frame);
+                    CAN_Message next = new CAN_Message(CAN_Message.CAN_MSG_TYPE.TX, canid, 8, frame);
                     if ((pTool as Can_Tool).Transmit_Message(next, next.extended_id))
                         ok_count++;
                     sent_count++;
