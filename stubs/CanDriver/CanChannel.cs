@@ -1,10 +1,12 @@
 // Stand-in for the drivers of the outside CAN tools the program drives (Kvaser, CANdo, PCAN):
-// there is no CAN hardware here. A CanChannel is one tool's channel; its bus is the CAN port of
-// the device stand-in, reached over TCP on 127.0.0.1 at the port in the environment variable
-// CAN_STANDIN_PORT (default 47012). Each frame written goes to the bus with the channel's bit
-// rate (18 bytes, LSB first: bit rate u32, id u32, extended u8, dlc u8, 8 data bytes); the bus
-// answers with the frames its nodes sent back (count u8, then 14 bytes each: id u32, extended
-// u8, dlc u8, 8 data bytes), which wait in the channel's receive queue.
+// there is no CAN hardware here. A CanChannel is one tool's channel; its bus is the device
+// stand-in, reached over TCP on 127.0.0.1 at the port in the environment variable
+// CAN_STANDIN_PORT (default 47011, the device stand-in's port). Each frame written goes to the
+// bus in the device stand-in's framing (0xA5, code 0x40, length u32, payload, checksum) with the
+// channel's bit rate (payload, LSB first: bit rate u32, id u32, extended u8, dlc u8, 8 data
+// bytes); the answer (status 0, or 1 when no node acknowledged) carries the frames the nodes sent
+// back (14 bytes each: id u32, extended u8, dlc u8, 8 data bytes), which wait in the channel's
+// receive queue.
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
@@ -43,7 +45,7 @@ namespace CanDriver
         static int Port()
         {
             int port;
-            return int.TryParse(Environment.GetEnvironmentVariable("CAN_STANDIN_PORT"), out port) ? port : 47012;
+            return int.TryParse(Environment.GetEnvironmentVariable("CAN_STANDIN_PORT"), out port) ? port : 47011;
         }
 
         /// <summary>
@@ -120,18 +122,29 @@ namespace CanDriver
                 Receive(f);
                 return true;
             }
-            byte[] p = new byte[18];
-            Put(p, 0, (uint)Bitrate);
-            Put(p, 4, f.Id);
-            p[8] = (byte)(f.Extended ? 1 : 0);
-            p[9] = f.Dlc;
-            Array.Copy(f.Data, 0, p, 10, Math.Min(8, f.Data.Length));
+            byte[] p = new byte[25];
+            p[0] = 0xA5;
+            p[1] = 0x40;
+            Put(p, 2, 18);
+            Put(p, 6, (uint)Bitrate);
+            Put(p, 10, f.Id);
+            p[14] = (byte)(f.Extended ? 1 : 0);
+            p[15] = f.Dlc;
+            Array.Copy(f.Data, 0, p, 16, Math.Min(8, f.Data.Length));
+            for (int i = 1; i < 24; i++)
+                p[24] += p[i];
             try
             {
                 NetworkStream ns = client.GetStream();
                 ns.Write(p, 0, p.Length);
-                byte[] answer = Read_Exact(ns, 1);
-                answer = Read_Exact(ns, answer[0] * 14);
+                byte[] head = Read_Exact(ns, 6);
+                byte[] answer = Read_Exact(ns, head[2] | head[3] << 8 | head[4] << 16 | head[5] << 24);
+                Read_Exact(ns, 1);
+                if (head[1] != 0)
+                {
+                    Last_Error = "No acknowledge at " + Bitrate.ToString() + " bit/s";
+                    return false;
+                }
                 for (int pos = 0; pos < answer.Length; pos += 14)
                 {
                     CanFrame r = new CanFrame { Id = (uint)(answer[pos] | answer[pos + 1] << 8 | answer[pos + 2] << 16 | answer[pos + 3] << 24), Extended = answer[pos + 4] != 0, Dlc = answer[pos + 5] };

@@ -18,7 +18,7 @@ using Valralio.SDM_V2.COMMS;
 
 namespace DeviceStandIn
 {
-    public class DeviceServer
+    public partial class DeviceServer
     {
         // Identity, as the command line gives it.
         public ushort type = 330;
@@ -130,6 +130,7 @@ namespace DeviceStandIn
 
         byte[] Answer(DeviceFrame.CMD cmd, byte[] p, ref byte status)
         {
+            if (Can_Answer(cmd, p, ref status, out byte[] can_answer)) return can_answer;
             Update_Engine_Log();
             switch (cmd)
             {
