@@ -21,13 +21,9 @@ namespace Valralio.SDM_V2.COMMS
 
         public override bool Connect()
         {
-            if (channel.Open() == false)
-            {
-                state = CAN_STATE.disconnected;
-                return false;
-            }
-            state = CAN_STATE.stopped;
-            return true;
+            state = channel.Open() ? CAN_STATE.stopped : CAN_STATE.disconnected;
+            comms_log = Get_Status_Info();
+            return state == CAN_STATE.stopped;
         }
         public override bool Start(bool clear_previous_data)
         {
@@ -39,10 +35,10 @@ namespace Valralio.SDM_V2.COMMS
             channel.Terminated = termination == CAN_TERMINATION.term_120;
             if (clear_previous_data)
                 Clear_RX_Queue();
-            if (channel.Bus_On() == false)
-                return false;
-            state = CAN_STATE.running;
-            return true;
+            if (channel.Bus_On())
+                state = CAN_STATE.running;
+            comms_log = Get_Status_Info();
+            return state == CAN_STATE.running;
         }
         public override bool Stop()
         {

@@ -24,6 +24,7 @@ namespace Valralio.SDM_V2.COMMS
         {
             byte[] answer;
             state = USB.Request(DeviceFrame.CMD.IDENTIFY, null, out answer) == 0 ? CAN_STATE.stopped : CAN_STATE.disconnected;
+            comms_log = Get_Status_Info();
             return state == CAN_STATE.stopped;
         }
         public override bool Start(bool clear_previous_data)
@@ -32,6 +33,7 @@ namespace Valralio.SDM_V2.COMMS
             if (state == CAN_STATE.disconnected || USB.Request(DeviceFrame.CMD.STREAM_MODE, new byte[] { (byte)DEVICE_Comms.STREAM_MODE.CAN1_MSGS_USB }, out answer) != 0)
                 return false;
             state = CAN_STATE.running;
+            comms_log = Get_Status_Info();
             if (clear_previous_data)
                 Clear_RX_Queue();
             return true;
