@@ -130,6 +130,7 @@ namespace DeviceStandIn
 
         byte[] Answer(DeviceFrame.CMD cmd, byte[] p, ref byte status)
         {
+            if (Can_Answer(cmd, p, ref status, out byte[] can_answer)) return can_answer;
             Update_Engine_Log();
             switch (cmd)
             {
