@@ -79,7 +79,10 @@ namespace IxriTro
         /// </summary>
         private void Close_Configuration_File()
         {
-            Stop_Realtime();
+            if (realtime_timer.Enabled)
+            {
+                Stop_Realtime();
+            }
             Pause_LiveView();
             Hide_Tab_Pages();
 

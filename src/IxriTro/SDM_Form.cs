@@ -548,6 +548,10 @@ namespace IxriTro
                     // call-out is created.
                     content = content + (b[2] + '\n');
                 }
+                if (betaTag != "")
+                {
+                    Create_Version_Call_Out(betaTag, header, content.TrimEnd('\n'));
+                }
               break;
 
             }

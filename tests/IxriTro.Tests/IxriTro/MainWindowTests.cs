@@ -114,6 +114,16 @@ namespace IxriTro.Tests
         }
 
         [Fact]
+        public void Every_version_tip_goes_on_its_menu_item_the_last_one_too()
+        {
+            With_Window(f =>
+            {
+                Assert.Contains("Opens a configuration file", Field<BarButtonItem>(f, "barFileLoadFile").SuperTip.ToString());
+                Assert.Contains("Reads the configuration", Field<BarButtonItem>(f, "barFileOpen").SuperTip.ToString());
+            });
+        }
+
+        [Fact]
         public void A_link_chosen_on_the_bar_is_saved_for_the_next_start()
         {
             Settings.Default.comms_CAN = false;
