@@ -217,6 +217,29 @@ namespace IxriTro
             Auto_Load_Device_Media();
         }
 
+        /// <summary>
+        /// Downloads the log the device recorded and saves it as CSV where the user chooses.
+        /// </summary>
+        private void Label_Usb_Download_Log_Click(object sender, EventArgs e)
+        {
+            DEVICE_Comms.Set_Comms_Mode(Get_Comm_Options());
+            if (DEVICE_Comms.Find_Device(UpdateProgressBar) != 0)
+            {
+                return;
+            }
+            Refresh_Comms_Controls();
+            LogFileV2 log = new LogFileV2();
+            if (log.Download_Log_from_Device(UpdateProgressBar) == null)
+            {
+                MBox.ErrorMessage("STR_DOWNLOAD_LOG", "STR_NO_LOG_ON_DEVICE");
+            }
+            else
+            {
+                log.Save_CSV(DEVICE_Comms.Get_DevId_Type() + " " + DEVICE_Comms.Get_DevId_Serial(), false, false, null);
+            }
+            Clear_Comms_Progress();
+        }
+
         #endregion
 
         #region Help and program

@@ -496,6 +496,7 @@ namespace IxriTro
             this.uSB_CAN_firmware.Text = "USB-CAN Firmware";
             this.uSB_CAN_firmware.Click += new System.EventHandler(this.Btn_usb_update_Click);
             this.Label_Usb_Download_Log.Text = "Download Log";
+            this.Label_Usb_Download_Log.Click += new System.EventHandler(this.Label_Usb_Download_Log_Click);
             this.layoutControl_General.Dock = System.Windows.Forms.DockStyle.Left;
             this.layoutControl_General.Width = 260;
             this.xtraTabPage_General.Controls.Add(this.layoutControl_General);

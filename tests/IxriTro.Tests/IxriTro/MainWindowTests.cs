@@ -303,6 +303,36 @@ namespace IxriTro.Tests
         }
 
         [Fact]
+        public void The_recorded_log_downloads_to_a_csv_file()
+        {
+            DeviceServer dev = SDM_V2.LogFileTests.Record();
+            string csv = Path.Combine(dir, "log.CSV");
+            File.Delete(csv);
+            try
+            {
+                Settings.Default.eth_host = "127.0.0.1";
+                string path = Config_File("log.esav");
+                With_Window(f =>
+                {
+                    Load(f, path);
+                    Menu(f, "ETH");
+                    Sta.When_Shown("Save As", d =>
+                    {
+                        All<ComboBox>(d).First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = csv;
+                        Sta.Click(d, "Save");
+                    });
+                    Label link = All<Label>(f).First(l => l.Text == "Download Log");
+                    typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(link, new object[] { EventArgs.Empty });
+                });
+                Assert.Equal(101, File.ReadAllLines(csv).Length);
+            }
+            finally
+            {
+                dev.Stop();
+            }
+        }
+
+        [Fact]
         public void A_theme_chosen_in_the_menu_is_applied_and_kept()
         {
             Settings.Default.theme = null;
