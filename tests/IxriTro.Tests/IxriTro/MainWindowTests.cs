@@ -183,153 +183,110 @@ namespace IxriTro.Tests
             Assert.True(still_open);
         }
 
-        [Fact]
-        public void Writes_to_the_device_with_time_sync_and_reset_then_reads_it_back()
+        /// <summary>Opens the window with a configuration loaded and the Ethernet link to the device.</summary>
+        static void With_Device_Window(DeviceServer dev, Action<SDM_Form> steps)
         {
-            DeviceServer dev = new DeviceServer { clock_offset_seconds = -3600 };
-            dev.Start(0);
+            if (dev.Port == 0)
+                dev.Start(0);
+            Settings.Default.eth_host = "127.0.0.1";
+            Settings.Default.eth_port = dev.Port;
+            string path = Config_File("device.esav");
             try
             {
-                Settings.Default.eth_host = "127.0.0.1";
-                Settings.Default.eth_port = dev.Port;
-                string path = Config_File("device.esav");
                 With_Window(f =>
                 {
                     Load(f, path);
                     Menu(f, "ETH");
-                    Menu(f, "Device", "Write Configuration");
-                    Assert.True(dev.Reset_Count > 0);
-                    Assert.True(Math.Abs((Valralio.SDM_V2.COMMS.DEVICE_Comms.Read_Device_Time() - DateTime.Now).TotalSeconds) < 5);
-
-                    Menu(f, "Device", "Read Configuration");
-                    Assert.Equal(Valralio_Config_V2.config_status.SYNCED_WITH_DEVICE, Config(f).CONFIG_STATUS);
-                    Assert.Equal(Valralio_Config_V2.DEVICE_TYPE.SDM330, Config(f).device_id.type);
+                    steps(f);
                 });
             }
             finally
             {
                 dev.Stop();
             }
+        }
+
+        [Fact]
+        public void Writes_to_the_device_with_time_sync_and_reset_then_reads_it_back()
+        {
+            DeviceServer dev = new DeviceServer { clock_offset_seconds = -3600 };
+            With_Device_Window(dev, f =>
+            {
+                Menu(f, "Device", "Write Configuration");
+                Assert.True(dev.Reset_Count > 0);
+                Assert.True(Math.Abs((Valralio.SDM_V2.COMMS.DEVICE_Comms.Read_Device_Time() - DateTime.Now).TotalSeconds) < 5);
+
+                Menu(f, "Device", "Read Configuration");
+                Assert.Equal(Valralio_Config_V2.config_status.SYNCED_WITH_DEVICE, Config(f).CONFIG_STATUS);
+                Assert.Equal(Valralio_Config_V2.DEVICE_TYPE.SDM330, Config(f).device_id.type);
+            });
         }
 
         [Fact]
         public void A_device_of_another_type_is_not_written()
         {
             DeviceServer dev = new DeviceServer { type = 550 };
-            dev.Start(0);
-            try
+            bool told = false;
+            With_Device_Window(dev, f =>
             {
-                Settings.Default.eth_host = "127.0.0.1";
-                Settings.Default.eth_port = dev.Port;
-                string path = Config_File("other.esav");
-                bool told = false;
-                With_Window(f =>
-                {
-                    Load(f, path);
-                    Menu(f, "ETH");
-                    Sta.When_Shown("STR_ERROR_INVALID1", d => { told = true; Sta.Click(d, "OK"); });
-                    Menu(f, "Device", "Write Configuration");
-                });
-                Assert.True(told);
-                Assert.Equal(0, dev.Reset_Count);
-            }
-            finally
-            {
-                dev.Stop();
-            }
+                Sta.When_Shown("STR_ERROR_INVALID1", d => { told = true; Sta.Click(d, "OK"); });
+                Menu(f, "Device", "Write Configuration");
+            });
+            Assert.True(told);
+            Assert.Equal(0, dev.Reset_Count);
         }
 
         [Fact]
         public void Reading_over_unsaved_changes_asks_and_no_keeps_the_edited_configuration()
         {
-            DeviceServer dev = new DeviceServer();
-            dev.Start(0);
-            try
+            With_Device_Window(new DeviceServer(), f =>
             {
-                Settings.Default.eth_host = "127.0.0.1";
-                Settings.Default.eth_port = dev.Port;
-                string path = Config_File("keep.esav");
-                With_Window(f =>
-                {
-                    Load(f, path);
-                    Menu(f, "ETH");
-                    Menu(f, "Device", "Write Configuration");
-                    Valralio_Config_V2 edited = Config(f);
-                    edited.Update_Config_Status(Valralio_Config_V2.config_status.CHANGED);
-                    Sta.When_Shown("STR_ERROR_INFORM", d => Sta.Click(d, "No"));
-                    Menu(f, "Device", "Read Configuration");
-                    Assert.Same(edited, Config(f));
-                    Assert.Equal(Valralio_Config_V2.config_status.CHANGED, edited.CONFIG_STATUS);
-                });
-            }
-            finally
-            {
-                dev.Stop();
-            }
+                Menu(f, "Device", "Write Configuration");
+                Valralio_Config_V2 edited = Config(f);
+                edited.Update_Config_Status(Valralio_Config_V2.config_status.CHANGED);
+                Sta.When_Shown("STR_ERROR_INFORM", d => Sta.Click(d, "No"));
+                Menu(f, "Device", "Read Configuration");
+                Assert.Same(edited, Config(f));
+                Assert.Equal(Valralio_Config_V2.config_status.CHANGED, edited.CONFIG_STATUS);
+            });
         }
 
         [Fact]
         public void A_can_stream_fills_the_stream_view_until_stopped()
         {
-            DeviceServer dev = new DeviceServer();
-            dev.Start(0);
-            try
+            int rows = 0;
+            With_Device_Window(new DeviceServer(), f =>
             {
-                Settings.Default.eth_host = "127.0.0.1";
-                Settings.Default.eth_port = dev.Port;
-                string path = Config_File("stream.esav");
-                int rows = 0;
-                With_Window(f =>
+                Field<TabControl>(f, "dataTabControl").SelectedTab = Field<TabPage>(f, "xtraTabPage_Realtime");
+                Sta.Click(f, "CAN0");
+                for (int i = 0; i < 50 && rows == 0; i++)
                 {
-                    Load(f, path);
-                    Menu(f, "ETH");
-                    Field<TabControl>(f, "dataTabControl").SelectedTab = Field<TabPage>(f, "xtraTabPage_Realtime");
-                    Sta.Click(f, "CAN0");
-                    for (int i = 0; i < 50 && rows == 0; i++)
-                    {
-                        System.Threading.Thread.Sleep(20);
-                        Application.DoEvents();
-                        rows = Field<System.ComponentModel.BindingList<object>>(f, "realtime_grid_data").Count;
-                    }
-                    Sta.Click(f, "Stop");
-                    Assert.False(Field<Timer>(f, "realtime_timer").Enabled);
-                });
-                Assert.True(rows > 0);
-            }
-            finally
-            {
-                dev.Stop();
-            }
+                    System.Threading.Thread.Sleep(20);
+                    Application.DoEvents();
+                    rows = Field<System.ComponentModel.BindingList<object>>(f, "realtime_grid_data").Count;
+                }
+                Sta.Click(f, "Stop");
+                Assert.False(Field<Timer>(f, "realtime_timer").Enabled);
+            });
+            Assert.True(rows > 0);
         }
 
         [Fact]
         public void The_recorded_log_downloads_to_a_csv_file()
         {
-            DeviceServer dev = SDM_V2.LogFileTests.Record();
             string csv = Path.Combine(dir, "log.CSV");
             File.Delete(csv);
-            try
+            With_Device_Window(SDM_V2.LogFileTests.Record(), f =>
             {
-                Settings.Default.eth_host = "127.0.0.1";
-                string path = Config_File("log.esav");
-                With_Window(f =>
+                Sta.When_Shown("Save As", d =>
                 {
-                    Load(f, path);
-                    Menu(f, "ETH");
-                    Sta.When_Shown("Save As", d =>
-                    {
-                        All<ComboBox>(d).First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = csv;
-                        Sta.Click(d, "Save");
-                    });
-                    Label link = All<Label>(f).First(l => l.Text == "Download Log");
-                    typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(link, new object[] { EventArgs.Empty });
+                    All<ComboBox>(d).First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = csv;
+                    Sta.Click(d, "Save");
                 });
-                Assert.Equal(101, File.ReadAllLines(csv).Length);
-            }
-            finally
-            {
-                dev.Stop();
-            }
+                Label link = All<Label>(f).First(l => l.Text == "Download Log");
+                typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(link, new object[] { EventArgs.Empty });
+            });
+            Assert.Equal(101, File.ReadAllLines(csv).Length);
         }
 
         [Fact]
