@@ -724,7 +724,7 @@ namespace Valralio.SDM_V2.Display_Pages {
                 ((BASE_Graph_Obj)newobj).X+=30;
                 ((BASE_Graph_Obj)newobj).Y+=30;
                 ((BASE_Graph_Obj)newobj).X2+=30;
-                ((BASE_Graph_Obj)newobj).X2+=30;
+                ((BASE_Graph_Obj)newobj).Y2+=30;
                 // The offsets above are applied before this null check, so a null result from
                 // Create_New_Object_from_Bytes would throw first.
                 if (newobj!=null) {
