@@ -80,7 +80,6 @@ namespace Valralio.SDM_V2.Display_Pages.Display_Objects
             property_tips[property] = tip;
         }
 
-        [Description("Object Type")]
         public string Type_Name { get { return type_names[(int)type]; } }
 
         /// <summary>
