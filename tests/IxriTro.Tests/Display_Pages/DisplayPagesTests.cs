@@ -33,8 +33,9 @@ namespace IxriTro.Tests.Display_Pages
             SDM_550_Config_V2 cfg = new SDM_550_Config_V2(0);
             foreach (Display_Page_V2 p in cfg.Pages_Selection)
                 Assert.Equal(cfg.DEV_screen_size, p.Page_View.Size);
-            Display_Page_V2 page = Custom_Page(cfg, "BOX");
-            Rectangle box = page.Hotspots.Single();
+            // One object of each kind, all in the middle: the box (drawn fifth) fills it.
+            Display_Page_V2 page = Custom_Page(cfg, BASE_Graph_Obj.Screen800_Objects().ToArray());
+            Rectangle box = page.Hotspots[4];
             Point middle = new Point(box.X + box.Width / 2, box.Y + box.Height / 2);
             Bitmap view = page.Page_View;
             Assert.Equal(Color.White.ToArgb(), view.GetPixel(middle.X, middle.Y).ToArgb());
@@ -129,6 +130,7 @@ namespace IxriTro.Tests.Display_Pages
             dev.Start(0);
             try
             {
+                IxriTro.Properties.Settings.Default.eth_host = "127.0.0.1";
                 IxriTro.Properties.Settings.Default.eth_port = dev.Port;
                 DEVICE_Comms.Set_Comms_Mode(2 | 32);
                 SDM_330_Config_V2 cfg = new SDM_330_Config_V2(0);

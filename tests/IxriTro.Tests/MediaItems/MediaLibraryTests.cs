@@ -71,6 +71,7 @@ namespace IxriTro.Tests.MediaItems
             dev.Start(0);
             try
             {
+                IxriTro.Properties.Settings.Default.eth_host = "127.0.0.1";
                 IxriTro.Properties.Settings.Default.eth_port = dev.Port;
                 DEVICE_Comms.Set_Comms_Mode(2 | 32);
                 Assert.Equal(0, DEVICE_Comms.Find_Device());

@@ -23,7 +23,7 @@ namespace Valralio.SDM_V2.Display_Pages.Display_Objects
             Rectangle area = Box();
             DrawingHelpers.FT_Screen_TextCP(gr, colors[color_index], FSIZE.F12, area.X + area.Width / 2, area.Y, Source_Text(0), DrawingHelpers.XALIGN.CENTER, DrawingHelpers.YALIGN.TOP);
             DrawingHelpers.FT_Screen_TextCP_Area(gr, colors[color_index], font_size, area, mode == 1 ? Source_Text(1) : "0000", DrawingHelpers.XALIGN.CENTER, DrawingHelpers.YALIGN.CENTER);
-            DrawingHelpers.FT_DrawRoundedRectangle(gr, colors[color_index], Color.DodgerBlue, 1, area.X, area.Y, area.Width, area.Height, 0, Show_Selected(show_selection));
+            gr.DrawRectangle(Show_Selected(show_selection) ? new Pen(Color.DodgerBlue, 2) : new Pen(colors[color_index], 1), area);
             return area;
         }
     }
