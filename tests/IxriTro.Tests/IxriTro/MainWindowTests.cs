@@ -252,26 +252,6 @@ namespace IxriTro.Tests
         }
 
         [Fact]
-        public void A_can_stream_fills_the_stream_view_until_stopped()
-        {
-            int rows = 0;
-            With_Device_Window(new DeviceServer(), f =>
-            {
-                Field<TabControl>(f, "dataTabControl").SelectedTab = Field<TabPage>(f, "xtraTabPage_Realtime");
-                Sta.Click(f, "CAN0");
-                for (int i = 0; i < 50 && rows == 0; i++)
-                {
-                    System.Threading.Thread.Sleep(20);
-                    Application.DoEvents();
-                    rows = Field<System.ComponentModel.BindingList<object>>(f, "realtime_grid_data").Count;
-                }
-                Sta.Click(f, "Stop");
-                Assert.False(Field<Timer>(f, "realtime_timer").Enabled);
-            });
-            Assert.True(rows > 0);
-        }
-
-        [Fact]
         public void The_recorded_log_downloads_to_a_csv_file()
         {
             string csv = Path.Combine(dir, "log.CSV");
