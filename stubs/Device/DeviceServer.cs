@@ -131,6 +131,7 @@ namespace DeviceStandIn
         byte[] Answer(DeviceFrame.CMD cmd, byte[] p, ref byte status)
         {
             if (Can_Answer(cmd, p, ref status, out byte[] can_answer)) return can_answer;
+            if (Firmware_Answer(cmd, p, ref status, out byte[] fw_answer)) return fw_answer;
             Update_Engine_Log();
             switch (cmd)
             {
@@ -229,6 +230,7 @@ namespace DeviceStandIn
         {
             Reset_Count++;
             stream_mode = 0;
+            Firmware_Reset();
             Console.WriteLine("Reset");
         }
 

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Text;
 using Valralio.SDM_V2.DataTypes;
 using Valralio.SDM_V2.MediaItems;
@@ -336,6 +337,62 @@ namespace Valralio.SDM_V2.COMMS
             if (detected.comms_interface == COM_INTERFACE.CAN)
                 return CAN.Reset_Device(detected);
             return Request(DeviceFrame.CMD.RESET);
+        }
+
+        /// <summary>
+        /// Erases the device's firmware flash (CAN.Erase_Flash for a device on CAN). Returns 0 on
+        /// success.
+        /// </summary>
+        public static int Erase_Firmware(ProgressMade mybar)
+        {
+            if (detected.comms_interface == COM_INTERFACE.CAN)
+                return CAN.Erase_Flash(detected, mybar);
+            mybar?.Invoke(0, 100, 0, "Erasing Device Flash", Color.Red, true);
+            if (Request(DeviceFrame.CMD.FIRMWARE_ERASE) != 0)
+            {
+                mybar?.Invoke(0, 100, 0, "Erase Flash Failed", Color.Red, false);
+                return 1;
+            }
+            mybar?.Invoke(0, 100, 0, "Erase Flash Completed OK", Color.Green, false);
+            return 0;
+        }
+
+        /// <summary>
+        /// Programs image into the firmware flash from address 0 and reads it back to verify it
+        /// (on CAN, CAN.Program_Binary has every frame acknowledged instead). Returns 0 on success.
+        /// </summary>
+        public static int Program_Firmware(byte[] image, ProgressMade mybar)
+        {
+            if (detected.comms_interface == COM_INTERFACE.CAN)
+                return CAN.Program_Binary(detected, image, 0, mybar);
+            if (Write_Memory(DeviceFrame.CMD.FIRMWARE_WRITE, 0, image, image.Length, mybar, "Programming Firmware", false, false) != 0)
+                return 1;
+            byte[] back = Read_Memory(DeviceFrame.CMD.FIRMWARE_READ, 0, image.Length, mybar, "Verifying Firmware");
+            if (back == null || back.SequenceEqual(image) == false)
+            {
+                mybar?.Invoke(0, 100, 0, "Firmware Verify Failed", Color.Red, false);
+                return 1;
+            }
+            return 0;
+        }
+
+        /// <summary>
+        /// Passes one UBX message (the checksum is added here) through the device to its GPS
+        /// module; returns the module's answer, null when none came.
+        /// </summary>
+        public static UBX_Msg GPS_UBX_Request(UBX_Msg.CLASS msg_class, UBX_Msg.ID msg_id, byte[] payload)
+        {
+            byte[] m = new byte[payload.Length + 6];
+            m[0] = (byte)msg_class;
+            m[1] = (byte)msg_id;
+            m[2] = (byte)payload.Length;
+            m[3] = (byte)(payload.Length >> 8);
+            Array.Copy(payload, 0, m, 4, payload.Length);
+            UBX_Msg.Calculate_Checksum(m[0], m[1], (ushort)payload.Length, payload, out m[m.Length - 2], out m[m.Length - 1]);
+            byte[] a;
+            if (Request(DeviceFrame.CMD.GPS_UBX, m, out a) != 0 || a == null || a.Length == 0)
+                return null;
+            return new UBX_Msg(a);
         }
 
         public static int Reload_Page_Layout()

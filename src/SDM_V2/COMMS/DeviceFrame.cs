@@ -30,6 +30,11 @@ namespace Valralio.SDM_V2.COMMS
             SCREENSHOT = 13,    // -> PNG image
             LOG_INFO = 14,      // -> start u32, end u32 of the recorded log in the log memory
             READ_LOG = 15,      // addr u32, len u32 -> data of the log memory
+            FIRMWARE_ERASE = 16,    // erases the firmware flash
+            FIRMWARE_WRITE = 17,    // addr u32, data into the firmware flash
+            FIRMWARE_READ = 18,     // addr u32, len u32 -> data of the firmware flash
+            GPS_UBX = 19,           // a UBX message for the GPS module (class, id, length u16, payload, checksum) -> the module's answer
+            USB_UPDATE = 20,        // a USB submodule firmware file (as the updater program sends it)
         }
 
         public static byte[] Build(byte code, byte[] payload)
