@@ -48,10 +48,10 @@ namespace Valralio.SDM_V2
             SimpleButton btn_browse = new SimpleButton { Text = "Browse...", AutoSize = true };
             btn_browse.Click += Browse_Click;
             btn_update.Click += Update_Click;
-            FlowLayoutPanel file_row = new FlowLayoutPanel { AutoSize = true };
+            FlowLayoutPanel file_row = new FlowLayoutPanel { AutoSize = true, WrapContents = false };
             file_row.Controls.Add(txt_file);
             file_row.Controls.Add(btn_browse);
-            FlowLayoutPanel panel = new FlowLayoutPanel { Dock = DockStyle.Fill, FlowDirection = FlowDirection.TopDown, AutoSize = true, Padding = new Padding(8) };
+            FlowLayoutPanel panel = new FlowLayoutPanel { Dock = DockStyle.Fill, FlowDirection = FlowDirection.TopDown, WrapContents = false, AutoSize = true, Padding = new Padding(8) };
             panel.Controls.Add(new LabelControl { Text = "Firmware file:" });
             panel.Controls.Add(file_row);
             panel.Controls.Add(btn_update);

@@ -55,7 +55,7 @@ namespace IxriTro.Tests.COMMS
             });
         }
 
-        static bool Start_Tool(string tool, string speed)
+        internal static bool Start_Tool(string tool, string speed)
         {
             bool ok = false;
             string previous_tool = "", previous_speed = "";

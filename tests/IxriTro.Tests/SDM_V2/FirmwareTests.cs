@@ -4,6 +4,7 @@ using System.Diagnostics;
 using System.IO;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
+using IxriTro.Tests.COMMS;
 using IxriTro.Tests.Shared;
 using standin::DeviceStandIn;
 using Valralio.SDM_V2;
@@ -67,6 +68,17 @@ namespace IxriTro.Tests.SDM_V2
             string message = Run_Updater(() => new FirmwareUpdater(DEVICE_Comms.COM_INTERFACE.USB, Valralio_Config_V2.DEVICE_TYPE.UNKNOWN, false), Firmware_File(330, 0x0219, 10001), "Firmware Updated");
             Assert.Contains("FW V2.25", message);
             Assert.Equal(1, dev.Erase_Count);
+        }
+
+        [Fact]
+        public void Updates_the_firmware_of_a_device_on_can()
+        {
+            Environment.SetEnvironmentVariable("CAN_STANDIN_PORT", dev.Port.ToString());
+            Assert.True(CanTests.Start_Tool("Kvaser", "500K"));
+            string message = Run_Updater(() => new FirmwareUpdater(DEVICE_Comms.COM_INTERFACE.CAN, Valralio_Config_V2.DEVICE_TYPE.UNKNOWN, false), Firmware_File(330, 0x0219, 101), "Firmware Updated");
+            Assert.StartsWith("CAN", message);
+            Assert.Contains("FW V2.25", message);
+            Assert.Equal(File.ReadAllBytes(file), new ArraySegment<byte>(dev.Firmware_Flash, 0, 109));
         }
 
         [Fact]
