@@ -14,9 +14,12 @@ namespace Valralio.SDM_V2
     public partial class Valralio_Config_V2
     {
         /// <summary>
-        /// These texts are listed by position, so inserting an entry shifts every later index.
+        /// These texts are listed by position, so inserting an entry shifts every later index. The
+        /// alarms log names its 22 built-in alarms from here; those without a text read
+        /// "UNAVAILABLE", as the log calls an alarm it has no name for.
         /// </summary>
-        public static string[] BUILTIN_ALARM_TYPES = new string[] { "<none>", "ABS States Alarm", "Shift Light", "Map Selections", "<separator>", "On High Speed Log", "Virtual Log Trigger On", "User Buffer Data Available", "On Calculated Channel" };
+        public static string[] BUILTIN_ALARM_TYPES = new string[] { "<none>", "ABS States Alarm", "Shift Light", "Map Selections", "<separator>", "On High Speed Log", "Virtual Log Trigger On", "User Buffer Data Available", "On Calculated Channel" }
+            .Concat(Enumerable.Repeat("UNAVAILABLE", 13)).ToArray();
         /// <summary>
         /// Both IDs start as the V1 undefined channel marker until a channel is assigned.
         /// </summary>

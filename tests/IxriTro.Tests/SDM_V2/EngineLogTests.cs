@@ -80,6 +80,18 @@ namespace IxriTro.Tests.SDM_V2
         }
 
         [Fact]
+        public void The_alarms_log_shows_a_built_in_and_a_user_flag_alarm()
+        {
+            cfg.FLAGS_User.Add(new USER_Flag(null) { Label = "Oil Low" });
+            dev.Set_Alarm(12, 2, 50, 0, Trip);
+            dev.Set_Alarm(32, 3, 125, 0, Trip);
+            byte[] raw = DEVICE_Comms.Read_Device_Config((uint)cfg.ADDR_ALARMS_LOG, 1800);
+
+            string[][] rows = Shown_Rows("Alarms Log: " + LogFileV2.Decode_Valralio_Timestamp(0), () => new Engine_LogV2(cfg).Process_and_Display_Alarms_Log(raw), "Alarm", "Duration");
+            Assert.Equal(new[] { new[] { "UNAVAILABLE", "5" }, new[] { "Oil Low", "12.5" } }, rows);
+        }
+
+        [Fact]
         public void Clearing_empties_the_alarms_and_the_max_min_counts_on_the_device()
         {
             dev.Set_Alarm(40, 3, 125, 0, Trip);
