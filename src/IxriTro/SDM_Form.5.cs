@@ -244,9 +244,10 @@ namespace IxriTro
 
         #region Help and program
 
+        /// <summary>The program's name and version, in a box without a sound.</summary>
         private void Show_About_Box()
         {
-            MBox.InfoMessage(strings.program_title, app_ver);
+            MBox.ShowMessage(strings.program_title, app_ver, 0, MessageBoxButtons.OK, MessageBoxIcon.Information, DevExpress.XtraEditors.MessageBeepSound.None);
         }
 
         private void Check_For_Updates()

@@ -22,6 +22,14 @@ namespace IxriTro.Tests
     {
         static readonly string dir = Path.Combine(Path.GetTempPath(), "ixritro-ui-tests");
 
+        // Mono plays each message box's sound on a pool thread that stays blocked for seconds when
+        // there is no sound card, and the device links finish their connects on pool threads: with
+        // the pool at its small default, later connects time out (1 s) after a few boxes.
+        static MainWindowTests()
+        {
+            System.Threading.ThreadPool.SetMinThreads(64, 64);
+        }
+
         public MainWindowTests()
         {
             Directory.CreateDirectory(dir);
