@@ -1,10 +1,13 @@
 using System;
+using System.Linq;
 using Valralio.SDM_V2.DataTypes;
+using Valralio.SDM_V2.Display_Pages;
+using Valralio.SDM_V2.Display_Pages.Display_Objects;
 
 namespace Valralio.SDM_V2
 {
     /// <summary>
-    /// The configuration image (plain version, issue 7 owns the full one): a 48-byte header
+    /// The configuration image, the same for the device and for files: a 48-byte header
     /// (AA 55 AA, generation, image length at 4, directory entry count at 8, device type at 12,
     /// option bits at 32), the directory of 7-byte entries (Write_FlexCfg_Entry) and the sections,
     /// whose addresses count from the end of the directory.
@@ -69,6 +72,7 @@ namespace Valralio.SDM_V2
             Write_Items(dir, ref cur_idx, data, ref self_bytes, CFGTYP.user_bitfields, USER_Bitfields);
             Write_Items(dir, ref cur_idx, data, ref self_bytes, CFGTYP.user_counters, USER_Counters);
             Write_Items(dir, ref cur_idx, data, ref self_bytes, CFGTYP.engine_log_entries, ENGLOG_Items);
+            Write_CHANNEL_LABELS(dir, ref cur_idx, data, ref self_bytes);
 
             byte[] image = new byte[FLEXCFG_HEADER_BYTES + cur_idx + self_bytes];
             int h = 0;
@@ -88,6 +92,24 @@ namespace Valralio.SDM_V2
         }
 
         /// <summary>
+        /// The labels of the compiled channels, in buffer order, in slots of DEV_max_label_length
+        /// bytes (read back by Decode_Channel_Names).
+        /// </summary>
+        private void Write_CHANNEL_LABELS(byte[] buf, ref int cur_idx, byte[] self_buf, ref int self_bytes)
+        {
+            if (DataBuffer.Count > 0)
+            {
+                Write_FlexCfg_Entry(buf, ref cur_idx, CFGTYP.channel_labels, DataBuffer.Count, self_bytes);
+                foreach (DataChannel d in DataBuffer)
+                {
+                    byte[] temp_arr = System.Text.Encoding.ASCII.GetBytes(d.label);
+                    Array.Copy(temp_arr, 0, self_buf, self_bytes, Math.Min(temp_arr.Length, DEV_max_label_length));
+                    self_bytes += DEV_max_label_length;
+                }
+            }
+        }
+
+        /// <summary>
         /// Items that read themselves back (Byte_To_From), one after the other.
         /// </summary>
         private void Write_Items(byte[] buf, ref int cur_idx, byte[] self_buf, ref int self_bytes, CFGTYP type, System.Collections.Generic.List<object> items)
@@ -102,9 +124,25 @@ namespace Valralio.SDM_V2
         }
 
         /// <summary>
+        /// A new configuration of the device type an image names (type at 12, option bits at 32),
+        /// filled from the image; null when the data is not a V2 configuration image.
+        /// </summary>
+        public static object Valralio_Config_from_Array(byte[] image, CONFIG_GENERATION generation)
+        {
+            if (generation != CONFIG_GENERATION.SDM_V2 || image == null || image.Length < FLEXCFG_HEADER_BYTES || image[0] != 0xAA || image[1] != 0x55 || image[2] != 0xAA)
+                return null;
+            uint deviceCode = nb.ByteAccessHelper.GetUInt32FromByteArray(image, 12);
+            ushort deviceVariant = nb.ByteAccessHelper.GetUInt16FromByteArray(image, 32);
+            Valralio_Config_V2 configuration = ValralioDevicesFactory.CreateValralioDeviceConfiguration(deviceCode, deviceVariant) as Valralio_Config_V2;
+            if (configuration != null)
+                configuration.FlexCfg_Fill_Config_from_Array(image);
+            return configuration;
+        }
+
+        /// <summary>
         /// Reads the sections of an image made by FlexCfg_Export_Config_to_Array into this model:
-        /// the inputs, user bitfields and counters, engine log items and notes. Sections this model
-        /// does not read are skipped.
+        /// fixed hardware items (inputs, outputs, buses, internal channels) in place, the lists
+        /// anew. Channel labels go back on the compiled channels in buffer order.
         /// </summary>
         public void FlexCfg_Fill_Config_from_Array(byte[] image)
         {
@@ -112,16 +150,39 @@ namespace Valralio.SDM_V2
                 return;
             int entries = nb.ByteAccessHelper.GetUInt16FromByteArray(image, 8);
             int data_start = FLEXCFG_HEADER_BYTES + 7 * entries;
+            int pages_list_offset = -1;
+            channel_names.Clear();
             for (int e = 0; e < entries; e++)
             {
                 Read_FlexCfg_Entry(image, FLEXCFG_HEADER_BYTES + 7 * e, out byte type, out ushort count, out int address);
                 int offset = data_start + address;
                 switch ((CFGTYP)type)
                 {
+                    case CFGTYP.pages_list: pages_list_offset = offset; break;
+                    case CFGTYP.pages_data: Decode_Display_Pages(image, pages_list_offset, offset, count); break;
+                    case CFGTYP.custom_strings: Decode_Custom_Strings(image, offset, count); break;
                     case CFGTYP.analog_inputs: Read_Items(image, offset, count, AN_Inputs); break;
                     case CFGTYP.digital_inputs: Read_Items(image, offset, count, DI_Inputs); break;
                     case CFGTYP.frequency_inputs: Read_Items(image, offset, count, FREQ_Inputs); break;
+                    case CFGTYP.aux_outputs: Decode_Aux_Outputs(image, offset, count); break;
+                    case CFGTYP.led_outputs: Decode_LED_Outputs(image, offset, count); break;
+                    case CFGTYP.can_device_labels: Decode_CAN_Device_Names(image, offset, count); break;
+                    case CFGTYP.can_port_setup: Decode_CAN_Port_Setup(image, offset, count); break;
+                    case CFGTYP.can_rx_data: Decode_CAN_RX_Data(image, offset); break;
+                    case CFGTYP.can_tx_data: Decode_CAN_TX_Data(image, offset, count); break;
+                    case CFGTYP.rs232_port_setup: Decode_Serial_Port_Setup(image, offset, count, RS232_Buses.Cast<RS232_Protocol>().Select(b => b.hardware).ToList()); break;
+                    case CFGTYP.rs232_rx_data: Decode_Serial_RX_Data(image, offset, RS232_Buses.Cast<RS232_Protocol>().Select(b => b.hardware).ToList(), RS232_Buses.Cast<RS232_Protocol>().Select(b => b.rx_list).ToList()); break;
+                    case CFGTYP.lin_port_setup: Decode_Serial_Port_Setup(image, offset, count, LIN_Buses.Cast<LIN_Protocol>().Select(b => b.hardware).ToList()); break;
+                    case CFGTYP.lin_rx_data: Decode_Serial_RX_Data(image, offset, LIN_Buses.Cast<LIN_Protocol>().Select(b => b.hardware).ToList(), LIN_Buses.Cast<LIN_Protocol>().Select(b => b.rx_list).ToList()); break;
+                    case CFGTYP.custom_flags: Decode_User_Flags(image, offset, count); break;
+                    case CFGTYP.internal_channels: Decode_Intern_Channels(image, offset); break;
                     case CFGTYP.math_channels: Read_Math_Channels(image, offset, count); break;
+                    case CFGTYP.tables_2d: Decode_Tables_2D(image, offset, count); break;
+                    case CFGTYP.track_data: Decode_Tracks(image, offset, count); break;
+                    case CFGTYP.custom_colors: Decode_Color_Themes(image, offset, count); break;
+                    case CFGTYP.combustion_intern_channels: Read_Items(image, offset, count, COMBUSTION_Channels); break;
+                    case CFGTYP.hs_analog_inputs: Decode_HS_Analog_Inputs(image, offset, count); break;
+                    case CFGTYP.trigger_setup: Decode_Trigger_Setup(image, offset); break;
                     case CFGTYP.user_bitfields: Decode_User_Bitfields(image, offset, count); break;
                     case CFGTYP.user_counters: Decode_User_Counters(image, offset, count); break;
                     case CFGTYP.engine_log_entries: Decode_Engine_Log_Items(image, offset, count); break;
@@ -138,6 +199,8 @@ namespace Valralio.SDM_V2
                 }
             }
             Compile_Configuration();
+            for (int n = 0; n < channel_names.Count && n < DataBuffer.Count; n++)
+                ((DataChannel)DataBuffer[n]).label = channel_names[n];
         }
 
         /// <summary>
@@ -164,6 +227,334 @@ namespace Valralio.SDM_V2
                 Array.Copy(image, offset, raw, 0, raw.Length);
                 offset += m.Set_from_Bytes(raw);
                 MATH_Channels.Add(m);
+            }
+        }
+
+        /// <summary>
+        /// Each page is rebuilt from the template of Pages_Selection it came from: a fixed page
+        /// (found by its REF_IDX) takes back its settings' values, a custom page its theme and
+        /// its objects.
+        /// </summary>
+        private void Decode_Display_Pages(byte[] data, int list_offset, int offset, int count)
+        {
+            if (list_offset < 0)
+                return;
+            Display_Pages.Clear();
+            for (int n = 0; n < count; n++)
+            {
+                int ref_idx = data[list_offset + 3 * n];
+                int pos = offset + nb.ByteAccessHelper.GetUInt16FromByteArray(data, list_offset + 3 * n + 1);
+                Display_Page_V2 template = Pages_Selection.Cast<Display_Page_V2>().FirstOrDefault(p => !p.is_custom && p.REF_IDX == ref_idx)
+                    ?? Pages_Selection.Cast<Display_Page_V2>().FirstOrDefault(p => p.is_custom);
+                if (template == null)
+                    continue;
+                Display_Page_V2 page = new Display_Page_V2(this, template);
+                page.REF_IDX = ref_idx;
+                if (page.is_custom)
+                {
+                    page.theme = data[pos + 2];
+                    page.Settings.Clear();
+                    for (int o = 0; o < data[pos + 1]; o++)
+                    {
+                        byte[] raw = new byte[BASE_Graph_Obj.RAW_BYTES];
+                        Array.Copy(data, pos + Display_Page_V2.CUSTOM_HEADER_BYTES + o * raw.Length, raw, 0, raw.Length);
+                        object obj = BASE_Graph_Obj.Create_New_Object_from_Bytes(raw, this, page, false);
+                        if (obj != null)
+                            page.Settings.Add(obj);
+                    }
+                }
+                else
+                {
+                    int s = 0;
+                    foreach (Display_Page_Setting_V2 ps in page.Settings.OfType<Display_Page_Setting_V2>())
+                    {
+                        if (s >= data[pos + 1])
+                            break;
+                        ps.value = (short)nb.ByteAccessHelper.GetUInt16FromByteArray(data, pos + 3 + 3 * s);
+                        s++;
+                    }
+                }
+                Display_Pages.Add(page);
+            }
+        }
+
+        private void Decode_Custom_Strings(byte[] data, int offset, int count)
+        {
+            CUSTOM_Strings.Clear();
+            for (int n = 0; n < count; n++)
+            {
+                CUSTOM_String cs = new CUSTOM_String(this);
+                byte[] raw = new byte[cs.Size_Bytes()];
+                Array.Copy(data, offset + n * raw.Length, raw, 0, raw.Length);
+                cs.Set_from_Bytes(raw);
+                CUSTOM_Strings.Add(cs);
+            }
+        }
+
+        /// <summary>
+        /// Outputs keep their hardware (number, pin); the image sets what drives them.
+        /// </summary>
+        private void Decode_Aux_Outputs(byte[] data, int offset, int count)
+        {
+            for (int n = 0; n < count && n < AUX_Outputs.Count; n++)
+            {
+                AUX_Output a = (AUX_Output)AUX_Outputs[n];
+                a.enabled = data[offset + 4 * n];
+                a.source_ref = nb.ByteAccessHelper.GetUInt16FromByteArray(data, offset + 4 * n + 2);
+            }
+        }
+
+        private void Decode_LED_Outputs(byte[] data, int offset, int count)
+        {
+            for (int n = 0; n < count && n < LED_Outputs.Count; n++)
+            {
+                LED_RGB l = (LED_RGB)LED_Outputs[n];
+                int pos = offset + 9 * n;
+                l.enabled = data[pos];
+                l.mode = data[pos + 2];
+                l.primary_color = data[pos + 3];
+                l.secondary_color = data[pos + 4];
+                l.source_ref = nb.ByteAccessHelper.GetUInt16FromByteArray(data, pos + 5);
+                l.source_ref2 = nb.ByteAccessHelper.GetUInt16FromByteArray(data, pos + 7);
+            }
+        }
+
+        /// <summary>
+        /// One count byte per bus in a 4-byte block, then the 8-byte names bus after bus.
+        /// </summary>
+        private void Decode_CAN_Device_Names(byte[] data, int offset, int count)
+        {
+            int pos = offset + 4;
+            for (int t = 0; t < count && t < CAN_Buses.Count; t++)
+            {
+                CAN_Protocol bus = (CAN_Protocol)CAN_Buses[t];
+                bus.can_devices.Clear();
+                for (int i = 0; i < data[offset + t]; i++)
+                {
+                    bus.can_devices.Add(System.Text.Encoding.ASCII.GetString(data, pos, 8).TrimEnd('\0'));
+                    pos += 8;
+                }
+            }
+        }
+
+        private void Decode_CAN_Port_Setup(byte[] data, int offset, int count)
+        {
+            for (int t = 0; t < count && t < CAN_Buses.Count; t++)
+            {
+                CAN_Hardware_Setup hw = ((CAN_Protocol)CAN_Buses[t]).hardware;
+                int pos = offset + CAN_Hardware_Setup.HARDWARE_BYTES * t;
+                hw.CAN_Port = data[pos];
+                hw.CAN_Decoding_Mode = data[pos + 1];
+                hw.CAN_Silent = data[pos + 2];
+                hw.CAN_RX_Items = data[pos + 3];
+                hw.CAN_TX_Messages = data[pos + 4];
+                hw.CAN_TX_Start_Delay = nb.ByteAccessHelper.GetUInt16FromByteArray(data, pos + 5);
+                hw.CAN_Data_Timeout = nb.ByteAccessHelper.GetUInt16FromByteArray(data, pos + 7);
+                hw.CAN_Read_Only = (byte)(data[pos + 9] & 1);
+                hw.CAN_Details_Hidden = (byte)((data[pos + 9] >> 1) & 1);
+                hw.CAN_29bit_TX = data[pos + 10] != 0;
+                hw.CAN_Termination = data[pos + 11] != 0;
+            }
+        }
+
+        /// <summary>
+        /// The channels of all buses follow each other; each bus takes as many as its port setup
+        /// counts.
+        /// </summary>
+        private void Decode_CAN_RX_Data(byte[] data, int offset)
+        {
+            foreach (CAN_Protocol bus in CAN_Buses)
+            {
+                bus.rx_list.Clear();
+                for (int i = 0; i < bus.hardware.CAN_RX_Items; i++)
+                {
+                    CAN_DataChannel ch = new CAN_DataChannel(bus);
+                    byte[] raw = new byte[ch.Size_Bytes()];
+                    Array.Copy(data, offset, raw, 0, raw.Length);
+                    offset += ch.Set_from_Bytes(raw);
+                    bus.rx_list.Add(ch);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Each message goes back to the bus of the port it is stamped with.
+        /// </summary>
+        private void Decode_CAN_TX_Data(byte[] data, int offset, int count)
+        {
+            foreach (CAN_Protocol bus in CAN_Buses)
+                bus.tx_list.Clear();
+            for (int n = 0; n < count; n++)
+            {
+                int pos = offset + CAN_TX_Message.TX_BYTES * n;
+                CAN_TX_Message m = new CAN_TX_Message(this);
+                m.can_id = nb.ByteAccessHelper.GetUInt32FromByteArray(data, pos);
+                m.port_index = data[pos + 4];
+                m.enabled = (data[pos + 5] & 1) != 0;
+                m.extended_id = (data[pos + 5] & 2) != 0;
+                m.loopback = (data[pos + 5] & 4) != 0;
+                m.relay = (data[pos + 5] & 8) != 0;
+                m.default_off = (data[pos + 5] & 16) != 0;
+                m.tx_period_ms = nb.ByteAccessHelper.GetUInt16FromByteArray(data, pos + 6);
+                m.dlc = data[pos + 8];
+                for (int i = 0; i < 8; i++)
+                {
+                    int x = pos + 12 + 5 * i;
+                    CAN_TX_Value v = m.values[i];
+                    v.is_fixed = (data[pos + 9] & (1 << i)) != 0;
+                    v.little_endian = (data[pos + 10] & (1 << i)) != 0;
+                    ushort p = nb.ByteAccessHelper.GetUInt16FromByteArray(data, x);
+                    if (v.is_fixed) v.fixed_value = (byte)p; else v.parameter = p;
+                    v.mask = nb.ByteAccessHelper.GetUInt16FromByteArray(data, x + 2);
+                    v.offset = (byte)(data[x + 4] >> 5);
+                    v.shift = (byte)(data[x + 4] & 0x1F);
+                }
+                CAN_Protocol bus = CAN_Buses.Cast<CAN_Protocol>().FirstOrDefault(b => b.hardware.CAN_Port == m.port_index);
+                if (bus != null)
+                    bus.tx_list.Add(m);
+            }
+        }
+
+        private static void Decode_Serial_Port_Setup(byte[] data, int offset, int count, System.Collections.Generic.List<RS232_Hardware_Setup> hardware)
+        {
+            for (int t = 0; t < count && t < hardware.Count; t++)
+            {
+                int pos = offset + RS232_Hardware_Setup.HARDWARE_BYTES * t;
+                hardware[t].RS232_Port = data[pos];
+                hardware[t].RS232_Decoding_Mode = data[pos + 1];
+                hardware[t].RS232_RX_Items = data[pos + 2];
+            }
+        }
+
+        private static void Decode_Serial_RX_Data(byte[] data, int offset, System.Collections.Generic.List<RS232_Hardware_Setup> hardware, System.Collections.Generic.List<System.Collections.Generic.List<RS232_Datachannel>> rx_lists)
+        {
+            for (int t = 0; t < rx_lists.Count; t++)
+            {
+                rx_lists[t].Clear();
+                for (int i = 0; i < hardware[t].RS232_RX_Items; i++)
+                {
+                    RS232_Datachannel ch = new RS232_Datachannel();
+                    byte[] raw = new byte[ch.Size_Bytes()];
+                    Array.Copy(data, offset, raw, 0, raw.Length);
+                    offset += ch.Set_from_Bytes(raw);
+                    rx_lists[t].Add(ch);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Flags are carried 16 to a user-flags channel, as Add_User_Flag places them.
+        /// </summary>
+        private void Decode_User_Flags(byte[] data, int offset, int count)
+        {
+            FLAGS_User.Clear();
+            for (int n = 0; n < count; n++)
+            {
+                INTERN_Channel group = n < 16 ? uflags1 : n < 32 ? uflags2 : n < 48 ? uflags3 : null;
+                USER_Flag f = new USER_Flag(group);
+                int pos = offset + n * f.Get_Bytes().Length;
+                f.enabled = data[pos] != 0;
+                f.condition = (USER_Flag.CONDITION)data[pos + 1];
+                f.source_ref = nb.ByteAccessHelper.GetUInt16FromByteArray(data, pos + 2);
+                f.threshold = (short)nb.ByteAccessHelper.GetUInt16FromByteArray(data, pos + 4);
+                f.maskhex = nb.ByteAccessHelper.GetUInt16FromByteArray(data, pos + 6);
+                f.label = System.Text.Encoding.ASCII.GetString(data, pos + 8, f.Get_Bytes().Length - 8).TrimEnd('\0');
+                FLAGS_User.Add(f);
+            }
+        }
+
+        /// <summary>
+        /// Each internal channel sits in the slot of its device index.
+        /// </summary>
+        private void Decode_Intern_Channels(byte[] data, int offset)
+        {
+            foreach (INTERN_Channel ic in INT_Channels)
+            {
+                byte[] raw = new byte[ic.Size_Bytes()];
+                Array.Copy(data, offset + ic.device_idx * raw.Length, raw, 0, raw.Length);
+                ic.Set_from_Bytes(raw);
+            }
+        }
+
+        private void Decode_Tables_2D(byte[] data, int offset, int count)
+        {
+            MATH_2D_Tables.Clear();
+            for (int n = 0; n < count; n++)
+            {
+                MATH_Table_2D m = new MATH_Table_2D(this);
+                byte[] raw = new byte[m.Size_Bytes()];
+                Array.Copy(data, offset, raw, 0, raw.Length);
+                offset += m.Set_from_Bytes(raw);
+                MATH_2D_Tables.Add(m);
+            }
+        }
+
+        private void Decode_Tracks(byte[] data, int offset, int count)
+        {
+            TRACKS.Clear();
+            for (int n = 0; n < count; n++)
+            {
+                RACE_Track t = new RACE_Track();
+                int size = t.Get_Bytes().Length;
+                int pos = offset + n * size;
+                t.track_name = System.Text.Encoding.ASCII.GetString(data, pos, size - 16).TrimEnd('\0');
+                t.line_lat1 = BitConverter.ToInt32(data, pos + size - 16);
+                t.line_lon1 = BitConverter.ToInt32(data, pos + size - 12);
+                t.line_lat2 = BitConverter.ToInt32(data, pos + size - 8);
+                t.line_lon2 = BitConverter.ToInt32(data, pos + size - 4);
+                TRACKS.Add(t);
+            }
+        }
+
+        private void Decode_Color_Themes(byte[] data, int offset, int count)
+        {
+            COLOR_Themes.Clear();
+            for (int n = 0; n < count; n++)
+            {
+                ColorTheme theme = new ColorTheme();
+                for (int i = 0; i < ColorTheme.COLORS; i++)
+                {
+                    int pos = offset + 3 * (n * ColorTheme.COLORS + i);
+                    theme.colors[i] = System.Drawing.Color.FromArgb(data[pos], data[pos + 1], data[pos + 2]);
+                }
+                COLOR_Themes.Add(theme);
+            }
+        }
+
+        private void Decode_HS_Analog_Inputs(byte[] data, int offset, int count)
+        {
+            for (int n = 0; n < count && n < HS_AN_Inputs.Count; n++)
+            {
+                HS_ANALOG_Input hs = (HS_ANALOG_Input)HS_AN_Inputs[n];
+                int pos = offset + n * hs.length_in_bytes;
+                hs.input_number = data[pos];
+                hs.data_source = (HS_ANALOG_Input.HS_DATA_SOURCE)data[pos + 1];
+                hs.data_function = (HS_ANALOG_Input.HS_DATA_FUNCTION)data[pos + 2];
+                hs.cylinder = data[pos + 3];
+                hs.crank_offset = (short)nb.ByteAccessHelper.GetUInt16FromByteArray(data, pos + 4);
+                hs.multiplier = (short)nb.ByteAccessHelper.GetUInt16FromByteArray(data, pos + 6);
+                hs.divisor = (short)nb.ByteAccessHelper.GetUInt16FromByteArray(data, pos + 8);
+                hs.offset = (short)nb.ByteAccessHelper.GetUInt16FromByteArray(data, pos + 10);
+            }
+        }
+
+        private void Decode_Trigger_Setup(byte[] data, int offset)
+        {
+            trigger_setup.crank_source = data[offset];
+            trigger_setup.crank_edge = data[offset + 1];
+            trigger_setup.crank_sync_mode = data[offset + 2];
+            trigger_setup.phase_source = data[offset + 3];
+            trigger_setup.phase_sync_edge = data[offset + 4];
+            trigger_setup.phase_sync_mode = data[offset + 5];
+            trigger_setup.trigger_offset_resolution = data[offset + 6] == 1 ? 1 : 0.5m;
+            trigger_setup.crank_offset = (short)nb.ByteAccessHelper.GetUInt16FromByteArray(data, offset + 8);
+            trigger_setup.crank_total_teeth = nb.ByteAccessHelper.GetUInt16FromByteArray(data, offset + 10);
+            trigger_setup.cam_ph0_cnt = nb.ByteAccessHelper.GetUInt16FromByteArray(data, offset + 12);
+            trigger_setup.cam_ph1_cnt = nb.ByteAccessHelper.GetUInt16FromByteArray(data, offset + 14);
+            for (int i = 0; i < TRIGGER_Setup.MAX_TEETH; i++)
+            {
+                trigger_setup.crank_teeth_widths[i] = nb.ByteAccessHelper.GetUInt16FromByteArray(data, offset + 16 + 4 * i);
+                trigger_setup.crank_teeth_repeats[i] = nb.ByteAccessHelper.GetUInt16FromByteArray(data, offset + 18 + 4 * i);
             }
         }
     }
