@@ -1,6 +1,9 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
+using System.Reflection;
+using IxriTro.Tests.Shared;
 using Valralio.SDM_V2;
 using Valralio.SDM_V2.DataTypes;
 using Valralio.SDM_V2.Display_Pages;
@@ -84,6 +87,126 @@ namespace IxriTro.Tests.SDM_V2
             Assert.Equal("OILP", ((ANALOG_Input)back.AN_Inputs[0]).Label);
             Assert.Equal("RPM", ((CAN_Protocol)back.CAN_Buses[0]).rx_list.Single().Label);
             Assert.Equal(2, back.Display_Pages.Count);
+        }
+
+        static string Temp(string name)
+        {
+            return Path.Combine(Path.GetTempPath(), "ixritro_" + Guid.NewGuid().ToString("N") + name);
+        }
+
+        [Fact]
+        public void A_configuration_saved_to_an_encrypted_file_loads_back_section_by_section()
+        {
+            var c = Sdm550();
+            string path = Temp(".esav");
+            Assert.Equal(0, Valralio_Config_V2.Save_Encrypted_Configuration_To_File(c, path, out string name));
+            Assert.Equal(Path.GetFileName(path), name);
+            Assert.NotEqual(new byte[] { 0xAA, 0x55, 0xAA }, File.ReadAllBytes(path).Take(3));
+            var back = (Valralio_Config_V2)Valralio_Config_V2.Load_Configuration_from_File(path, null);
+            Assert_Same_Sections(c.FlexCfg_Export_Config_to_Array(true), back.FlexCfg_Export_Config_to_Array(true));
+            Assert.Equal(path, back.device_id.config_fullfilename);
+            File.Delete(path);
+        }
+
+        /// <summary>
+        /// The bytes written encrypted with the configuration file key, as the program's files are.
+        /// </summary>
+        static string Encrypted_File(byte[] content)
+        {
+            string key = (string)typeof(Valralio_Config_V2).GetField("bfo", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            string path = Temp(".esav");
+            nb.CryptoHelp.EncryptFileInMemory(new MemoryStream(content), path, key);
+            return path;
+        }
+
+        [Fact]
+        public void A_damaged_file_is_refused_and_a_foreign_one_with_the_error_message()
+        {
+            string damaged = Temp(".esav");
+            Valralio_Config_V2.Save_Encrypted_Configuration_To_File(Sdm550(), damaged, out string name);
+            File.WriteAllBytes(damaged, File.ReadAllBytes(damaged).Take(100).ToArray());
+            Assert.Null(Valralio_Config_V2.Load_Configuration_from_File(damaged, null));
+            Assert.Null(Valralio_Config_V2.Valralio_Config_from_Array(new byte[64], Valralio_Config_V2.CONFIG_GENERATION.SDM_V2));
+
+            string foreign = Encrypted_File(System.Text.Encoding.ASCII.GetBytes("not a configuration at all"));
+            object loaded = "";
+            bool told = false;
+            Sta.Run(() =>
+            {
+                Sta.When_Shown("Failed to load configuration", f => { told = true; Sta.Click(f, "OK"); });
+                loaded = Valralio_Config_V2.Load_Configuration_from_File(foreign, null);
+            });
+            Assert.Null(loaded);
+            Assert.True(told);
+            File.Delete(damaged);
+            File.Delete(foreign);
+        }
+
+        /// <summary>
+        /// A V1 file of the model (header, then its configuration memory) with the first analog
+        /// input on, a math channel and a CAN message, encrypted like the program's files.
+        /// </summary>
+        static string V1_File(Valralio.SDM_V1.Valralio_Config v1)
+        {
+            var math = new Valralio.DataTypes_v1.MATH_Channel { label = "Sum", enabled = 1 };
+            var tx = new Valralio.DataTypes_v1.CAN_TX_Message { id = 0x123, dlc = 4, enabled = 1 };
+            int len = v1.ADDR_SETTINGS_RANGE_END - v1.ADDR_SETTINGS_RANGE_START;
+            var file = new byte[16 + len];
+            file[0] = (byte)(v1.device_type >> 8); file[1] = (byte)v1.device_type;
+            file[8] = (byte)(len >> 24); file[9] = (byte)(len >> 16); file[10] = (byte)(len >> 8); file[11] = (byte)len;
+            int start = 16 - v1.ADDR_SETTINGS_RANGE_START;
+            file[start + v1.ADDR_ANALOGS] = 1;
+            var raw = new byte[48];
+            math.Get_Item_In_Raw_Format(ref raw);
+            raw.CopyTo(file, start + v1.ADDR_MATH_CHANNELS);
+            var traw = new byte[44];
+            tx.Get_Item_In_Raw_Format(ref traw);
+            traw.CopyTo(file, start + v1.ADDR_CAN_TX);
+            return Encrypted_File(file);
+        }
+
+        static Valralio_Config_V2 Load_V1_File(Valralio.SDM_V1.Valralio_Config v1)
+        {
+            string path = V1_File(v1);
+            Valralio_Config_V2 back = null;
+            Sta.Run(() =>
+            {
+                Sta.When_Shown("Configuration has been updated to Vs2 formatting.\r\n\r\nConversion performed using internal routines.", f => Sta.Click(f, "OK"));
+                Sta.When_Shown("Conversion results", f => Sta.Click(f, "OK"));
+                back = (Valralio_Config_V2)Valralio_Config_V2.Load_Configuration_from_File(path, null);
+            });
+            File.Delete(path);
+            Assert.StartsWith("v1 : ", back.device_id.config_source);
+            Assert.Equal(v1.Notes.Select(n => new string(n)), back.Notes.Select(n => new string(n)));
+            return back;
+        }
+
+        [Fact]
+        public void A_V1_550_or_700_file_loads_as_a_V2_configuration_with_its_notes_and_channels()
+        {
+            var back = Load_V1_File(new Valralio.SDM_V1.SDM_550_Config());
+            Assert.IsType<SDM_550_Config_V2>(back);
+            Assert.Equal(1, ((ANALOG_Input)back.AN_Inputs[0]).channel_enabled);
+            Assert.Equal("Sum", ((MATH_Channel)back.MATH_Channels.Single()).Label);
+            Assert.Equal(0x123u, ((CAN_Protocol)back.CAN_Buses[0]).tx_list.Last().can_id);
+            Assert.IsType<SDM_700_Config_V2>(Load_V1_File(new Valralio.SDM_V1.SDM_700_Config()));
+        }
+
+        [Fact]
+        public void A_V1_file_of_another_device_is_refused_with_the_error_message()
+        {
+            string path = V1_File(new Valralio.SDM_V1.SDM_500_Config());
+            object loaded = "";
+            bool told = false;
+            Sta.Run(() =>
+            {
+                Sta.When_Shown("Failed to open configuration", f => { told = true; Sta.Click(f, "OK"); });
+                Sta.When_Shown("Failed to load configuration", f => Sta.Click(f, "OK"));
+                loaded = Valralio_Config_V2.Load_Configuration_from_File(path, null);
+            });
+            File.Delete(path);
+            Assert.Null(loaded);
+            Assert.True(told);
         }
     }
 }
