@@ -740,10 +740,10 @@ namespace Valralio.SDM_V2
 
                 if (compare_config != null)
                 {
-                    checkbuf.Add_Visible_Column("Comp");
-                    checkbuf.Add_FontStyle_Column("Comp", System.Drawing.FontStyle.Bold);
-                    checkbuf.Add_Center_Aligned_Column("Comp");
-                    checkbuf.Add_Colored_Cell("Comp", "Included", true, System.Drawing.Color.Empty, System.Drawing.Color.DarkOrange);
+                    checkbuf.Add_Visible_Column("DIF");
+                    checkbuf.Add_FontStyle_Column("DIF", System.Drawing.FontStyle.Bold);
+                    checkbuf.Add_Center_Aligned_Column("DIF");
+                    checkbuf.Add_Colored_Cell("DIF", "DIFFERENT", true, System.Drawing.Color.Empty, System.Drawing.Color.DarkOrange);
                 }
 
                 checkbuf.Add_Visible_Column("Ref");

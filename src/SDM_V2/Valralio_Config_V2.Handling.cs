@@ -117,6 +117,7 @@ namespace Valralio.SDM_V2
         {
             if (tree == null)
                 return;
+            Evaluate_Differences();
             foreach (NodeObj n in bnd_tree_nodedata)
             {
                 if (n is DSet s)

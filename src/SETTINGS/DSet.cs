@@ -151,8 +151,8 @@ namespace Valralio.SETTINGS
         }
 
         /// <summary>
-        /// DIFFERENT when the setting of the same name in the compare configuration has another
-        /// value.
+        /// DIFFERENT when the setting of the same place and name in the compare configuration has
+        /// another value, which COMPARE_VALUE shows.
         /// </summary>
         public void Evaluate_Difference()
         {
@@ -162,9 +162,10 @@ namespace Valralio.SETTINGS
                 foreach (object o in parent_config.compare_config.FUNCTION_Settings)
                 {
                     DSet other = o as DSet;
-                    if (other != null && other.SETTING == SETTING && other.scat == scat)
+                    if (other != null && other.ID == ID && other.SETTING == SETTING && other.scat == scat)
                     {
                         diff = !Equals(other.VALUE, VALUE);
+                        COMPARE_VALUE = other.VALUE.ToString();
                         break;
                     }
                 }

@@ -74,7 +74,7 @@ namespace Valralio.SDM_V2.DataTypes
 
         /// <summary>
         /// DIFFERENT is set when the compared configuration's bus on the same port has no channel
-        /// equal to this one at the same position.
+        /// equal to this one (label and raw form) at the same position.
         /// </summary>
         public void Evaluate_Difference()
         {
@@ -83,7 +83,7 @@ namespace Valralio.SDM_V2.DataTypes
                 return;
             int idx = parent_protocol.rx_list.IndexOf(this);
             CAN_Protocol other = parent_config.compare_config.CAN_Buses.OfType<CAN_Protocol>().FirstOrDefault(p => p.hardware.CAN_Port == parent_protocol.hardware.CAN_Port);
-            DIFFERENT = other == null || idx >= other.rx_list.Count || !other.rx_list[idx].Get_Bytes().SequenceEqual(Get_Bytes());
+            DIFFERENT = other == null || idx >= other.rx_list.Count || other.rx_list[idx].label != label || !other.rx_list[idx].Get_Bytes().SequenceEqual(Get_Bytes());
         }
 
         public override string Source

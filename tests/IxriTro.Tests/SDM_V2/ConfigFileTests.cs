@@ -89,6 +89,24 @@ namespace IxriTro.Tests.SDM_V2
             Assert.Equal(2, back.Display_Pages.Count);
         }
 
+        [Fact]
+        public void Comparing_two_configurations_flags_exactly_the_settings_and_channels_that_differ()
+        {
+            var c = Sdm550();
+            var other = Sdm550();
+            var alarm = other.FUNCTION_Settings.Cast<Valralio.SETTINGS.DSet>().Last(s => s.SETTING == "SETTINGS_MODULES_ALARM_1");
+            alarm.VALUE = alarm.labels[1];
+            ((ANALOG_Input)other.AN_Inputs[0]).gauge_max = 99;
+            ((CAN_Protocol)other.CAN_Buses[0]).rx_list[0].label = "RPM2";
+            c.compare_config = other;
+            c.Update_DataConfigStatus(new DevExpress.XtraTreeList.TreeList());
+            Assert.Equal(new[] { alarm.ID }, c.FUNCTION_Settings.Cast<Valralio.SETTINGS.DSet>().Where(s => s.DIFFERENT).Select(s => s.ID));
+            var channels = c.AN_Inputs.Concat(c.DI_Inputs).Concat(c.FREQ_Inputs).Concat(c.INT_Channels).Concat(c.MATH_Channels).Concat(((CAN_Protocol)c.CAN_Buses[0]).rx_list);
+            Assert.Equal(new object[] { c.AN_Inputs[0], ((CAN_Protocol)c.CAN_Buses[0]).rx_list[0] }, channels.Where(d => ((DataChannel)d).DIFFERENT));
+            Valralio_Config_V2.CheckFrameForNameChange(c, c.AN_Inputs, out string info, true, out bool changed, out bool different);
+            Assert.True(different);
+        }
+
         static string Temp(string name)
         {
             return Path.Combine(Path.GetTempPath(), "ixritro_" + Guid.NewGuid().ToString("N") + name);
