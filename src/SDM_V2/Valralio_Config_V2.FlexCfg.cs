@@ -73,6 +73,7 @@ namespace Valralio.SDM_V2
             Write_Items(dir, ref cur_idx, data, ref self_bytes, CFGTYP.user_counters, USER_Counters);
             Write_Items(dir, ref cur_idx, data, ref self_bytes, CFGTYP.engine_log_entries, ENGLOG_Items);
             Write_CHANNEL_LABELS(dir, ref cur_idx, data, ref self_bytes);
+            Write_FUNCTION_SETTINGS(dir, ref cur_idx, data, ref self_bytes);
 
             byte[] image = new byte[FLEXCFG_HEADER_BYTES + cur_idx + self_bytes];
             int h = 0;
@@ -105,6 +106,36 @@ namespace Valralio.SDM_V2
                     byte[] temp_arr = System.Text.Encoding.ASCII.GetBytes(d.label);
                     Array.Copy(temp_arr, 0, self_buf, self_bytes, Math.Min(temp_arr.Length, DEV_max_label_length));
                     self_bytes += DEV_max_label_length;
+                }
+            }
+        }
+
+        /// <summary>
+        /// One section per settings category (functions_settings_*): each setting that holds a
+        /// value as its ID and its value, 16 bits each (read back by Decode_Function_Settings).
+        /// </summary>
+        private void Write_FUNCTION_SETTINGS(byte[] buf, ref int cur_idx, byte[] self_buf, ref int self_bytes)
+        {
+            foreach (var category in FUNCTION_Settings.Cast<Valralio.SETTINGS.DSet>().Where(s => s.kind != Valralio.SETTINGS.DSet.KIND.group).GroupBy(s => s.scat))
+            {
+                Write_FlexCfg_Entry(buf, ref cur_idx, category.Key, category.Count(), self_bytes);
+                foreach (Valralio.SETTINGS.DSet s in category)
+                {
+                    nb.ByteAccessHelper.SetUInt16InByteArray(self_buf, ref self_bytes, s.ID);
+                    nb.ByteAccessHelper.SetUInt16InByteArray(self_buf, ref self_bytes, (ushort)s.num_value);
+                }
+            }
+        }
+
+        private void Decode_Function_Settings(byte[] data, int offset, int count)
+        {
+            for (int n = 0; n < count; n++)
+            {
+                ushort id = nb.ByteAccessHelper.GetUInt16FromByteArray(data, offset + 4 * n);
+                foreach (Valralio.SETTINGS.DSet s in FUNCTION_Settings)
+                {
+                    if (s.ID == id)
+                        s.num_value = (short)nb.ByteAccessHelper.GetUInt16FromByteArray(data, offset + 4 * n + 2);
                 }
             }
         }
@@ -191,6 +222,19 @@ namespace Valralio.SDM_V2
                     case CFGTYP.flag_ref_channels: Decode_Flag_Ref_Sources(image, offset, count); break;
                     case CFGTYP.flag_masks: Decode_Flag_Masks(image, offset, count); break;
                     case CFGTYP.media: Decode_User_Media_Library(image, offset, count); break;
+                    case CFGTYP.functions_settings_generic:
+                    case CFGTYP.functions_settings_shift_light:
+                    case CFGTYP.functions_settings_pages:
+                    case CFGTYP.functions_settings_alarms:
+                    case CFGTYP.functions_settings_lap_timing:
+                    case CFGTYP.functions_settings_logging:
+                    case CFGTYP.functions_settings_vehicle:
+                    case CFGTYP.functions_settings_engine:
+                    case CFGTYP.functions_settings_gps:
+                    case CFGTYP.functions_settings_imu:
+                    case CFGTYP.functions_settings_combustion:
+                    case CFGTYP.functions_settings_knock:
+                        Decode_Function_Settings(image, offset, count); break;
                     case CFGTYP.config_notes:
                         Notes.Clear();
                         for (int n = 0; n < count; n++)

@@ -16,7 +16,8 @@ namespace IxriTro.Tests.SDM_V2
     {
         /// <summary>
         /// An SDM 550 with a renamed input, a CAN bus with a receive channel, a transmit message
-        /// and a device name, a fixed page with a setting, a custom page with objects and a note.
+        /// and a device name, a fixed page with a setting, a custom page with objects, a note and
+        /// a changed setting.
         /// </summary>
         static SDM_550_Config_V2 Sdm550()
         {
@@ -43,6 +44,7 @@ namespace IxriTro.Tests.SDM_V2
             custom.Settings.Add(BASE_Graph_Obj.Create_New_Object_from_Name("TEXT LABEL", c, custom));
             custom.Settings.Add(BASE_Graph_Obj.Create_New_Object_from_Name("LINE", c, custom));
             c.Notes.Add("first note".ToCharArray());
+            c.FUNCTION_Settings.Cast<Valralio.SETTINGS.DSet>().First(s => s.SETTING == "SHIFT_LIGHT_1").VALUE = "80";
             return c;
         }
 
@@ -87,6 +89,7 @@ namespace IxriTro.Tests.SDM_V2
             Assert.Equal("OILP", ((ANALOG_Input)back.AN_Inputs[0]).Label);
             Assert.Equal("RPM", ((CAN_Protocol)back.CAN_Buses[0]).rx_list.Single().Label);
             Assert.Equal(2, back.Display_Pages.Count);
+            Assert.Equal("80", back.FUNCTION_Settings.Cast<Valralio.SETTINGS.DSet>().First(s => s.SETTING == "SHIFT_LIGHT_1").VALUE);
         }
 
         [Fact]
