@@ -468,7 +468,7 @@ namespace Valralio.SDM_V2
           createdConfig = (Valralio_Config_V2) new SDM_700_Config_V2();
         if (createdConfig != null && createdConfig is Valralio_Config_V2)
         {
-          MBox.WarningMessage("Configuration has been updated to Vs2 formatting.\r\n\r\nConversion performed using internal routines.", "Configuration [v1 > v2] [conversion process]", 14);
+          MBox.WarningMessage("Configuration [v1 > v2] [conversion process]", "Configuration has been updated to Vs2 formatting.\r\n\r\nConversion performed using internal routines.", 14);
           Valralio_Config_V2 v2Config = createdConfig;
           string hardwareReport = "";
           string channelReport = "";

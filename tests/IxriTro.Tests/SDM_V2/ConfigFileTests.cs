@@ -203,7 +203,7 @@ namespace IxriTro.Tests.SDM_V2
             Valralio_Config_V2 back = null;
             Sta.Run(() =>
             {
-                Sta.When_Shown("Configuration has been updated to Vs2 formatting.\r\n\r\nConversion performed using internal routines.", f => Sta.Click(f, "OK"));
+                Sta.When_Shown("Configuration [v1 > v2] [conversion process]", f => Sta.Click(f, "OK"));
                 Sta.When_Shown("Conversion results", f => Sta.Click(f, "OK"));
                 back = (Valralio_Config_V2)Valralio_Config_V2.Load_Configuration_from_File(path, null);
             });
