@@ -37,7 +37,7 @@ namespace IxriTro.Tests.SDM_V2
         {
             DeviceServer dev = Record();
             byte[] info, raw;
-            Assert.Equal(0, ETH.Request(DeviceFrame.CMD.LOG_INFO, null, out info));
+            Assert.True(0 == ETH.Request(DeviceFrame.CMD.LOG_INFO, null, out info), ETH.comms_log);
             Assert.Equal(0, ETH.Request(DeviceFrame.CMD.READ_LOG, info, out raw));
             dev.Stop();
             string file = Path.GetTempFileName();
