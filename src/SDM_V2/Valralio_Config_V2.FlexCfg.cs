@@ -191,7 +191,7 @@ namespace Valralio.SDM_V2
                 {
                     case CFGTYP.pages_list: pages_list_offset = offset; break;
                     case CFGTYP.pages_data: Decode_Display_Pages(image, pages_list_offset, offset, count); break;
-                    case CFGTYP.custom_strings: Decode_Custom_Strings(image, offset, count); break;
+                    case CFGTYP.custom_strings: Read_New_Items(image, offset, count, CUSTOM_Strings, () => new CUSTOM_String(this)); break;
                     case CFGTYP.analog_inputs: Read_Items(image, offset, count, AN_Inputs); break;
                     case CFGTYP.digital_inputs: Read_Items(image, offset, count, DI_Inputs); break;
                     case CFGTYP.frequency_inputs: Read_Items(image, offset, count, FREQ_Inputs); break;
@@ -207,8 +207,8 @@ namespace Valralio.SDM_V2
                     case CFGTYP.lin_rx_data: Decode_Serial_RX_Data(image, offset, LIN_Buses.Cast<LIN_Protocol>().Select(b => b.hardware).ToList(), LIN_Buses.Cast<LIN_Protocol>().Select(b => b.rx_list).ToList()); break;
                     case CFGTYP.custom_flags: Decode_User_Flags(image, offset, count); break;
                     case CFGTYP.internal_channels: Decode_Intern_Channels(image, offset); break;
-                    case CFGTYP.math_channels: Read_Math_Channels(image, offset, count); break;
-                    case CFGTYP.tables_2d: Decode_Tables_2D(image, offset, count); break;
+                    case CFGTYP.math_channels: Read_New_Items(image, offset, count, MATH_Channels, () => new MATH_Channel(this)); break;
+                    case CFGTYP.tables_2d: Read_New_Items(image, offset, count, MATH_2D_Tables, () => new MATH_Table_2D(this)); break;
                     case CFGTYP.track_data: Decode_Tracks(image, offset, count); break;
                     case CFGTYP.custom_colors: Decode_Color_Themes(image, offset, count); break;
                     case CFGTYP.combustion_intern_channels: Read_Items(image, offset, count, COMBUSTION_Channels); break;
@@ -261,16 +261,21 @@ namespace Valralio.SDM_V2
             }
         }
 
-        private void Read_Math_Channels(byte[] image, int offset, int count)
+
+        /// <summary>
+        /// Lists made anew from the image: count items made by make, one after the other.
+        /// </summary>
+        private static void Read_New_Items(byte[] image, int offset, int count, System.Collections.Generic.List<object> items, Func<Byte_To_From> make)
         {
-            MATH_Channels.Clear();
+            items.Clear();
             for (int n = 0; n < count; n++)
             {
-                MATH_Channel m = new MATH_Channel(this);
-                byte[] raw = new byte[m.Size_Bytes()];
+                Byte_To_From item = make();
+                byte[] raw = new byte[item.Size_Bytes()];
                 Array.Copy(image, offset, raw, 0, raw.Length);
-                offset += m.Set_from_Bytes(raw);
-                MATH_Channels.Add(m);
+                item.Set_from_Bytes(raw);
+                offset += raw.Length;
+                items.Add(item);
             }
         }
 
@@ -319,19 +324,6 @@ namespace Valralio.SDM_V2
                     }
                 }
                 Display_Pages.Add(page);
-            }
-        }
-
-        private void Decode_Custom_Strings(byte[] data, int offset, int count)
-        {
-            CUSTOM_Strings.Clear();
-            for (int n = 0; n < count; n++)
-            {
-                CUSTOM_String cs = new CUSTOM_String(this);
-                byte[] raw = new byte[cs.Size_Bytes()];
-                Array.Copy(data, offset + n * raw.Length, raw, 0, raw.Length);
-                cs.Set_from_Bytes(raw);
-                CUSTOM_Strings.Add(cs);
             }
         }
 
@@ -517,19 +509,6 @@ namespace Valralio.SDM_V2
                 byte[] raw = new byte[ic.Size_Bytes()];
                 Array.Copy(data, offset + ic.device_idx * raw.Length, raw, 0, raw.Length);
                 ic.Set_from_Bytes(raw);
-            }
-        }
-
-        private void Decode_Tables_2D(byte[] data, int offset, int count)
-        {
-            MATH_2D_Tables.Clear();
-            for (int n = 0; n < count; n++)
-            {
-                MATH_Table_2D m = new MATH_Table_2D(this);
-                byte[] raw = new byte[m.Size_Bytes()];
-                Array.Copy(data, offset, raw, 0, raw.Length);
-                offset += m.Set_from_Bytes(raw);
-                MATH_2D_Tables.Add(m);
             }
         }
 
