@@ -224,6 +224,16 @@ namespace Valralio.SDM_V2 {
         }
 
         public void Show_RS232_RX(int idx) {
+            if (idx >= 0) {
+                if (idx < RS232_Buses.Count) {
+                    // Same dialog as the CAN receive list, on this RS232 bus's protocol.
+                    Valralio.SDM_V2.DataTypes.CAN_RS232_RX_Setup_FORM temp_form = new Valralio.SDM_V2.DataTypes.CAN_RS232_RX_Setup_FORM((Valralio.SDM_V2.DataTypes.RS232_Protocol)this.RS232_Buses[idx]);
+                    temp_form.StartPosition = FormStartPosition.CenterParent;
+                    temp_form.ShowDialog();
+                    this.RS232_Buses[idx] = temp_form.myrs232protocol;
+                    Compile_Configuration();
+                }
+            }
         }
         public void Show_RS232_HW(int idx) {
             // Out-of-range indices do nothing, and no recompile happens.

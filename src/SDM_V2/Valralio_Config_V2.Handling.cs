@@ -1,4 +1,7 @@
+using System;
 using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
 using DevExpress.XtraTreeList;
 using Valralio.SDM_V2.DataTypes;
 using Valralio.SETTINGS;
@@ -59,27 +62,16 @@ namespace Valralio.SDM_V2
             foreach (object o in items)
             {
                 bool on = false;
+                changed |= Item_Flag(o, "CHANGED");
+                different |= Item_Flag(o, "DIFFERENT");
                 if (o is DataChannel dc)
-                {
-                    changed |= dc.CHANGED;
-                    different |= dc.DIFFERENT;
                     on = dc.channel_enabled == 1;
-                }
                 else if (o is AUX_Output ao)
-                {
-                    changed |= ao.CHANGED;
                     on = ao.enabled != 0;
-                }
                 else if (o is LED_RGB led)
-                {
-                    changed |= led.CHANGED;
                     on = led.enabled != 0;
-                }
                 else if (o is PRESERVED_Channel pc)
-                {
-                    changed |= pc.CHANGED;
                     on = pc.enabled;
-                }
                 if (on) used++;
             }
             info = count_used ? used.ToString() + " of " + items.Count.ToString() + " used" : items.Count.ToString();
@@ -111,40 +103,61 @@ namespace Valralio.SDM_V2
         }
 
         /// <summary>
-        /// Brings the change marks of the tree nodes up to date with the configuration.
+        /// Brings the change marks of the tree nodes up to date with the configuration: a node is
+        /// CHANGED when an item its editor changes is, and DIFFERENT when, with a comparison
+        /// loaded, those items differ from the compared configuration's.
         /// </summary>
         public void Update_DataConfigStatus(TreeList tree)
         {
-            if (tree == null)
-                return;
             foreach (NodeObj n in bnd_tree_nodedata)
             {
                 if (n is DSet s)
+                {
                     s.Evaluate_Difference();
+                    continue;
+                }
+                NodeObj parent = Get_Tree_Parent(n);
+                string bus = Get_Tree_Bus(n, out int idx);
+                List<object> items = Get_Tree_Node_Items(this, n.SETTING, parent, bus, idx);
+                bool changed = false;
+                bool different = false;
+                if (n.SETTING == "Notes")
+                {
+                    changed = Notes_Changed;
+                    different = compare_config != null && string.Concat(Notes.Select(l => new string(l))) != string.Concat(compare_config.Notes.Select(l => new string(l)));
+                }
+                else if (items != null)
+                {
+                    CheckFrameForNameChange(this, items, out string info, false, out changed, out different);
+                    if (n.SETTING == "ID Acceptance Filters")
+                        changed = ((CAN_Protocol)CAN_Buses[idx]).can_devices_CHANGED;
+                    if (compare_config != null)
+                    {
+                        List<object> other = Get_Tree_Node_Items(compare_config, n.SETTING, parent, bus, idx);
+                        different = other == null || other.Count != items.Count;
+                        for (int i = 0; !different && i < items.Count; i++)
+                            different = !Same_Item(items[i], other[i]);
+                    }
+                }
+                if (n.CHANGED != changed) n.CHANGED = changed;
+                if (n.DIFFERENT != different) n.DIFFERENT = different;
             }
-            tree.RefreshDataSource();
+            if (tree != null)
+                tree.RefreshDataSource();
         }
 
         /// <summary>
-        /// A click on a last-level node of the configuration tree opens its editor. Bus nodes
-        /// take the bus number from their "... Bus N" parent.
+        /// A click on a last-level node of the configuration tree opens its editor; once it
+        /// closes, the marks are brought up to date and a change marks the configuration CHANGED.
+        /// Bus nodes take the bus from their "... Bus" parent.
         /// </summary>
         public void DataConfig_Tree_Callback(object clicked)
         {
             NodeObj node = clicked as NodeObj;
             if (node == null)
                 return;
-            NodeObj parent = null;
-            foreach (NodeObj n in bnd_tree_nodedata)
-            {
-                if (n.ID == node.ParentID && node.ParentID != 0)
-                    parent = n;
-            }
-            string bus = parent != null ? parent.SETTING : "";
-            int idx = 0;
-            if (bus.StartsWith("CAN Bus "))
-                int.TryParse(bus.Substring(8), out idx);
-            idx = idx > 0 ? idx - 1 : 0;
+            NodeObj parent = Get_Tree_Parent(node);
+            string bus = Get_Tree_Bus(node, out int idx);
 
             switch (node.SETTING)
             {
@@ -154,14 +167,13 @@ namespace Valralio.SDM_V2
                 case "Channel Functions": Show_Functions_Overview(); break;
                 case "Mode Settings":
                 case "Serial Parameters":
-                    if (bus.StartsWith("CAN")) Show_CAN_HW(idx); else Show_RS232_HW(0);
+                    if (bus == "CAN") Show_CAN_HW(idx); else if (bus == "RS232") Show_RS232_HW(idx);
                     break;
                 case "ID Acceptance Filters": Show_Can_Devices(idx); break;
                 case "Transmission Messages": Show_CAN_TX(idx); break;
                 case "CAN Messages":
                 case "RS232 Messages":
-                case "LIN Messages":
-                    if (bus.StartsWith("CAN")) Show_CAN_RX(idx); else Show_RS232_RX(0);
+                    if (bus == "CAN") Show_CAN_RX(idx); else if (bus == "RS232") Show_RS232_RX(idx);
                     break;
                 case "Analog Inputs": Show_Analog_Inputs(); break;
                 case "Digital Inputs": Show_Digital_Inputs(); break;
@@ -181,10 +193,150 @@ namespace Valralio.SDM_V2
                 case "Engine Cycle": Show_TRIGGER_Setup(); break;
                 case "Outputs": Show_COMBUSTION_Channels(); break;
                 case "Lap Timer": Show_Tracks_List(); break;
+                case "Item":
+                case "Data Type":
+                case "Init Field":
+                    if (parent != null && parent.SETTING == "Preserved Channels") Show_Preserved_Channels();
+                    break;
                 default:
                     node.Edit(node.DESCRIPTION);
                     break;
             }
+
+            Update_DataConfigStatus(channels_tree);
+            if (node.CHANGED)
+                Update_Config_Status(config_status.CHANGED);
+        }
+
+        /// <summary>
+        /// The parent of a node of the tree list; null at the top level.
+        /// </summary>
+        private NodeObj Get_Tree_Parent(NodeObj node)
+        {
+            foreach (NodeObj n in bnd_tree_nodedata)
+            {
+                if (node.ParentID != 0 && n.ID == node.ParentID)
+                    return n;
+            }
+            return null;
+        }
+
+        /// <summary>
+        /// The kind of bus ("CAN", "RS232", "LIN") of a node under a "... Bus" node, "" elsewhere,
+        /// and in idx the bus's index among the buses of its kind.
+        /// </summary>
+        private string Get_Tree_Bus(NodeObj node, out int idx)
+        {
+            idx = 0;
+            NodeObj parent = Get_Tree_Parent(node);
+            if (parent == null || !parent.SETTING.Contains(" Bus"))
+                return "";
+            string kind = parent.SETTING.Substring(0, parent.SETTING.IndexOf(" Bus"));
+            foreach (NodeObj n in bnd_tree_nodedata)
+            {
+                if (n == parent)
+                    break;
+                if (n.SETTING.StartsWith(kind + " Bus"))
+                    idx++;
+            }
+            return kind;
+        }
+
+        /// <summary>
+        /// The items of cfg that the editor of a tree node changes; null for a node that edits
+        /// none, or a bus cfg does not have.
+        /// </summary>
+        private static List<object> Get_Tree_Node_Items(Valralio_Config_V2 cfg, string setting, NodeObj parent, string bus, int idx)
+        {
+            if (bus == "CAN")
+            {
+                if (idx >= cfg.CAN_Buses.Count)
+                    return null;
+                CAN_Protocol cp = (CAN_Protocol)cfg.CAN_Buses[idx];
+                switch (setting)
+                {
+                    case "Mode Settings": return new List<object> { cp.hardware };
+                    case "ID Acceptance Filters": return cp.can_devices.Cast<object>().ToList();
+                    case "Transmission Messages": return cp.tx_list.Cast<object>().ToList();
+                    default: return cp.rx_list.Cast<object>().ToList();
+                }
+            }
+            if (bus == "RS232")
+            {
+                if (idx >= cfg.RS232_Buses.Count)
+                    return null;
+                RS232_Protocol rp = (RS232_Protocol)cfg.RS232_Buses[idx];
+                if (setting == "Mode Settings" || setting == "Serial Parameters")
+                    return new List<object> { rp.hardware };
+                return rp.rx_list.Cast<object>().ToList();
+            }
+            if (bus != "")
+                return null;
+            switch (setting)
+            {
+                case "Data Channels": return cfg.DataBuffer;
+                case "Flag Channels": return cfg.FlagBuffer;
+                case "Channel Functions": return cfg.DataBuffer.Concat(cfg.FlagBuffer).ToList();
+                case "Analog Inputs": return cfg.AN_Inputs;
+                case "Digital Inputs": return cfg.DI_Inputs;
+                case "Frequency Inputs": return cfg.FREQ_Inputs;
+                case "Aux Outputs": return cfg.AUX_Outputs;
+                case "Status LEDs": return cfg.LED_Outputs;
+                case "Internal Channels": return cfg.INT_Channels;
+                case "Math Channels": return cfg.MATH_Channels;
+                case "2D Lookup Tables": return cfg.MATH_2D_Tables;
+                case "3D Lookup Tables": return cfg.MATH_3D_Tables;
+                case "User Flags": return cfg.FLAGS_User;
+                case "Bitfields": return cfg.USER_Bitfields;
+                case "User Counters": return cfg.USER_Counters;
+                case "Action Triggers": return cfg.ACTIONS;
+                case "Preserved Channels": return cfg.PRESERVED_Channels;
+                case "Cylinders": return cfg.HS_AN_Inputs;
+                case "Engine Cycle": return new List<object> { cfg.trigger_setup };
+                case "Outputs": return cfg.COMBUSTION_Channels;
+                case "Lap Timer": return cfg.TRACKS;
+            }
+            if (parent != null && parent.SETTING == "Preserved Channels")
+                return cfg.PRESERVED_Channels;
+            if (parent != null && parent.SETTING.EndsWith("Engine Logs"))
+                return cfg.ENGLOG_Items;
+            return null;
+        }
+
+        /// <summary>
+        /// An item's flag (CHANGED, DIFFERENT) whether the item holds it as a field or a property;
+        /// false when it has none.
+        /// </summary>
+        private static bool Item_Flag(object item, string name)
+        {
+            FieldInfo f = item.GetType().GetField(name);
+            if (f != null && f.FieldType == typeof(bool))
+                return (bool)f.GetValue(item);
+            PropertyInfo p = item.GetType().GetProperty(name);
+            return p != null && p.PropertyType == typeof(bool) && (bool)p.GetValue(item);
+        }
+
+        /// <summary>
+        /// Two items hold the same settings: the same raw form where they have one, otherwise the
+        /// same values in their plain public fields (the change marks left aside).
+        /// </summary>
+        private static bool Same_Item(object a, object b)
+        {
+            if (a == null || b == null || a.GetType() != b.GetType())
+                return a == b;
+            MethodInfo get_bytes = a.GetType().GetMethod("Get_Bytes", Type.EmptyTypes);
+            if (get_bytes != null && get_bytes.ReturnType == typeof(byte[]))
+                return ((byte[])get_bytes.Invoke(a, null)).SequenceEqual((byte[])get_bytes.Invoke(b, null));
+            if (a is string || a.GetType().IsPrimitive)
+                return Equals(a, b);
+            foreach (FieldInfo f in a.GetType().GetFields())
+            {
+                if (f.Name == "CHANGED" || f.Name == "DIFFERENT" || !(f.FieldType.IsPrimitive || f.FieldType.IsEnum || f.FieldType == typeof(string) || f.FieldType == typeof(decimal)))
+                    continue;
+                if (!Equals(f.GetValue(a), f.GetValue(b)))
+                    return false;
+            }
+            return true;
         }
     }
 }

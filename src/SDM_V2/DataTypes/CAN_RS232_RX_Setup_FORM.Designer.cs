@@ -202,7 +202,7 @@ namespace Valralio.SDM_V2.DataTypes {
 			this.btnChange.SuperTip = superToolTip6;
 			this.btnChange.TabIndex = 68;
 			this.btnChange.TabStop = false;
-			this.btnChange.Click += new System.EventHandler(this.export_btn_Click);
+			this.btnChange.Click += new System.EventHandler(this.masschange_btn_Click);
 			// 
 			// btnSave
 			// 
@@ -230,7 +230,7 @@ namespace Valralio.SDM_V2.DataTypes {
 			this.btnSave.SuperTip = superToolTip7;
 			this.btnSave.TabIndex = 66;
 			this.btnSave.TabStop = false;
-			this.btnSave.Click += new System.EventHandler(this.importcanmsg_Click);
+			this.btnSave.Click += new System.EventHandler(this.export_btn_Click);
 			// 
 			// btnExport
 			// 
@@ -254,7 +254,7 @@ namespace Valralio.SDM_V2.DataTypes {
 			this.btnExport.SuperTip = superToolTip8;
 			this.btnExport.TabIndex = 64;
 			this.btnExport.TabStop = false;
-			this.btnExport.Click += new System.EventHandler(this.deleteall_btn_Click);
+			this.btnExport.Click += new System.EventHandler(this.export_btn_Click);
 			// 
 			// btnImport
 			// 
@@ -282,7 +282,7 @@ namespace Valralio.SDM_V2.DataTypes {
 			this.btnImport.SuperTip = superToolTip9;
 			this.btnImport.TabIndex = 63;
 			this.btnImport.TabStop = false;
-			this.btnImport.Click += new System.EventHandler(this.delete_btn_Click);
+			this.btnImport.Click += new System.EventHandler(this.importcanmsg_Click);
 			// 
 			// btnAdd
 			// 
@@ -304,7 +304,7 @@ namespace Valralio.SDM_V2.DataTypes {
 			this.btnAdd.TabIndex = 62;
 			this.btnAdd.TabStop = false;
 			this.btnAdd.Text = "&Add Item";
-			this.btnAdd.Click += new System.EventHandler(this.showdetails_btn_Click);
+			this.btnAdd.Click += new System.EventHandler(this.additem_modifiers_btn_Click);
 			// 
 			// btnInsert
 			// 
@@ -360,7 +360,7 @@ namespace Valralio.SDM_V2.DataTypes {
 			this.btnDelete.SuperTip = superToolTip12;
 			this.btnDelete.TabIndex = 53;
 			this.btnDelete.Text = "&Delete Item";
-			this.btnDelete.Click += new System.EventHandler(this.additem_btn_Click);
+			this.btnDelete.Click += new System.EventHandler(this.delete_btn_Click);
 			// 
 			// btnToggleDetails
 			// 
@@ -385,7 +385,7 @@ namespace Valralio.SDM_V2.DataTypes {
 			this.btnToggleDetails.TabIndex = 8;
 			this.btnToggleDetails.TabStop = false;
 			this.btnToggleDetails.Text = "&Hide Details";
-			this.btnToggleDetails.Click += new System.EventHandler(this.additem_modifiers_btn_Click);
+			this.btnToggleDetails.Click += new System.EventHandler(this.showdetails_btn_Click);
 			// 
 			// chnl_list_control
 			// 
