@@ -129,8 +129,14 @@ namespace Valralio.SDM_V2
                 else if (items != null)
                 {
                     CheckFrameForNameChange(this, items, out string info, false, out changed, out different);
-                    if (n.SETTING == "ID Acceptance Filters")
+                    // The device list keeps its own mark; removing receive channels marks the
+                    // bus hardware.
+                    if (bus == "CAN" && n.SETTING == "ID Acceptance Filters")
                         changed = ((CAN_Protocol)CAN_Buses[idx]).can_devices_CHANGED;
+                    else if (bus == "CAN" && n.SETTING.EndsWith(" Messages") && n.SETTING != "Transmission Messages")
+                        changed |= ((CAN_Protocol)CAN_Buses[idx]).hardware.CHANGED;
+                    else if (bus == "RS232" && n.SETTING.EndsWith(" Messages"))
+                        changed |= ((RS232_Protocol)RS232_Buses[idx]).hardware.CHANGED;
                     if (compare_config != null)
                     {
                         List<object> other = Get_Tree_Node_Items(compare_config, n.SETTING, parent, bus, idx);
@@ -317,26 +323,32 @@ namespace Valralio.SDM_V2
         }
 
         /// <summary>
-        /// Two items hold the same settings: the same raw form where they have one, otherwise the
-        /// same values in their plain public fields (the change marks left aside).
+        /// Two items hold the same settings: the same raw form where they have one (otherwise the
+        /// same values in their plain public fields, the change marks left aside) and the same
+        /// label.
         /// </summary>
         private static bool Same_Item(object a, object b)
         {
             if (a == null || b == null || a.GetType() != b.GetType())
                 return a == b;
-            MethodInfo get_bytes = a.GetType().GetMethod("Get_Bytes", Type.EmptyTypes);
-            if (get_bytes != null && get_bytes.ReturnType == typeof(byte[]))
-                return ((byte[])get_bytes.Invoke(a, null)).SequenceEqual((byte[])get_bytes.Invoke(b, null));
             if (a is string || a.GetType().IsPrimitive)
                 return Equals(a, b);
-            foreach (FieldInfo f in a.GetType().GetFields())
+            bool same = true;
+            MethodInfo get_bytes = a.GetType().GetMethod("Get_Bytes", Type.EmptyTypes);
+            if (get_bytes != null && get_bytes.ReturnType == typeof(byte[]))
+                same = ((byte[])get_bytes.Invoke(a, null)).SequenceEqual((byte[])get_bytes.Invoke(b, null));
+            else
             {
-                if (f.Name == "CHANGED" || f.Name == "DIFFERENT" || !(f.FieldType.IsPrimitive || f.FieldType.IsEnum || f.FieldType == typeof(string) || f.FieldType == typeof(decimal)))
-                    continue;
-                if (!Equals(f.GetValue(a), f.GetValue(b)))
-                    return false;
+                foreach (FieldInfo f in a.GetType().GetFields())
+                {
+                    if (f.Name != "CHANGED" && f.Name != "DIFFERENT" && (f.FieldType.IsPrimitive || f.FieldType.IsEnum || f.FieldType == typeof(string) || f.FieldType == typeof(decimal)))
+                        same &= Equals(f.GetValue(a), f.GetValue(b));
+                }
             }
-            return true;
+            PropertyInfo label = a.GetType().GetProperty("Label");
+            if (label != null && label.PropertyType == typeof(string))
+                same &= Equals(label.GetValue(a), label.GetValue(b));
+            return same;
         }
     }
 }

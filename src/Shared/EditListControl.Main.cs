@@ -655,12 +655,12 @@ namespace Valralio.Shared
 
         /// <summary>
         /// The rows selected in the focused row's nested list; none here, as nested lists are not
-        /// shown (index -1, no rows).
+        /// shown (index -1, rows null: callers take null for "no child selection").
         /// </summary>
         public void Get_Selected_Child_Rows(out int index, out int[] rows)
         {
             index = -1;
-            rows = new int[0];
+            rows = null;
         }
 
         public void Save_Current_Focused_Position()

@@ -111,6 +111,13 @@ namespace Valralio.SDM_V2.DataTypes
                             this.Add_EditFilterable_Columns();
                         break;
                     }
+                case 2:
+                    {
+                        chnl_list_control.Clear_All_Lists();
+                        chnl_list_control.Add_Visible_Column("Label");
+                        chnl_list_control.Add_Visible_Column("Display_Units");
+                        break;
+                    }
                 default:
                     {
                         break;
@@ -199,15 +206,15 @@ namespace Valralio.SDM_V2.DataTypes
                         {
                             myrs232protocol.rx_list = myrs232protocol.rx_list.OrderBy(c => c.internal_units).ToList();
                             myrs232protocol.rx_list = myrs232protocol.rx_list.OrderBy(c => c.start_byte).ToList();
-                            if (mycanprotocol.rx_list.Count >= 2)
+                            if (myrs232protocol.rx_list.Count >= 2)
                             {
                                 int newstart = 0;
-                                for (int i = 1; i < mycanprotocol.rx_list.Count - 1; i++)
+                                for (int i = 1; i < myrs232protocol.rx_list.Count - 1; i++)
                                 {
-                                    newstart = mycanprotocol.rx_list[i - 1].start_byte + mycanprotocol.rx_list[i - 1].length;
+                                    newstart = myrs232protocol.rx_list[i - 1].start_byte + myrs232protocol.rx_list[i - 1].length;
 
-                                    if (mycanprotocol.rx_list[i].start_byte < (byte)newstart)
-                                        mycanprotocol.rx_list[i].start_byte = (byte)newstart;
+                                    if (myrs232protocol.rx_list[i].start_byte < (byte)newstart)
+                                        myrs232protocol.rx_list[i].start_byte = (byte)newstart;
                                 }
                             }
 
@@ -407,6 +414,13 @@ namespace Valralio.SDM_V2.DataTypes
 
                 case 2:
                     {
+                        RS232_Datachannel newrs232item = new RS232_Datachannel();
+                        newrs232item.Edit();
+                        newrs232item.CHANGED = true;
+                        myrs232protocol.rx_list.Add(newrs232item);
+                        this.Manually_Align_Neighboring_Item();
+                        this.Load_Data_Source(false);
+                        chnl_list_control.Set_Focused_Row_Handle(myrs232protocol.rx_list.IndexOf(newrs232item));
                         break;
                     }
                 default:
@@ -584,6 +598,17 @@ namespace Valralio.SDM_V2.DataTypes
                             }
                             break;
                         }
+                    case 2:
+                        {
+                            System.Collections.Generic.List<int> rs232indexes = selectedrows.ToList();
+                            rs232indexes.Sort();
+                            for (int i = rs232indexes.Count - 1; i >= 0; i--)
+                                myrs232protocol.rx_list.RemoveAt(rs232indexes[i]);
+                            myrs232protocol.hardware.CHANGED = true;
+                            this.Manually_Align_Neighboring_Item();
+                            this.Load_Data_Source(false);
+                            break;
+                        }
                     default:
                         {
                             break;
@@ -593,10 +618,10 @@ namespace Valralio.SDM_V2.DataTypes
 
             // Focus returns to the first selected row if it still exists after the delete.
             // Otherwise it goes to the last channel, which is -1 when the list is empty.
-            if (parentfocused != -1 && parentfocused < mycanprotocol.rx_list.Count)
+            if (parentfocused != -1 && parentfocused < local_datalist.Count)
                 chnl_list_control.Set_Focused_Row_Handle(parentfocused);
             else
-                chnl_list_control.Set_Focused_Row_Handle(mycanprotocol.rx_list.Count - 1);
+                chnl_list_control.Set_Focused_Row_Handle(local_datalist.Count - 1);
         }
 
         private void Delete_All_Items()
@@ -758,6 +783,10 @@ namespace Valralio.SDM_V2.DataTypes
                     }
                 case 2:
                     {
+                        // Mass change and flag layers work on CAN frames only.
+                        btnChange.Enabled = false;
+                        btnImportExternCsv.Enabled = false;
+                        btnInsert.Enabled = false;
                         break;
                     }
                 default:
@@ -1063,11 +1092,10 @@ namespace Valralio.SDM_V2.DataTypes
         /// <param name="label"></param>
         private string IncrementLabel(string label)
         {
-            // Strips Unicode control and format characters (\p{C}) before checking the label's
-            // length. The original label is still used below to find where the number sits and
-            // what remains around it.
-            string current = Regex.Replace(label, @"\p{C}+", "");
-            // Only labels that are one or two characters long once stripped are renumbered.
+            // Strips everything but the digits before checking the number's length. The original
+            // label is still used below to find where the number sits and what remains around it.
+            string current = Regex.Replace(label, @"\D+", "");
+            // Only labels whose number is one or two digits long are renumbered.
             // Anything else, including an empty string, returns "CopyOf".
             if (current.Length >= 1 && current.Length <= 2)
             {

@@ -36,6 +36,12 @@ namespace Valralio.SDM_V2.DataTypes
             set { label = value; CHANGED = true; }
         }
 
+        public void Edit()
+        {
+            if (DataChannel.Edit_Properties(this, Label))
+                CHANGED = true;
+        }
+
         public byte[] Get_Bytes()
         {
             byte[] raw = new byte[9];

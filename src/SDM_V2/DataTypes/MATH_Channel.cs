@@ -49,6 +49,21 @@ namespace Valralio.SDM_V2.DataTypes
         }
 
         /// <summary>
+        /// An equation the parser rejects is refused: its error is shown and the equation from
+        /// before the edit is put back.
+        /// </summary>
+        public override void Edit()
+        {
+            string previous = EQUATION;
+            base.Edit();
+            if (EQUATION != previous && equation_error != Properties.Resources._None)
+            {
+                Shared.MBox.ErrorMessage(Label, equation_error);
+                EQUATION = previous;
+            }
+        }
+
+        /// <summary>
         /// The positions in equation.operands that hold channel or flag references: both operands
         /// for kind 1, the second for kind 2 (constant first), the first for kind 3 (constant
         /// second). Results of earlier steps are left out.
