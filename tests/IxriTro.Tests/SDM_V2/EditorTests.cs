@@ -126,7 +126,7 @@ namespace IxriTro.Tests.SDM_V2
         }
 
         [Fact]
-        public void Notes_trigger_and_a_bus_setting_change_through_their_nodes()
+        public void Notes_trigger_a_bus_setting_and_a_function_setting_change_through_their_nodes()
         {
             Open(Node("Notes"), "Notes (8 Lines)", f => Sta.Find<DevExpress.XtraEditors.MemoEdit>(f, m => m.Visible).Text = "SERVICE DUE");
             Assert.Equal("SERVICE DUE", new string(c.Notes[0]));
@@ -146,6 +146,14 @@ namespace IxriTro.Tests.SDM_V2
             Assert.Equal("Manual (full)", ((CAN_Protocol)c.CAN_Buses[0]).hardware.Decoding_Mode);
             Assert.True(Node("Mode Settings", "CAN Bus 1").CHANGED);
             Assert.False(Node("Mode Settings", "CAN Bus 2").CHANGED);
+
+            Sta.Run(() =>
+            {
+                When_Properties("VALUE", "50 Hz");
+                c.DataConfig_Tree_Callback(Node("LOG_RATE"));
+            });
+            Assert.Equal(2, c.FUNCTION_Settings.Cast<Valralio.SETTINGS.DSet>().First(x => x.SETTING == "LOG_RATE").Get_num_Value());
+            Assert.True(Node("LOG_RATE").CHANGED);
         }
 
         [Theory]
@@ -201,17 +209,33 @@ namespace IxriTro.Tests.SDM_V2
         }
 
         [Fact]
-        public void The_transmit_list_exports_to_DBC()
+        public void A_transmit_message_renamed_in_its_list_is_exported_to_DBC()
         {
             string path = Path.Combine(Path.GetTempPath(), "ixritro_tx_" + Guid.NewGuid().ToString("N") + ".dbc");
             Open(Node("Transmission Messages", "CAN Bus 1"), "CAN1 TX-List", f =>
             {
+                Edit_Row(f, 0, "Message_Name", "GAUGES");
                 Sta.When_Shown("Save As", d => { Sta.Find<ComboBox>(d, b => !b.Text.Contains("(*.")).Text = path; Sta.Click(d, "Save"); });
                 Sta.Click(f, "Export DBC");
             });
             string dbc = File.ReadAllText(path);
             File.Delete(path);
-            Assert.Contains("DASH", dbc);
+            Assert.Contains("GAUGES", dbc);
+            Assert.Equal("GAUGES", ((CAN_Protocol)c.CAN_Buses[0]).tx_list[0].Message_Name);
+            Assert.True(Node("Transmission Messages", "CAN Bus 1").CHANGED);
+        }
+
+        [Fact]
+        public void A_user_flag_added_in_its_editor_joins_the_configuration()
+        {
+            Open(Node("User Flags"), "USER FLAGS", f =>
+            {
+                When_Properties("Label", "BRAKE");
+                Sta.Click(f, "+");
+            });
+            Assert.Equal("BRAKE", ((USER_Flag)c.FLAGS_User.Single()).Label);
+            Assert.True(Node("User Flags").CHANGED);
+            Assert.Equal(Valralio_Config_V2.config_status.CHANGED, c.CONFIG_STATUS);
         }
 
         [Fact]
