@@ -299,7 +299,7 @@ namespace Valralio.SDM_V2
                 case "Preserved Channels": return cfg.PRESERVED_Channels;
                 case "Cylinders": return cfg.HS_AN_Inputs;
                 case "Engine Cycle": return new List<object> { cfg.trigger_setup };
-                case "Outputs": return cfg.COMBUSTION_Channels;
+                case "Outputs": return parent != null && parent.SETTING == "Combustion" ? cfg.COMBUSTION_Channels : null;
                 case "Lap Timer": return cfg.TRACKS;
             }
             if (parent != null && parent.SETTING == "Preserved Channels")
