@@ -109,6 +109,7 @@ namespace Valralio.SDM_V2
         /// </summary>
         public void Update_DataConfigStatus(TreeList tree)
         {
+            Evaluate_Differences();
             foreach (NodeObj n in bnd_tree_nodedata)
             {
                 if (n is DSet s)
