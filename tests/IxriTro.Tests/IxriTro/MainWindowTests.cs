@@ -178,6 +178,24 @@ namespace IxriTro.Tests
         }
 
         [Fact]
+        public void Export_xml_writes_the_configuration_to_an_xml_file()
+        {
+            string xml = Path.Combine(dir, "export.xml");
+            File.Delete(xml);
+            With_Window(f =>
+            {
+                Load(f, Config_File("export.esav"));
+                Sta.When_Shown("Save As", d =>
+                {
+                    All<ComboBox>(d).First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = xml;
+                    Sta.Click(d, "Save");
+                });
+                Menu(f, "File", strings.export_xml);
+            });
+            Assert.Equal("SDM330", new System.Xml.XmlDocument { InnerXml = File.ReadAllText(xml) }.DocumentElement.GetAttribute("device"));
+        }
+
+        [Fact]
         public void Closing_with_unsaved_changes_asks_and_no_keeps_the_window()
         {
             bool still_open = false;
