@@ -449,7 +449,7 @@ namespace IxriTro
                 // write. The user must start the write again afterwards.
                 if (ok && Valralio.SDM_V2.COMMS.DEVICE_Comms.Check_Firmware_Version(Valralio_Config))
                 {
-                    Open_Firmware_Update();
+                    Firmware_Upgrade();
                     ok = false;
                 }
 
@@ -703,9 +703,9 @@ namespace IxriTro
 
                         // Set column 1 caption to loaded config
                         Visual_Configuration.tree.BeginUpdate();
-                        Visual_Configuration.Set_Visible_Columns("STR_TITLES_CONFIG_COMPARE");
+                        Visual_Configuration.Set_Visible_Columns("SETTING,VALUE,COMPARE_VALUE");
                         Visual_Configuration.Show_Headers();
-                        Visual_Configuration.Custom_Column_Caption("STR_LBL_COMPARE", "STR_LBL_COMPARE_WITH");
+                        Visual_Configuration.Custom_Column_Caption("COMPARE_VALUE", "STR_LBL_COMPARE_WITH");
 
                         // An empty source means the configuration came from a device rather than a
                         // file, so the generic label is used.
@@ -714,7 +714,7 @@ namespace IxriTro
                         else
                             Visual_Configuration.Custom_Column_Caption("STR_LBL_COMPARE_WITH", current.device_id.config_source);
 
-                        Visual_Configuration.Custom_Column_Caption("STR_LBL_COMPARE", current.compare_config.device_id.config_source);
+                        Visual_Configuration.Custom_Column_Caption("COMPARE_VALUE", current.compare_config.device_id.config_source);
 
                         // The handler is removed before it is added so repeated compares never
                         // attach it twice.
@@ -727,11 +727,11 @@ namespace IxriTro
                         Visual_Configuration.tree.Refresh();
 
                         // Column widths are fitted only when the compare columns exist. This also
-                        // assumes the column named STR_LBL_COMPARE is present.
+                        // assumes the COMPARE_VALUE column is present.
                         if (Visual_Configuration.tree.Columns.Count > 1)
                         {
                             Visual_Configuration.tree.Columns[0].BestFit();
-                            Visual_Configuration.tree.Columns["STR_LBL_COMPARE"].BestFit();
+                            Visual_Configuration.tree.Columns["COMPARE_VALUE"].BestFit();
                         }
 
                         Update_Data_File_Status_Table();

@@ -221,11 +221,6 @@ namespace IxriTro
             Refresh_Comms_Controls();
         }
 
-        private void Open_Firmware_Update()
-        {
-            Firmware_Upgrade();
-        }
-
         /// <summary>
         /// The device clock is set from the PC clock when it is written. A PC clock earlier than this
         /// program's build was set back by hand: the user confirms it first. True stops the write.

@@ -350,7 +350,7 @@ namespace IxriTro
 
                 try
                 {
-                    startInfo.Arguments = "\"" + ((Valralio_Config_V2)Valralio_Config).DEV_latest_USB_fw_filename;
+                    startInfo.Arguments = "\"" + ((Valralio_Config_V2)Valralio_Config).DEV_latest_USB_fw_filename + "\"";
                     run_process.StartInfo = startInfo;
                     Show_Wait_Form("Device Firmware Update", "");
                     run_process.Start();

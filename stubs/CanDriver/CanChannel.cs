@@ -57,7 +57,13 @@ namespace CanDriver
             TcpClient c = new TcpClient();
             try
             {
-                if (c.ConnectAsync("127.0.0.1", Port()).Wait(500))
+                // Connected on this thread, not on a pool thread a busy pool could hold back.
+                c.Client.Blocking = false;
+                try { c.Client.Connect("127.0.0.1", Port()); }
+                catch (SocketException ex) when (ex.SocketErrorCode == SocketError.WouldBlock || ex.SocketErrorCode == SocketError.InProgress) { }
+                bool connected = c.Client.Poll(500 * 1000, SelectMode.SelectWrite) && c.Client.Connected;
+                c.Client.Blocking = true;
+                if (connected)
                 {
                     c.ReceiveTimeout = 1000;
                     client = c;

@@ -101,7 +101,14 @@ namespace Valralio.SDM_V2.COMMS
             {
                 using (TcpClient client = new TcpClient())
                 {
-                    if (client.ConnectAsync(host, port).Wait(CONNECT_TIMEOUT_MS) == false)
+                    // The connect runs on this thread (no pool thread, which a busy pool could
+                    // hold back past the timeout): started without blocking, then waited for.
+                    client.Client.Blocking = false;
+                    try { client.Client.Connect(host, port); }
+                    catch (SocketException ex) when (ex.SocketErrorCode == SocketError.WouldBlock || ex.SocketErrorCode == SocketError.InProgress) { }
+                    bool connected = client.Client.Poll(CONNECT_TIMEOUT_MS * 1000, SelectMode.SelectWrite) && client.Client.Connected;
+                    client.Client.Blocking = true;
+                    if (connected == false)
                     {
                         log = "No device at " + host + ":" + port.ToString();
                         return -1;

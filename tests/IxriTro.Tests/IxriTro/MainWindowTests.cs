@@ -10,6 +10,7 @@ using IxriTro.Properties;
 using IxriTro.Tests.Shared;
 using standin::DeviceStandIn;
 using Valralio.SDM_V2;
+using Valralio.SDM_V2.DataTypes;
 using Valralio.Shared.EditHelpers;
 using Xunit;
 
@@ -175,6 +176,32 @@ namespace IxriTro.Tests
                 Assert.Equal(Valralio_Config_V2.config_status.SYNCED_WITH_FILE, Config(f).CONFIG_STATUS);
             });
             Assert.True(File.GetLastWriteTime(path) > DateTime.Now.AddMinutes(-10));
+        }
+
+        [Fact]
+        public void Comparing_with_a_second_file_shows_its_values_and_flags_the_differences()
+        {
+            Valralio_Config_V2 other = (Valralio_Config_V2)ValralioDevicesFactory.CreateValralioDeviceConfiguration(330, 0);
+            DataChannel changed = (DataChannel)other.AN_Inputs[0];
+            changed.channel_enabled = (byte)(changed.channel_enabled == 1 ? 0 : 1);
+            string other_path = Path.Combine(dir, "compare.esav");
+            Assert.Equal(0, Valralio_Config_V2.Save_Encrypted_Configuration_To_File(other, other_path, out _));
+            With_Window(f =>
+            {
+                Load(f, Config_File("current.esav"));
+                Sta.When_Shown("Open configuration from ...", d => Sta.Click(d, "Desktop"));
+                Sta.When_Shown("Select configuration file to load ...", d =>
+                {
+                    All<ComboBox>(d).First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = other_path;
+                    Sta.Click(d, "Open");
+                });
+                Menu(f, "Config", Field<BarButtonItem>(f, "barConfigAddToCompare").Caption);
+                Valralio_Config_V2 cfg = Config(f);
+                Assert.NotNull(cfg.compare_config);
+                Assert.True(Field<ValralioTreeList>(f, "Visual_Configuration").tree.Columns["COMPARE_VALUE"].Visible);
+                Assert.True(((DataChannel)cfg.AN_Inputs[0]).DIFFERENT);
+                Assert.False(((DataChannel)cfg.AN_Inputs[1]).DIFFERENT);
+            });
         }
 
         [Fact]
