@@ -19,7 +19,7 @@ namespace IxriTro.Tests
     // The main window's jobs, driven through its menus as a user would. Kept out of the test build
     // (IxriTro.Tests.csproj) until the form files build with the V2 chain.
     [Collection("device stand-in")]
-    public class MainWindowTests
+    public class MainWindowTests : SettingsKept
     {
         static readonly string dir = Path.Combine(Path.GetTempPath(), "ixritro-ui-tests");
 
@@ -38,7 +38,7 @@ namespace IxriTro.Tests
 
         static T Field<T>(SDM_Form f, string name) => (T)typeof(SDM_Form).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f);
 
-        static Valralio_Config_V2 Config(SDM_Form f) => Field<object>(f, "Valralio_Config") as Valralio_Config_V2;
+        internal static Valralio_Config_V2 Config(SDM_Form f) => Field<object>(f, "Valralio_Config") as Valralio_Config_V2;
 
         /// <summary>Clicks the menu item reached through the captions (bar item, then its sub-items).</summary>
         static void Menu(SDM_Form f, params string[] path)
@@ -61,7 +61,7 @@ namespace IxriTro.Tests
         }
 
         /// <summary>Opens the window, runs the steps once it is shown, then closes it.</summary>
-        static void With_Window(Action<SDM_Form> steps)
+        internal static void With_Window(Action<SDM_Form> steps)
         {
             Exception error = null;
             Sta.Run(() =>
@@ -85,7 +85,7 @@ namespace IxriTro.Tests
         }
 
         /// <summary>A saved SDM330 configuration file, as the device stand-in is an SDM330.</summary>
-        static string Config_File(string name)
+        internal static string Config_File(string name)
         {
             Valralio_Config_V2 cfg = (Valralio_Config_V2)ValralioDevicesFactory.CreateValralioDeviceConfiguration(330, 0);
             string path = Path.Combine(dir, name);
@@ -95,7 +95,7 @@ namespace IxriTro.Tests
         }
 
         /// <summary>File, Load File: answers the location and file dialogs with the file.</summary>
-        static void Load(SDM_Form f, string path)
+        internal static void Load(SDM_Form f, string path)
         {
             Sta.When_Shown("Open configuration from ...", d => Sta.Click(d, "Desktop"));
             Sta.When_Shown("Select configuration file to load ...", d =>
