@@ -443,6 +443,7 @@ namespace IxriTro
             }
 
             CAN.tool_tx_msgs.Clear();
+            test_items.Clear();
             for (int i = 0; i < num_txs; i++)
             {
                 CAN_TX_Control_Item item = new CAN_TX_Control_Item();

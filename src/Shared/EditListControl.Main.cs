@@ -835,7 +835,7 @@ namespace Valralio.Shared
 
             row_selection_changed_action?.Invoke(ffc.FocusedRowHandle);
 
-            GridColumn column = Focused_Column();
+            GridColumn column = ffc.FocusedColumn;
             if (column == null)
             {
                 return;
@@ -911,19 +911,6 @@ namespace Valralio.Shared
                     }
                 }
             }
-        }
-
-        GridColumn Focused_Column()
-        {
-            GridCell[] cells = ffc.GetSelectedCells();
-            foreach (GridCell cell in cells)
-            {
-                if (cell.RowHandle == ffc.FocusedRowHandle)
-                {
-                    return cell.Column;
-                }
-            }
-            return null;
         }
 
         void handle_add_item(object sender, EventArgs e)

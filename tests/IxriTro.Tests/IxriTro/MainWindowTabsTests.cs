@@ -1,10 +1,13 @@
 extern alias standin;
 using System;
+using System.Drawing;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraBars.Ribbon;
 using IxriTro.Tests.Shared;
+using standin::DeviceStandIn;
+using Valralio.SDM_V2.DataTypes;
 using Valralio.SDM_V2;
 using Xunit;
 
@@ -16,7 +19,10 @@ namespace IxriTro.Tests
     {
         static T Field<T>(SDM_Form f, string name) => (T)typeof(SDM_Form).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f);
 
-        static void Click(Control c) => typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(c, new object[] { EventArgs.Empty });
+        static void Click(Control c) => Raise(c, "OnClick", EventArgs.Empty);
+
+        static void Raise(Control c, string method, EventArgs args) =>
+            typeof(Control).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { args.GetType() }, null).Invoke(c, new object[] { args });
 
         [Fact]
         public void A_thumbnail_selects_its_page_and_the_buttons_add_and_delete_pages()
@@ -45,6 +51,40 @@ namespace IxriTro.Tests
                 Assert.Equal("System Page", ((Valralio.SDM_V2.Display_Pages.Display_Page_V2)Assert.Single(cfg.Display_Pages)).layout_description);
                 Assert.Null(Field<PictureBox>(f, "page_2").Image);
             });
+        }
+
+        [Fact]
+        public void The_send_button_of_a_can_transmit_row_sends_it_to_the_device()
+        {
+            DeviceServer dev = new DeviceServer();
+            MainWindowTests.With_Device_Window(dev, f =>
+            {
+                // Writing finds the device; reading its configuration back sets up the rows again.
+                MainWindowTests.Menu(f, "Device", "Write Configuration");
+                MainWindowTests.Menu(f, "Device", "Read Configuration");
+                Field<DevExpress.XtraTab.XtraTabControl>(f, "dataTabControl").SelectedTabPage = Field<DevExpress.XtraTab.XtraTabPage>(f, "xtraTabPage_Realtime");
+                DataGridView grid = Sta.Find<DataGridView>(Field<Control>(f, "list_can"));
+                CAN_TX_Control_Item row = (CAN_TX_Control_Item)Valralio.SDM_V2.COMMS.CAN.tool_tx_msgs[0];
+                row.ID = "123";
+                row.DLC = "2";
+                row.B0 = "AB";
+                row.B1 = "CD";
+
+                // The mouse goes down and clicks on the row's send button.
+                Rectangle cell = grid.GetCellDisplayRectangle(grid.Columns.Cast<DataGridViewColumn>().First(c => c.Name == "FREQ").Index, 0, false);
+                Point at = new Point(cell.X + cell.Width / 2, cell.Y + cell.Height / 2);
+                Cursor.Position = grid.PointToScreen(at);
+                Raise(grid, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, at.X, at.Y, 0));
+                Raise(grid, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, at.X, at.Y, 0));
+                Raise(grid, "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, at.X, at.Y, 0));
+                // The fading note is closed here so that no later test finds it open.
+                Form note = Application.OpenForms.OfType<Valralio.Shared.AutoFadeBox>().Single();
+                Assert.Contains("CAN Message sent ID=123h", string.Join(" ", note.Controls.Cast<Control>().Select(c => c.Text)));
+                note.Close();
+            });
+            byte[] sent = dev.Transmitted_Can.Single();
+            Assert.Equal(0x123u, BitConverter.ToUInt32(sent, 1));
+            Assert.Equal(new byte[] { 0xAB, 0xCD }, sent.Skip(7).Take(2).ToArray());
         }
     }
 }

@@ -41,7 +41,7 @@ namespace IxriTro.Tests
         internal static Valralio_Config_V2 Config(SDM_Form f) => Field<object>(f, "Valralio_Config") as Valralio_Config_V2;
 
         /// <summary>Clicks the menu item reached through the captions (bar item, then its sub-items).</summary>
-        static void Menu(SDM_Form f, params string[] path)
+        internal static void Menu(SDM_Form f, params string[] path)
         {
             ToolStripItem item = null;
             foreach (ToolStrip strip in All<ToolStrip>(f))
@@ -241,7 +241,7 @@ namespace IxriTro.Tests
         }
 
         /// <summary>Opens the window with a configuration loaded and the Ethernet link to the device.</summary>
-        static void With_Device_Window(DeviceServer dev, Action<SDM_Form> steps)
+        internal static void With_Device_Window(DeviceServer dev, Action<SDM_Form> steps)
         {
             if (dev.Port == 0)
                 dev.Start(0);

@@ -200,6 +200,9 @@ namespace DevExpress.XtraGrid.Views.Grid
             }
         }
 
+        /// <summary>The column of the focused cell, or null when no cell is focused.</summary>
+        public GridColumn FocusedColumn => Table?.CurrentCell != null ? ColumnOf(Table.CurrentCell.ColumnIndex) : null;
+
         /// <summary>The control editing the focused cell, or null when no cell is being edited.</summary>
         public Control ActiveEditor => Table?.EditingControl;
 
