@@ -54,6 +54,47 @@ namespace IxriTro.Tests
         }
 
         [Fact]
+        public void Pages_move_up_and_down_copy_and_no_custom_page_is_added_past_the_device_limit()
+        {
+            MainWindowTests.With_Window(f =>
+            {
+                MainWindowTests.Load(f, MainWindowTests.Config_File("pages.esav"));
+                Valralio_Config_V2 cfg = MainWindowTests.Config(f);
+                Sta.When_Shown("gallery_title", d =>
+                {
+                    Sta.Find<GalleryControl>(d).Gallery.Groups[0].Items[1].Checked = true;
+                    Sta.Press(d, Keys.Escape);
+                });
+                Click(Field<Control>(f, "add_page_button"));
+                Func<string> order = () => string.Join(",", cfg.Display_Pages.Cast<Valralio.SDM_V2.Display_Pages.Display_Page_V2>().Select(p => p.name));
+                Assert.Equal("CFG PAGE,System Page", order());
+
+                Click(Field<PictureBox>(f, "page_2"));
+                Click(Field<Control>(f, "move_page_up_button"));
+                Assert.Equal("System Page,CFG PAGE", order());
+                Assert.Equal(0, Field<int>(f, "selected_page_index"));
+                Click(Field<Control>(f, "move_page_down_button"));
+                Assert.Equal("CFG PAGE,System Page", order());
+
+                // The custom page is copied after the question about a page with the same layout.
+                Click(Field<PictureBox>(f, "page_1"));
+                Sta.When_Shown("STR_WARNING", d => Sta.Click(d, "Yes"));
+                Click(Field<Control>(f, "copy_page_button"));
+                Assert.Equal("CFG PAGE,System Page,CFG PAGE", order());
+                Assert.NotNull(Field<PictureBox>(f, "page_3").Image);
+
+                // With as many custom pages as the device holds, a copy is refused.
+                while (cfg.Display_Pages.Count < cfg.DEV_max_custom_pages + 1)
+                    cfg.Display_Pages.Add(new Valralio.SDM_V2.Display_Pages.Display_Page_V2(cfg, (Valralio.SDM_V2.Display_Pages.Display_Page_V2)cfg.Display_Pages[0]));
+                bool refused = false;
+                Sta.When_Shown("STR_WARNING", d => { refused = Sta.Find<Control>(d, c => c.Text.Contains("STR_MAX_CUSTOM_PAGES_REACHED")) != null; Sta.Click(d, "OK"); });
+                Click(Field<Control>(f, "copy_page_button"));
+                Assert.True(refused);
+                Assert.Equal(cfg.DEV_max_custom_pages + 1, cfg.Display_Pages.Count);
+            });
+        }
+
+        [Fact]
         public void The_send_button_of_a_can_transmit_row_sends_it_to_the_device()
         {
             DeviceServer dev = new DeviceServer();
