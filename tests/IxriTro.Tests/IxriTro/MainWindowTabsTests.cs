@@ -95,6 +95,32 @@ namespace IxriTro.Tests
         }
 
         [Fact]
+        public void A_click_on_an_object_of_the_previewed_custom_page_edits_that_object()
+        {
+            MainWindowTests.With_Window(f =>
+            {
+                MainWindowTests.Load(f, MainWindowTests.Config_File("preview.esav"));
+                Valralio_Config_V2 cfg = MainWindowTests.Config(f);
+                var page = (Valralio.SDM_V2.Display_Pages.Display_Page_V2)cfg.Display_Pages[0];
+                var text = (Valralio.SDM_V2.Display_Pages.Display_Objects.BASE_Graph_Obj)Valralio.SDM_V2.Display_Pages.Display_Objects.BASE_Graph_Obj.Create_New_Object_from_Name("TEXT LABEL", cfg, page);
+                page.Settings.Add(text);
+                Click(Field<PictureBox>(f, "page_1"));
+
+                // The preview zooms the page into its box: the click lands on the object's centre.
+                PictureBox preview = Field<PictureBox>(f, "page_preview");
+                Rectangle spot = page.Hotspots.Single();
+                float scale = Math.Min((float)preview.ClientSize.Width / preview.Image.Width, (float)preview.ClientSize.Height / preview.Image.Height);
+                int x = (int)((preview.ClientSize.Width - preview.Image.Width * scale) / 2 + (spot.X + spot.Width / 2) * scale);
+                int y = (int)((preview.ClientSize.Height - preview.Image.Height * scale) / 2 + (spot.Y + spot.Height / 2) * scale);
+                bool selected = false;
+                Sta.When_Shown("TEXT LABEL", d => { selected = text.SELECTED && Sta.Find<PropertyGrid>(d).SelectedObject == text; d.Close(); });
+                Raise(preview, "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, x, y, 0));
+                Assert.True(selected);
+                Assert.False(text.SELECTED);
+            });
+        }
+
+        [Fact]
         public void The_send_button_of_a_can_transmit_row_sends_it_to_the_device()
         {
             DeviceServer dev = new DeviceServer();
