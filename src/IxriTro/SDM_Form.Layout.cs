@@ -743,6 +743,7 @@ namespace IxriTro
             this.btn_debug_data.Text = "Debug Data";
             this.btn_debug_data.GroupIndex = 1;
             this.btn_run_stop.Text = "Stop";
+            this.btn_run_stop.GroupIndex = 1;
             this.btn_rt_dbg.CheckedChanged += new System.EventHandler(this.Btn_debug_CheckedChanged);
             this.btn_can0.CheckedChanged += new System.EventHandler(this.Btn_can0_CheckedChanged);
             this.btn_can1.CheckedChanged += new System.EventHandler(this.Btn_can1_CheckedChanged);

@@ -39,6 +39,10 @@ namespace DeviceStandIn
         /// Payload of every CAN_TRANSMIT request: bus, id (LSB first), dlc, extended, 8 bytes.
         /// </summary>
         public List<byte[]> Transmitted_Can = new List<byte[]>();
+        /// <summary>
+        /// The 32 words of the realtime data buffer to stream; null streams running values.
+        /// </summary>
+        public ushort[] Data_Words;
 
         const int MEMORY_SIZE = 0x20000;
         const int MEDIA_SIZE = 0x100000;
@@ -267,7 +271,7 @@ namespace DeviceStandIn
         /// <summary>
         /// One answer to STREAM_POLL: stream mode byte, then what became due since the last poll
         /// (one packet every 10 ms): realtime data = offset u16 + 16 bytes of the 64-byte data
-        /// buffer; CAN/RS232/LIN = 18-byte messages (bus, id u32, dlc, 8 bytes, time ms u32);
+        /// buffer (Data_Words, or running values); CAN/RS232/LIN = 18-byte messages (bus, id u32, dlc, 8 bytes, time ms u32);
         /// GPS = one UBX message. Nothing due, or no stream: an empty answer.
         /// </summary>
         byte[] Stream_Packet()
@@ -287,7 +291,7 @@ namespace DeviceStandIn
                         a.Add((byte)offset); a.Add((byte)(offset >> 8));
                         for (int w = offset / 2; w < offset / 2 + 8; w++)
                         {
-                            ushort v = (ushort)(ms / 100 + w * 100);    // word w of the data buffer
+                            ushort v = Data_Words != null ? Data_Words[w] : (ushort)(ms / 100 + w * 100);    // word w of the data buffer
                             a.Add((byte)v); a.Add((byte)(v >> 8));
                         }
                         stream_sent++;
