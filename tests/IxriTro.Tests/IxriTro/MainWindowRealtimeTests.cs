@@ -3,14 +3,16 @@ using System;
 using System.ComponentModel;
 using System.Diagnostics;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
+using DevExpress.XtraLayout;
+using DevExpress.XtraLayout.Utils;
 using IxriTro.Tests.Shared;
 using standin::DeviceStandIn;
 using Valralio.SDM_V2;
 using Valralio.SDM_V2.DataTypes;
 using Xunit;
+using static IxriTro.Tests.MainWindowTests;
 
 namespace IxriTro.Tests
 {
@@ -18,8 +20,6 @@ namespace IxriTro.Tests
     [Collection("device stand-in")]
     public class MainWindowRealtimeTests : SettingsKept
     {
-        static T Field<T>(SDM_Form f, string name) => (T)typeof(SDM_Form).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f);
-
         /// <summary>Lets the window run (its realtime timer ticks) until done holds or the limit passes.</summary>
         static void Pump_Until(Func<bool> done, int limit_ms = 5000)
         {
@@ -34,8 +34,11 @@ namespace IxriTro.Tests
         [Fact]
         public void A_can1_stream_shows_the_device_messages_one_row_per_id_and_stop_ends_it()
         {
-            MainWindowTests.With_Device_Window(new DeviceServer(), f =>
+            With_Device_Window(new DeviceServer(), f =>
             {
+                // An SDM330 streams its channels and both CAN buses, no RS232.
+                Assert.Equal(LayoutVisibility.Always, Field<LayoutControlItem>(f, "layoutItem_CAN2_Stream").Visibility);
+                Assert.Equal(LayoutVisibility.Never, Field<LayoutControlItem>(f, "layoutItem_RS232_Stream").Visibility);
                 BindingList<object> rows = Field<BindingList<object>>(f, "realtime_grid_data");
                 Field<CheckButton>(f, "btn_can0").Checked = true;
                 Pump_Until(() => rows.Count == 4 && rows.Cast<CAN_Message>().All(m => m.CNT > 1));
@@ -55,14 +58,14 @@ namespace IxriTro.Tests
         {
             DeviceServer dev = new DeviceServer { Data_Words = new ushort[32] };
             dev.Data_Words[0] = 1234;
-            MainWindowTests.With_Device_Window(dev, f =>
+            With_Device_Window(dev, f =>
             {
                 // The first analog input is the first channel of the data buffer once enabled;
                 // the streamed values are read with the configuration read back from the device.
-                ((DataChannel)MainWindowTests.Config(f).AN_Inputs[0]).channel_enabled = 1;
-                MainWindowTests.Menu(f, "Device", "Write Configuration");
-                MainWindowTests.Menu(f, "Device", "Read Configuration");
-                DataChannel chan = (DataChannel)MainWindowTests.Config(f).DataBuffer[0];
+                ((DataChannel)Config(f).AN_Inputs[0]).channel_enabled = 1;
+                Menu(f, "Device", "Write Configuration");
+                Menu(f, "Device", "Read Configuration");
+                DataChannel chan = (DataChannel)Config(f).DataBuffer[0];
                 BindingList<object> rows = Field<BindingList<object>>(f, "realtime_grid_data");
                 string expected = DataChannel.Get_Real_Value_without_Units(1234, chan);
 
@@ -79,10 +82,26 @@ namespace IxriTro.Tests
         }
 
         [Fact]
+        public void The_channels_stream_is_refused_while_the_configuration_is_not_the_device_one()
+        {
+            bool told = false;
+            With_Device_Window(new DeviceServer(), f =>
+            {
+                // The configuration comes from a file here, not from the device.
+                Sta.When_Shown("Device Config", d => { told = true; Sta.Click(d, "OK"); });
+                Field<CheckButton>(f, "btn_rt_dbg").Checked = true;
+                Assert.False(Field<Timer>(f, "realtime_timer").Enabled);
+                Assert.False(Field<CheckButton>(f, "btn_rt_dbg").Checked);
+                Assert.True(Field<CheckButton>(f, "btn_run_stop").Checked);
+            });
+            Assert.True(told);
+        }
+
+        [Fact]
         public void A_stream_that_stops_arriving_times_out_and_the_window_shows_it_stopped()
         {
             DeviceServer dev = new DeviceServer();
-            MainWindowTests.With_Device_Window(dev, f =>
+            With_Device_Window(dev, f =>
             {
                 Timer timer = Field<Timer>(f, "realtime_timer");
                 CheckButton run_stop = Field<CheckButton>(f, "btn_run_stop");
