@@ -36,7 +36,7 @@ namespace IxriTro.Tests
             Directory.CreateDirectory(dir);
         }
 
-        static T Field<T>(SDM_Form f, string name) => (T)typeof(SDM_Form).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f);
+        internal static T Field<T>(SDM_Form f, string name) => (T)typeof(SDM_Form).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f);
 
         internal static Valralio_Config_V2 Config(SDM_Form f) => Field<object>(f, "Valralio_Config") as Valralio_Config_V2;
 
