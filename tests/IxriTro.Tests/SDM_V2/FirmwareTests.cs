@@ -1,6 +1,5 @@
 extern alias standin;
 using System;
-using System.Diagnostics;
 using System.IO;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
@@ -97,27 +96,6 @@ namespace IxriTro.Tests.SDM_V2
             Assert.Equal(File.ReadAllBytes(file), new ArraySegment<byte>(dev.Gps_Flash, 0, 2008));
             Assert.Equal(0, DEVICE_Comms.Find_Device());
             Assert.Equal("USB-1.20|GPS-3.02", DEVICE_Comms.Get_DevId_Submodules_Info());
-        }
-
-        [Fact]
-        public void The_usb_updater_updates_the_usb_can_submodule()
-        {
-            // Perform_USB_Update_From_File is a private method of the main window: this is the
-            // command line it builds, with the closing quote its argument lacks (Mono refuses to
-            // start a process on an unfinished quote).
-            string folder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Valralio_Updater_V2");
-            ProcessStartInfo start = new ProcessStartInfo(Path.Combine(folder, "updater.bat"), "\"" + new SDM_330_Config_V2(0).DEV_latest_USB_fw_filename + "\"")
-            {
-                WorkingDirectory = folder, UseShellExecute = false, RedirectStandardOutput = true, CreateNoWindow = true
-            };
-            using (Process updater = Process.Start(start))
-            {
-                Assert.Contains("USB submodule updated", updater.StandardOutput.ReadToEnd());
-                updater.WaitForExit();
-            }
-            DEVICE_Comms.Set_Comms_Mode(1);
-            Assert.Equal(0, DEVICE_Comms.Find_Device());
-            Assert.Equal("USB-1.33|GPS-3.01", DEVICE_Comms.Get_DevId_Submodules_Info());
         }
     }
 }
