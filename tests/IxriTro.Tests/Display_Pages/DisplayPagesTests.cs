@@ -88,7 +88,7 @@ namespace IxriTro.Tests.Display_Pages
             });
         }
 
-        static void Add_Object(CustomPageLayoutEditor editor, string name)
+        internal static void Add_Object(CustomPageLayoutEditor editor, string name)
         {
             Sta.When_Shown("Select Item From List", f =>
             {

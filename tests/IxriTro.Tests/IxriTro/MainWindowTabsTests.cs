@@ -95,6 +95,27 @@ namespace IxriTro.Tests
         }
 
         [Fact]
+        public void Edit_page_opens_the_layout_editor_on_the_custom_page_and_its_thumbnail_shows_the_edit()
+        {
+            MainWindowTests.With_Window(f =>
+            {
+                MainWindowTests.Load(f, MainWindowTests.Config_File("edit.esav"));
+                var page = (Valralio.SDM_V2.Display_Pages.Display_Page_V2)MainWindowTests.Config(f).Display_Pages[0];
+                Click(Field<PictureBox>(f, "page_1"));
+                Image before = Field<PictureBox>(f, "page_1").Image;
+                // The editor's window is titled with the page's layout description (none here).
+                Sta.When_Shown(page.layout_description, host =>
+                {
+                    Display_Pages.DisplayPagesTests.Add_Object(Sta.Find<Valralio.SDM_V2.Display_Pages.CustomPageLayoutEditor>(host), "LINE");
+                    host.Close();
+                });
+                Click(Field<Control>(f, "edit_page_button"));
+                Assert.Single(page.Settings);
+                Assert.NotSame(before, Field<PictureBox>(f, "page_1").Image);
+            });
+        }
+
+        [Fact]
         public void A_click_on_an_object_of_the_previewed_custom_page_edits_that_object()
         {
             MainWindowTests.With_Window(f =>
