@@ -531,6 +531,8 @@ namespace IxriTro
                                 // after a successful write.
                                 Change_Controls_on_Comms_Failure(false);
 
+                                Check_Media_Mismatched(false);
+
                                 // The device is reset only after a successful write and only after
                                 // the local flags and status show it as synced.
                                 Valralio.SDM_V2.COMMS.DEVICE_Comms.Reset_Device();

@@ -29,10 +29,13 @@ namespace Valralio.SDM_V2.COMMS
         static ValralioDeviceCommsID detected = new ValralioDeviceCommsID();
 
         /// <summary>
-        /// The media flash starts with a directory of 64 entries of 32 bytes (MediaItem); an
-        /// erased entry (type EMPTY) ends it.
+        /// The media flash ends with a directory of 64 entries of 32 bytes (MediaItem); an
+        /// erased entry (type EMPTY) ends it. The items themselves start at address 0 (the
+        /// configurations' system media lists), so the directory takes the last 2 kB of the
+        /// 1 MB flash.
         /// </summary>
         const int MEDIA_DIRECTORY_ENTRIES = 64;
+        const uint MEDIA_DIRECTORY_ADDRESS = 0x100000 - MEDIA_DIRECTORY_ENTRIES * 32;
 
         public static void Set_Comms_Mode(byte mask)
         {
@@ -455,7 +458,7 @@ namespace Valralio.SDM_V2.COMMS
         public static List<MediaItem> Read_Media_Flash_Items_List(ProgressMade mybar)
         {
             List<MediaItem> items = new List<MediaItem>();
-            byte[] dir = Read_Media(0, MEDIA_DIRECTORY_ENTRIES * 32, mybar);
+            byte[] dir = Read_Media(MEDIA_DIRECTORY_ADDRESS, MEDIA_DIRECTORY_ENTRIES * 32, mybar);
             if (dir == null)
                 return items;
             for (int i = 0; i < MEDIA_DIRECTORY_ENTRIES; i++)
@@ -499,7 +502,7 @@ namespace Valralio.SDM_V2.COMMS
             for (int j = 0; j < dir.Length; j++) dir[j] = 0xFF;
             for (int i = 0; i < media.Count && i < MEDIA_DIRECTORY_ENTRIES; i++)
                 Array.Copy(media[i].GetDirectoryEntryRaw(), 0, dir, i * 32, 32);
-            return Write_Media(0, dir, false, mybar);
+            return Write_Media(MEDIA_DIRECTORY_ADDRESS, dir, false, mybar);
         }
 
         /// <summary>

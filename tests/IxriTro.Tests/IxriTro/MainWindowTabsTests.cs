@@ -60,6 +60,7 @@ namespace IxriTro.Tests
             MainWindowTests.With_Device_Window(dev, f =>
             {
                 // Writing finds the device; reading its configuration back sets up the rows again.
+                Sta.When_Shown("Media Library Mismatch", d => Sta.Click(d, "Leave Device unchanged"));
                 MainWindowTests.Menu(f, "Device", "Write Configuration");
                 MainWindowTests.Menu(f, "Device", "Read Configuration");
                 Field<DevExpress.XtraTab.XtraTabControl>(f, "dataTabControl").SelectedTabPage = Field<DevExpress.XtraTab.XtraTabPage>(f, "xtraTabPage_Realtime");

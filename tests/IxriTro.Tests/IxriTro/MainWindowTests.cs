@@ -272,6 +272,7 @@ namespace IxriTro.Tests
             DeviceServer dev = new DeviceServer { clock_offset_seconds = -3600 };
             With_Device_Window(dev, f =>
             {
+                Sta.When_Shown("Media Library Mismatch", d => Sta.Click(d, "Leave Device unchanged"));
                 Menu(f, "Device", "Write Configuration");
                 Assert.True(dev.Reset_Count > 0);
                 Assert.True(Math.Abs((Valralio.SDM_V2.COMMS.DEVICE_Comms.Read_Device_Time() - DateTime.Now).TotalSeconds) < 5);
@@ -301,6 +302,7 @@ namespace IxriTro.Tests
         {
             With_Device_Window(new DeviceServer(), f =>
             {
+                Sta.When_Shown("Media Library Mismatch", d => Sta.Click(d, "Leave Device unchanged"));
                 Menu(f, "Device", "Write Configuration");
                 Valralio_Config_V2 edited = Config(f);
                 edited.Update_Config_Status(Valralio_Config_V2.config_status.CHANGED);
