@@ -364,6 +364,7 @@ namespace IxriTro
                             // The ID settings are copied from the new configuration before the
                             // views are filled, so the views see the device identity.
                             Valralio.SDM_V2.COMMS.DEVICE_Comms.Copy_ID_Settings_to_Other_ID(((Valralio.SDM_V2.Valralio_Config_V2)Valralio_Config).device_id);
+                            Auto_Load_Device_Media();
                             // The properties, settings, status table, data and charts are filled
                             // in that order from the new configuration. The status becomes synced
                             // only after all of them are filled.

@@ -240,11 +240,10 @@ namespace IxriTro
             liveViewTimer.Stop();
         }
 
-        /// <summary>The saved media library of the connected device is loaded before it is compared.</summary>
+        /// <summary>The realtime stream is stopped before the media flash is read and written.</summary>
         private void Prepare_Media_Update()
         {
             Stop_Realtime();
-            Auto_Load_Device_Media();
         }
 
         /// <summary>

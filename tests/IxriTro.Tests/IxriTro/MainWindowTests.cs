@@ -248,6 +248,10 @@ namespace IxriTro.Tests
             Settings.Default.eth_host = "127.0.0.1";
             Settings.Default.eth_port = dev.Port;
             string path = Config_File("device.esav");
+            // Reading a configuration from the device makes the folder of the devices' media
+            // libraries; it goes again when the window left it empty.
+            string media_libs = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "media_libs");
+            bool had_media_libs = Directory.Exists(media_libs);
             try
             {
                 With_Window(f =>
@@ -263,6 +267,8 @@ namespace IxriTro.Tests
             finally
             {
                 dev.Stop();
+                if (!had_media_libs && Directory.Exists(media_libs) && !Directory.EnumerateFileSystemEntries(media_libs).Any())
+                    Directory.Delete(media_libs);
             }
         }
 
