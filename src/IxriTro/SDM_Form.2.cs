@@ -364,6 +364,7 @@ namespace IxriTro
                             // The ID settings are copied from the new configuration before the
                             // views are filled, so the views see the device identity.
                             Valralio.SDM_V2.COMMS.DEVICE_Comms.Copy_ID_Settings_to_Other_ID(((Valralio.SDM_V2.Valralio_Config_V2)Valralio_Config).device_id);
+                            Auto_Load_Device_Media();
                             // The properties, settings, status table, data and charts are filled
                             // in that order from the new configuration. The status becomes synced
                             // only after all of them are filled.
@@ -530,6 +531,8 @@ namespace IxriTro
                                 // Passing false here returns the controls to their connected state
                                 // after a successful write.
                                 Change_Controls_on_Comms_Failure(false);
+
+                                Check_Media_Mismatched(false);
 
                                 // The device is reset only after a successful write and only after
                                 // the local flags and status show it as synced.

@@ -248,6 +248,10 @@ namespace IxriTro.Tests
             Settings.Default.eth_host = "127.0.0.1";
             Settings.Default.eth_port = dev.Port;
             string path = Config_File("device.esav");
+            // Reading a configuration from the device makes the folder of the devices' media
+            // libraries; it goes again when the window left it empty.
+            string media_libs = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "media_libs");
+            bool had_media_libs = Directory.Exists(media_libs);
             try
             {
                 With_Window(f =>
@@ -263,6 +267,8 @@ namespace IxriTro.Tests
             finally
             {
                 dev.Stop();
+                if (!had_media_libs && Directory.Exists(media_libs) && !Directory.EnumerateFileSystemEntries(media_libs).Any())
+                    Directory.Delete(media_libs);
             }
         }
 
@@ -272,6 +278,7 @@ namespace IxriTro.Tests
             DeviceServer dev = new DeviceServer { clock_offset_seconds = -3600 };
             With_Device_Window(dev, f =>
             {
+                Sta.When_Shown("Media Library Mismatch", d => Sta.Click(d, "Leave Device unchanged"));
                 Menu(f, "Device", "Write Configuration");
                 Assert.True(dev.Reset_Count > 0);
                 Assert.True(Math.Abs((Valralio.SDM_V2.COMMS.DEVICE_Comms.Read_Device_Time() - DateTime.Now).TotalSeconds) < 5);
@@ -301,6 +308,7 @@ namespace IxriTro.Tests
         {
             With_Device_Window(new DeviceServer(), f =>
             {
+                Sta.When_Shown("Media Library Mismatch", d => Sta.Click(d, "Leave Device unchanged"));
                 Menu(f, "Device", "Write Configuration");
                 Valralio_Config_V2 edited = Config(f);
                 edited.Update_Config_Status(Valralio_Config_V2.config_status.CHANGED);
