@@ -52,6 +52,7 @@ namespace IxriTro.Tests
             MainWindowTests.With_Device_Window(dev, f =>
             {
                 // Writing finds the device, so the window knows its submodules.
+                Sta.When_Shown("Media Library Mismatch", d => Sta.Click(d, "Leave Device unchanged"));
                 MainWindowTests.Menu(f, "Device", "Write Configuration");
                 Sta.When_Shown("Firmware Update Request", d =>
                 {

@@ -63,6 +63,7 @@ namespace IxriTro.Tests
                 // The first analog input is the first channel of the data buffer once enabled;
                 // the streamed values are read with the configuration read back from the device.
                 ((DataChannel)Config(f).AN_Inputs[0]).channel_enabled = 1;
+                Sta.When_Shown("Media Library Mismatch", d => Sta.Click(d, "Leave Device unchanged"));
                 Menu(f, "Device", "Write Configuration");
                 Menu(f, "Device", "Read Configuration");
                 DataChannel chan = (DataChannel)Config(f).DataBuffer[0];
