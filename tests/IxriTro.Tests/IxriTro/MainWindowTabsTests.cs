@@ -76,8 +76,12 @@ namespace IxriTro.Tests
                 Click(Field<Control>(f, "move_page_down_button"));
                 Assert.Equal("CFG PAGE,System Page", order());
 
-                // The custom page is copied after the question about a page with the same layout.
+                // The custom page is copied only once the question about a page with the same
+                // layout is answered yes.
                 Click(Field<PictureBox>(f, "page_1"));
+                Sta.When_Shown("STR_WARNING", d => Sta.Click(d, "No"));
+                Click(Field<Control>(f, "copy_page_button"));
+                Assert.Equal(2, cfg.Display_Pages.Count);
                 Sta.When_Shown("STR_WARNING", d => Sta.Click(d, "Yes"));
                 Click(Field<Control>(f, "copy_page_button"));
                 Assert.Equal("CFG PAGE,System Page,CFG PAGE", order());
