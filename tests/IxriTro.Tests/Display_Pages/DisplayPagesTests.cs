@@ -63,8 +63,7 @@ namespace IxriTro.Tests.Display_Pages
 
         static void Click(Control editor, string name)
         {
-            Button b = Sta.Find<Button>(editor, c => c.Name == name);
-            typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(b, new object[] { EventArgs.Empty });
+            Sta.Raise(Sta.Find<Button>(editor, c => c.Name == name), "OnClick", EventArgs.Empty);
         }
 
         static void Key(Control editor, Keys key)

@@ -1,7 +1,6 @@
 extern alias standin;
 using System;
 using System.IO;
-using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using IxriTro.Tests.Shared;
@@ -60,7 +59,7 @@ namespace IxriTro.Tests
                     Sta.When_Shown("Would you like to update the Firmware?", c => Sta.Click(c, "Proceed"));
                     Sta.Click(d, "Update");
                 });
-                typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(MainWindowTests.Field<Control>(f, "uSB_CAN_firmware"), new object[] { EventArgs.Empty });
+                Sta.Raise(MainWindowTests.Field<Control>(f, "uSB_CAN_firmware"), "OnClick", EventArgs.Empty);
             });
             Assert.Equal("Your Valralio Device firmware is V1.20, The latest is V1.33", offer);
             Assert.Equal("USB-1.33|GPS-3.01", dev.submodules);

@@ -2,7 +2,6 @@ extern alias standin;
 using System;
 using System.Drawing;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraBars.Ribbon;
 using IxriTro.Tests.Shared;
@@ -10,6 +9,7 @@ using standin::DeviceStandIn;
 using Valralio.SDM_V2.DataTypes;
 using Valralio.SDM_V2;
 using Xunit;
+using static IxriTro.Tests.MainWindowTests;
 
 namespace IxriTro.Tests
 {
@@ -17,12 +17,7 @@ namespace IxriTro.Tests
     [Collection("device stand-in")]
     public class MainWindowTabsTests : SettingsKept
     {
-        static T Field<T>(SDM_Form f, string name) => (T)typeof(SDM_Form).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f);
-
-        static void Click(Control c) => Raise(c, "OnClick", EventArgs.Empty);
-
-        static void Raise(Control c, string method, EventArgs args) =>
-            typeof(Control).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { args.GetType() }, null).Invoke(c, new object[] { args });
+        static void Click(Control c) => Sta.Raise(c, "OnClick", EventArgs.Empty);
 
         [Fact]
         public void A_thumbnail_selects_its_page_and_the_buttons_add_and_delete_pages()
@@ -139,7 +134,7 @@ namespace IxriTro.Tests
                 int y = (int)((preview.ClientSize.Height - preview.Image.Height * scale) / 2 + (spot.Y + spot.Height / 2) * scale);
                 bool selected = false;
                 Sta.When_Shown("TEXT LABEL", d => { selected = text.SELECTED && Sta.Find<PropertyGrid>(d).SelectedObject == text; d.Close(); });
-                Raise(preview, "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, x, y, 0));
+                Sta.Raise(preview, "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, x, y, 0));
                 Assert.True(selected);
                 Assert.False(text.SELECTED);
             });
@@ -167,9 +162,9 @@ namespace IxriTro.Tests
                 Rectangle cell = grid.GetCellDisplayRectangle(grid.Columns.Cast<DataGridViewColumn>().First(c => c.Name == "FREQ").Index, 0, false);
                 Point at = new Point(cell.X + cell.Width / 2, cell.Y + cell.Height / 2);
                 Cursor.Position = grid.PointToScreen(at);
-                Raise(grid, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, at.X, at.Y, 0));
-                Raise(grid, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, at.X, at.Y, 0));
-                Raise(grid, "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, at.X, at.Y, 0));
+                Sta.Raise(grid, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, at.X, at.Y, 0));
+                Sta.Raise(grid, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, at.X, at.Y, 0));
+                Sta.Raise(grid, "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, at.X, at.Y, 0));
                 // The fading note is closed here so that no later test finds it open.
                 Form note = Application.OpenForms.OfType<Valralio.Shared.AutoFadeBox>().Single();
                 Assert.Contains("CAN Message sent ID=123h", string.Join(" ", note.Controls.Cast<Control>().Select(c => c.Text)));

@@ -332,7 +332,7 @@ namespace IxriTro.Tests
                     Sta.Click(d, "Save");
                 });
                 Label link = All<Label>(f).First(l => l.Text == "Download Log");
-                typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(link, new object[] { EventArgs.Empty });
+                Sta.Raise(link, "OnClick", EventArgs.Empty);
             });
             Assert.Equal(101, File.ReadAllLines(csv).Length);
         }

@@ -61,7 +61,8 @@ namespace IxriTro.Tests.Shared
             foreach (char c in text) Raise(form, "OnKeyPress", new KeyPressEventArgs(c));
         }
 
-        static void Raise(Control control, string method, EventArgs args) =>
+        /// <summary>Calls the control's On... method (OnClick, OnMouseClick ...) as its event would.</summary>
+        public static void Raise(Control control, string method, EventArgs args) =>
             control.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { args.GetType() }, null).Invoke(control, new object[] { args });
     }
 }
