@@ -88,6 +88,7 @@ namespace IxriTro.Tests
         internal static string Config_File(string name)
         {
             Valralio_Config_V2 cfg = (Valralio_Config_V2)ValralioDevicesFactory.CreateValralioDeviceConfiguration(330, 0);
+            Directory.CreateDirectory(dir);
             string path = Path.Combine(dir, name);
             string saved;
             Assert.Equal(0, Valralio_Config_V2.Save_Encrypted_Configuration_To_File(cfg, path, out saved));

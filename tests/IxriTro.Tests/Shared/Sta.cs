@@ -19,8 +19,24 @@ namespace IxriTro.Tests.Shared
             Exception error = null;
             Thread thread = new Thread(() => { try { body(); } catch (Exception e) { error = e; } });
             thread.SetApartmentState(ApartmentState.STA);
+            thread.IsBackground = true;
             thread.Start();
-            if (!thread.Join(TimeSpan.FromSeconds(30))) throw new TimeoutException("the form never closed");
+            if (!thread.Join(TimeSpan.FromSeconds(30)))
+            {
+                // A box that no test answers: close the thread's forms, so that the test fails in its
+                // own time and the next one has the only UI thread.
+                string open = "";
+                for (int i = 0; i < 20 && thread.IsAlive; i++)
+                {
+                    foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+                    {
+                        open += " \"" + form.Text + "\"";
+                        form.BeginInvoke(new Action(form.Close));
+                    }
+                    thread.Join(TimeSpan.FromSeconds(1));
+                }
+                throw new TimeoutException("the form never closed; closed by the test:" + open);
+            }
             if (error != null) throw new Exception("on the STA thread: " + error, error);
         }
 
