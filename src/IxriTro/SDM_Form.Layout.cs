@@ -27,6 +27,11 @@ namespace IxriTro
         private DevExpress.XtraBars.BarButtonItem barButtonItem_Save_as_XML;
         private DevExpress.XtraBars.BarButtonItem barButtonItem_Import_XML;
         private DevExpress.XtraBars.BarButtonItem drop_down_upgrade;
+        private DevExpress.XtraBars.BarButtonItem barButton_connect;
+        private DevExpress.XtraBars.BarButtonItem barMenu_transfer;
+        private DevExpress.XtraBars.BarButtonItem barButton_read_canlogs;
+        private DevExpress.XtraBars.BarButtonItem barMenu_read_device;
+        private DevExpress.XtraBars.BarButtonItem barSupport;
         private DevExpress.XtraBars.BarSubItem ep;
         private DevExpress.XtraBars.BarSubItem et;
         private DevExpress.XtraBars.BarSubItem eu;
@@ -185,6 +190,11 @@ namespace IxriTro
             this.barButtonItem_Save_as_XML = new DevExpress.XtraBars.BarButtonItem();
             this.barButtonItem_Import_XML = new DevExpress.XtraBars.BarButtonItem();
             this.drop_down_upgrade = new DevExpress.XtraBars.BarButtonItem();
+            this.barButton_connect = new DevExpress.XtraBars.BarButtonItem();
+            this.barMenu_transfer = new DevExpress.XtraBars.BarButtonItem();
+            this.barButton_read_canlogs = new DevExpress.XtraBars.BarButtonItem();
+            this.barMenu_read_device = new DevExpress.XtraBars.BarButtonItem();
+            this.barSupport = new DevExpress.XtraBars.BarButtonItem();
             this.ep = new DevExpress.XtraBars.BarSubItem();
             this.et = new DevExpress.XtraBars.BarSubItem();
             this.eu = new DevExpress.XtraBars.BarSubItem();
@@ -342,7 +352,11 @@ namespace IxriTro
             this.barInterfaceSettings.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barInterfaceSettings_Event);
             this.barConfigCloseCurrent.Caption = "Close Configuration";
             this.barConfigCloseCurrent.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barFileClose_Event);
-            this.et.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] { new DevExpress.XtraBars.LinkPersistInfo(this.barConfigReadDevice), new DevExpress.XtraBars.LinkPersistInfo(this.barConfigWriteDevice), new DevExpress.XtraBars.LinkPersistInfo(this.barConfigAddToCompare, true), new DevExpress.XtraBars.LinkPersistInfo(this.barInterfaceSettings), new DevExpress.XtraBars.LinkPersistInfo(this.barConfigCloseCurrent, true) });
+            this.barButton_read_canlogs.Caption = "Filter CAN Receive List by Log";
+            this.barButton_read_canlogs.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButton_read_canlogs_ItemClick);
+            this.barMenu_read_device.Caption = "Custom Display Messages";
+            this.barMenu_read_device.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barMenu_read_device_Click);
+            this.et.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] { new DevExpress.XtraBars.LinkPersistInfo(this.barConfigReadDevice), new DevExpress.XtraBars.LinkPersistInfo(this.barConfigWriteDevice), new DevExpress.XtraBars.LinkPersistInfo(this.barConfigAddToCompare, true), new DevExpress.XtraBars.LinkPersistInfo(this.barInterfaceSettings), new DevExpress.XtraBars.LinkPersistInfo(this.barButton_read_canlogs), new DevExpress.XtraBars.LinkPersistInfo(this.barMenu_read_device), new DevExpress.XtraBars.LinkPersistInfo(this.barConfigCloseCurrent, true) });
             //
             // menu bar: Device
             //
@@ -353,13 +367,19 @@ namespace IxriTro
             this.barFileSaveAs.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barFileSaveAs_Event);
             this.drop_down_upgrade.Caption = "Firmware Update";
             this.drop_down_upgrade.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.P_Firmware_Click);
-            this.eu.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] { new DevExpress.XtraBars.LinkPersistInfo(this.barFileOpen), new DevExpress.XtraBars.LinkPersistInfo(this.barFileSaveAs), new DevExpress.XtraBars.LinkPersistInfo(this.drop_down_upgrade, true) });
+            this.barButton_connect.Caption = "Connect";
+            this.barButton_connect.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButton_connect_ItemClick);
+            this.barMenu_transfer.Caption = "Save Screenshot";
+            this.barMenu_transfer.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barMenu_transfer_Click);
+            this.eu.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] { new DevExpress.XtraBars.LinkPersistInfo(this.barButton_connect), new DevExpress.XtraBars.LinkPersistInfo(this.barFileOpen, true), new DevExpress.XtraBars.LinkPersistInfo(this.barFileSaveAs), new DevExpress.XtraBars.LinkPersistInfo(this.barMenu_transfer, true), new DevExpress.XtraBars.LinkPersistInfo(this.drop_down_upgrade, true) });
             //
             // menu bar: Help
             //
             this.ev.Caption = "Help";
             this.barHelp.Caption = "Help";
             this.barHelp.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barHelp_Event);
+            this.barSupport.Caption = "Support";
+            this.barSupport.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.Help_Action);
             this.barAbout.Caption = "About";
             this.barAbout.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barAbout_Event);
             this.barCheckForUpdates.Caption = "Check for Updates";
@@ -375,7 +395,7 @@ namespace IxriTro
             this.barThemeOfficeBlack.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barTheme_Event);
             this.barLanguage.Caption = "Language";
             this.barSetCityIntenseBlue.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] { new DevExpress.XtraBars.LinkPersistInfo(this.barThemeIntenseBlueCity), new DevExpress.XtraBars.LinkPersistInfo(this.barThemeOfficeWhite), new DevExpress.XtraBars.LinkPersistInfo(this.barThemeOfficeBlue), new DevExpress.XtraBars.LinkPersistInfo(this.barThemeOfficeBlack) });
-            this.ev.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] { new DevExpress.XtraBars.LinkPersistInfo(this.barHelp), new DevExpress.XtraBars.LinkPersistInfo(this.barAbout), new DevExpress.XtraBars.LinkPersistInfo(this.barCheckForUpdates), new DevExpress.XtraBars.LinkPersistInfo(this.barSetCityIntenseBlue, true), new DevExpress.XtraBars.LinkPersistInfo(this.barLanguage) });
+            this.ev.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] { new DevExpress.XtraBars.LinkPersistInfo(this.barHelp), new DevExpress.XtraBars.LinkPersistInfo(this.barSupport), new DevExpress.XtraBars.LinkPersistInfo(this.barAbout), new DevExpress.XtraBars.LinkPersistInfo(this.barCheckForUpdates), new DevExpress.XtraBars.LinkPersistInfo(this.barSetCityIntenseBlue, true), new DevExpress.XtraBars.LinkPersistInfo(this.barLanguage) });
             //
             // tool buttons and link toggles
             //

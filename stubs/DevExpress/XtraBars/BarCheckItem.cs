@@ -1,5 +1,6 @@
 // Stand-in for DevExpress (not served by any registry here): a command that toggles its Checked state
-// when clicked and reports it through CheckedChanged.
+// when clicked and reports it through CheckedChanged. Its link is a tool strip button, which Mono
+// draws framed when checked (it draws no mark on a checked top-level menu item).
 using System.Windows.Forms;
 
 namespace DevExpress.XtraBars
@@ -22,6 +23,8 @@ namespace DevExpress.XtraBars
             }
         }
 
+        internal override ToolStripItem CreateView() => new ToolStripButton();
+
         internal override void OnClick(BarItemLink link)
         {
             Checked = !Checked;
@@ -31,7 +34,7 @@ namespace DevExpress.XtraBars
         protected override void Update()
         {
             base.Update();
-            foreach (BarItemLink link in Links) ((ToolStripMenuItem)link.View).Checked = isChecked;
+            foreach (BarItemLink link in Links) ((ToolStripButton)link.View).Checked = isChecked;
         }
     }
 }
