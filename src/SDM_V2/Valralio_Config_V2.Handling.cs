@@ -204,6 +204,7 @@ namespace Valralio.SDM_V2
                 case "Data Type":
                 case "Init Field":
                     if (parent != null && parent.SETTING == "Preserved Channels") Show_Preserved_Channels();
+                    else if (parent != null && parent.SETTING == "Engine Logs") new Engine_LogV2(this).Show_Engine_Log();
                     break;
                 default:
                     node.Edit(node.DESCRIPTION);

@@ -9,6 +9,7 @@ using IxriTro.Tests.Shared;
 using standin::DeviceStandIn;
 using Valralio.SDM_V2;
 using Valralio.SDM_V2.DataTypes;
+using Valralio.Shared.EditHelpers;
 using Xunit;
 using static IxriTro.Tests.MainWindowTests;
 
@@ -39,7 +40,7 @@ namespace IxriTro.Tests
                 "   0.020000 1  0CF00400x       Rx   d 8 00 00 00 00 00 00 00 00" });
             With_Window(f =>
             {
-                Menu(f, "Device", "Connect");
+                Load(f, Config_File("filter.esav"));
                 CAN_Protocol bus = (CAN_Protocol)Config(f).CAN_Buses[0];
                 foreach (uint id in new uint[] { 0xFEF1, 0x123, 0xF004 })
                     bus.rx_list.Add(new CAN_DataChannel(bus) { id = id });
@@ -84,5 +85,37 @@ namespace IxriTro.Tests
                 Assert.Contains("Service Help Not Available", Field<RichEditControl>(f, "rtf_support_form").HtmlText);
             });
         }
+
+        [Fact]
+        public void The_engine_logs_item_of_the_tree_shows_the_engine_log_read_from_the_device()
+        {
+            DeviceServer dev = new DeviceServer();
+            DateTime trip = new DateTime(2026, 5, 6, 7, 8, 9);
+            string[] last = null;
+            With_Device_Window(dev, f =>
+            {
+                // No editor adds engine log items: the configuration written to the device carries
+                // one, and the configuration read back from it has it.
+                Valralio_Config_V2 cfg = Config(f);
+                cfg.ENGLOG_Items.Add(new ENGINE_LOG_Item(cfg) { item_type = ENGINE_LOG_Item.ENGINE_LOG_ITEM_TYPE.count, label = "Trips" });
+                Sta.When_Shown("Media Library Mismatch", d => Sta.Click(d, "Leave Device unchanged"));
+                Menu(f, "Device", "Write Configuration");
+                Menu(f, "Device", "Read Configuration");
+                dev.Set_Engine_Log_Item(11, 4, trip);
+                Sta.When_Shown("Engine Log", d =>
+                {
+                    DataGridViewRow row = Sta.Find<DataGridView>(d).Rows.Cast<DataGridViewRow>().Last();
+                    last = new[] { "Item", "Value", "Last_Update" }.Select(c => Convert.ToString(row.Cells[c].Value)).ToArray();
+                    d.Close();
+                });
+                TreeView view = Sta.Find<TreeView>(Field<ValralioTreeList>(f, "Visual_Configuration"));
+                TreeNode item = view.Nodes.Cast<TreeNode>().SelectMany(Descendants).First(n => n.Text == "Item" && n.Parent.Text == "Engine Logs");
+                Sta.Raise(view, "OnNodeMouseClick", new TreeNodeMouseClickEventArgs(item, MouseButtons.Left, 1, 0, 0));
+            });
+            Assert.Equal(new[] { "Trips", "4", "Since Reset: " + trip }, last);
+        }
+
+        static System.Collections.Generic.IEnumerable<TreeNode> Descendants(TreeNode node) =>
+            new[] { node }.Concat(node.Nodes.Cast<TreeNode>().SelectMany(Descendants));
     }
 }
