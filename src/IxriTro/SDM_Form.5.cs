@@ -73,6 +73,28 @@ namespace IxriTro
             grid_inited = false;
         }
 
+        /// <summary>The display units last chosen, offered again at the next opening.</summary>
+        UnitsPreferences units_preferences = new UnitsPreferences();
+
+        /// <summary>
+        /// Config, Display Units: the units chosen and finished with the panel's button set the
+        /// loaded configuration's channels' display units, as an edit does.
+        /// </summary>
+        private void barConfigDisplayUnits_Event(object sender, ItemClickEventArgs e)
+        {
+            ValralioXtraForm form = new ValralioXtraForm { Text = "Display Units", AutoSize = true };
+            MetricImperialUnitsSelection selection = new MetricImperialUnitsSelection(units_preferences);
+            selection.Set_Action_Button("Apply");
+            form.Controls.Add(selection);
+            form.ShowDialog();
+            if (selection.perform_button_action && Valralio_Config != null)
+            {
+                Valralio_Config_V2.Apply_Display_Unit_Preferences_to_Config((Valralio_Config_V2)Valralio_Config, units_preferences);
+                ((Valralio_Config_V2)Valralio_Config).Update_DataConfigStatus(Visual_Configuration.tree);
+                ((Valralio_Config_V2)Valralio_Config).Update_Config_Status(Valralio_Config_V2.config_status.CHANGED);
+            }
+        }
+
         /// <summary>
         /// Clears the views of the current configuration and starts again from an empty one, as at
         /// the program's start. The callers ask about unsaved changes first.

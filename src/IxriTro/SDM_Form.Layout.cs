@@ -31,6 +31,7 @@ namespace IxriTro
         private DevExpress.XtraBars.BarButtonItem barMenu_transfer;
         private DevExpress.XtraBars.BarButtonItem barButton_read_canlogs;
         private DevExpress.XtraBars.BarButtonItem barMenu_read_device;
+        private DevExpress.XtraBars.BarButtonItem barConfigDisplayUnits;
         private DevExpress.XtraBars.BarButtonItem barSupport;
         private DevExpress.XtraBars.BarSubItem ep;
         private DevExpress.XtraBars.BarSubItem et;
@@ -194,6 +195,7 @@ namespace IxriTro
             this.barMenu_transfer = new DevExpress.XtraBars.BarButtonItem();
             this.barButton_read_canlogs = new DevExpress.XtraBars.BarButtonItem();
             this.barMenu_read_device = new DevExpress.XtraBars.BarButtonItem();
+            this.barConfigDisplayUnits = new DevExpress.XtraBars.BarButtonItem();
             this.barSupport = new DevExpress.XtraBars.BarButtonItem();
             this.ep = new DevExpress.XtraBars.BarSubItem();
             this.et = new DevExpress.XtraBars.BarSubItem();
@@ -356,7 +358,9 @@ namespace IxriTro
             this.barButton_read_canlogs.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButton_read_canlogs_ItemClick);
             this.barMenu_read_device.Caption = "Custom Display Messages";
             this.barMenu_read_device.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barMenu_read_device_Click);
-            this.et.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] { new DevExpress.XtraBars.LinkPersistInfo(this.barConfigReadDevice), new DevExpress.XtraBars.LinkPersistInfo(this.barConfigWriteDevice), new DevExpress.XtraBars.LinkPersistInfo(this.barConfigAddToCompare, true), new DevExpress.XtraBars.LinkPersistInfo(this.barInterfaceSettings), new DevExpress.XtraBars.LinkPersistInfo(this.barButton_read_canlogs), new DevExpress.XtraBars.LinkPersistInfo(this.barMenu_read_device), new DevExpress.XtraBars.LinkPersistInfo(this.barConfigCloseCurrent, true) });
+            this.barConfigDisplayUnits.Caption = "Display Units";
+            this.barConfigDisplayUnits.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barConfigDisplayUnits_Event);
+            this.et.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] { new DevExpress.XtraBars.LinkPersistInfo(this.barConfigReadDevice), new DevExpress.XtraBars.LinkPersistInfo(this.barConfigWriteDevice), new DevExpress.XtraBars.LinkPersistInfo(this.barConfigAddToCompare, true), new DevExpress.XtraBars.LinkPersistInfo(this.barInterfaceSettings), new DevExpress.XtraBars.LinkPersistInfo(this.barConfigDisplayUnits), new DevExpress.XtraBars.LinkPersistInfo(this.barButton_read_canlogs), new DevExpress.XtraBars.LinkPersistInfo(this.barMenu_read_device), new DevExpress.XtraBars.LinkPersistInfo(this.barConfigCloseCurrent, true) });
             //
             // menu bar: Device
             //

@@ -117,5 +117,27 @@ namespace IxriTro.Tests
 
         static System.Collections.Generic.IEnumerable<TreeNode> Descendants(TreeNode node) =>
             new[] { node }.Concat(node.Nodes.Cast<TreeNode>().SelectMany(Descendants));
+
+        [Fact]
+        public void Display_units_set_to_psi_show_a_pressure_channel_in_psi_and_mark_the_configuration_changed()
+        {
+            With_Window(f =>
+            {
+                Load(f, Config_File("units.esav"));
+                Valralio_Config_V2 cfg = Config(f);
+                DataChannel pressure = (DataChannel)cfg.AN_Inputs[0];
+                pressure.channel_enabled = 1;
+                pressure.internal_units = (byte)Valralio.Domain._UNITS.IntUnits.PRESSURE_bar;
+                cfg.External_Trigger_Compile_Configuration();
+                Sta.When_Shown("Display Units", d =>
+                {
+                    Sta.Click(d, "Imperial (psi)");
+                    Sta.Click(d, "Apply");
+                });
+                Menu(f, "Config", "Display Units");
+                Assert.Equal(3, pressure.display_units);
+                Assert.Equal(Valralio_Config_V2.config_status.CHANGED, cfg.CONFIG_STATUS);
+            });
+        }
     }
 }
