@@ -22,7 +22,10 @@ namespace Valralio.SDM_V2
         protected string svalue = "";
         protected string scomparevalue = "";
         private bool _hidden;
+        // The tree's place of a setting: shown in a setting's dialog, not edited there.
+        [ReadOnly(true)]
         public ushort ID { get { return _ID; } set { _ID = value; } }
+        [ReadOnly(true)]
         public ushort ParentID { get { return _ParentID; } set { _ParentID = value; } }
         public int ImageIndex
         {
@@ -33,6 +36,7 @@ namespace Valralio.SDM_V2
             get { return image_index; }
         }
 
+        [ReadOnly(true)]
         public virtual string SETTING
         {
             get
@@ -74,6 +78,7 @@ namespace Valralio.SDM_V2
             set { Set_Different(value); }
         }
 
+        [ReadOnly(true)]
         public bool HIDDEN { get { return _hidden; } set { _hidden = value; } }
         public NodeObj()
         {

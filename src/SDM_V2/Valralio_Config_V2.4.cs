@@ -41,8 +41,8 @@ namespace Valralio.SDM_V2 {
                 edit.font_size_delta = 1;
                 edit.start_with_all_columns_hidden = true;
                 edit.Add_Visible_Column("Name");
-                edit.Add_Visible_Column("Channels");
-                edit.Add_Visible_Column("FlagIndex");
+                edit.Add_Visible_Column("Source");
+                edit.Add_Visible_Column("Utility");
                 
                 
                 edit.Add_Colored_Column("Name", Color.FromArgb(32, Color.Yellow));

@@ -1,7 +1,10 @@
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
+using System.Linq;
 using Valralio.SDM_V2;
 using Valralio.SDM_V2.DataTypes;
+using Valralio.Shared;
 
 namespace Valralio.SETTINGS
 {
@@ -105,9 +108,11 @@ namespace Valralio.SETTINGS
         }
 
         /// <summary>
-        /// Takes a label of the choices, a number (clamped to low..high for numbers) or, for text,
-        /// the string itself.
+        /// Takes a label of the choices (a channel's or a table's label for those kinds), a number
+        /// (clamped to low..high for numbers) or, for text, the string itself. Edited as text with
+        /// the choices of VALUE_items.
         /// </summary>
+        [TypeConverter(typeof(Items_Converter))]
         public override object VALUE
         {
             get { return Get_Value(); }
@@ -124,6 +129,15 @@ namespace Valralio.SETTINGS
                 {
                     num_value = (short)Array.IndexOf(labels, s);
                 }
+                else if (kind == KIND.source_channel && DataChannel.Channel_Ref_by_Label(parent_config, s, allow_data, allow_flags) >= 0)
+                {
+                    num_value = (short)DataChannel.Channel_Ref_by_Label(parent_config, s, allow_data, allow_flags);
+                }
+                else if (kind == KIND.map_2d && tables != null && tables.Cast<DataChannel>().Any(t => t.Label == s))
+                {
+                    table_idx = tables.Cast<DataChannel>().ToList().FindIndex(t => t.Label == s);
+                    num_value = (short)table_idx;
+                }
                 else if (int.TryParse(s, out int n))
                 {
                     if (kind == KIND.uint8 || kind == KIND.int16)
@@ -134,6 +148,30 @@ namespace Valralio.SETTINGS
                 {
                     CHANGED = true;
                     NotifyPropertyChanged("VALUE");
+                }
+            }
+        }
+
+        /// <summary>
+        /// The choices of VALUE, comma separated: the labels of a choice, the channels a source
+        /// setting takes, the 2D tables; null for other kinds.
+        /// </summary>
+        [Browsable(false)]
+        public string VALUE_items
+        {
+            get
+            {
+                switch (kind)
+                {
+                    case KIND.multiselect:
+                    case KIND.enumeration:
+                        return string.Join(",", labels);
+                    case KIND.source_channel:
+                        return DataChannel.Channel_Labels(parent_config, allow_data, allow_flags);
+                    case KIND.map_2d:
+                        return tables == null ? null : string.Join(",", tables.Cast<DataChannel>().Select(t => t.Label));
+                    default:
+                        return null;
                 }
             }
         }

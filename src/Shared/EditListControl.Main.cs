@@ -827,9 +827,18 @@ namespace Valralio.Shared
 
         void handle_click(object sender, EventArgs e)
         {
-            GridHitInfo hit = ffc.CalcHitInfo(ffb.PointToClient(Control.MousePosition));
+            MouseEventArgs mouse = e as MouseEventArgs;
+            GridHitInfo hit = ffc.CalcHitInfo(mouse != null ? mouse.Location : ffb.PointToClient(Control.MousePosition));
             if (!hit.InRowCell)
             {
+                return;
+            }
+
+            // A right click, or a click on the Enabled check box (the grid is read-only in row
+            // mode), turns the row's item on or off where the list allows it.
+            if (toggle_enable_with_rightclick && (mouse?.Button == MouseButtons.Right || (mouse != null && ffc.FocusedColumn != null && ffc.FocusedColumn == Get_Column("Enabled"))))
+            {
+                toggle_enable(ffc.GetDataSourceRowIndex(hit.RowHandle));
                 return;
             }
 
@@ -984,6 +993,34 @@ namespace Valralio.Shared
             {
                 fdn(this, "");
             }
+        }
+
+        /// <summary>
+        /// Turns the item's enable flag over (its Enabled property, else its channel_enabled or
+        /// enabled field) and marks it CHANGED, as an edit does.
+        /// </summary>
+        void toggle_enable(int row_idx)
+        {
+            if (fef == null || row_idx < 0 || row_idx >= fef.Count)
+            {
+                return;
+            }
+            object item = fef[row_idx];
+            PropertyInfo p = item.GetType().GetProperty("Enabled");
+            FieldInfo f = item.GetType().GetField("channel_enabled") ?? item.GetType().GetField("enabled");
+            if (p != null && p.PropertyType == typeof(bool) && p.CanWrite)
+                p.SetValue(item, !(bool)p.GetValue(item));
+            else if (f != null && f.FieldType == typeof(bool))
+                f.SetValue(item, !(bool)f.GetValue(item));
+            else if (f != null && f.FieldType == typeof(byte))
+                f.SetValue(item, (byte)((byte)f.GetValue(item) == 0 ? 1 : 0));
+            else
+                return;
+            item.GetType().GetField("CHANGED")?.SetValue(item, true);
+
+            ffb.RefreshDataSource();
+            ffc.RefreshData();
+            fdn?.Invoke(this, "Enabled");
         }
 
         void select_from_list_cell(int row_idx, string column_name, List<object> options)

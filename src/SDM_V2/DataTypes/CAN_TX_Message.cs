@@ -53,7 +53,7 @@ namespace Valralio.SDM_V2.DataTypes
             relay = _relay;
             if (loopback) name = "LOOPBACK";
             if (relay) name = "RELAY";
-            for (byte i = 0; i < 8; i++) values[i] = new CAN_TX_Value(i);
+            for (byte i = 0; i < 8; i++) values[i] = new CAN_TX_Value(i) { parent_config = _config };
         }
 
         public int period_ms
@@ -92,6 +92,15 @@ namespace Valralio.SDM_V2.DataTypes
         public bool IsPeriodic
         {
             get { return tx_period_ms != NOT_PERIODIC; }
+        }
+
+        /// <summary>
+        /// The eight data slots, each edited as a fixed byte or a channel.
+        /// </summary>
+        [DisplayName("Data Slots")]
+        public CAN_TX_Value[] Slots
+        {
+            get { return values; }
         }
 
         /// <summary>

@@ -8,7 +8,7 @@ namespace Valralio.SDM_V2.DataTypes
     /// </summary>
     public class FunctionOverview
     {
-        public string Function { get { return function; } }
+        public string Name { get { return function; } }
         public string Utility { get { return utility; } }
         public string Source { get { return get_function_source_Label(); } }
 

@@ -46,7 +46,7 @@ namespace Valralio.SDM_V2.DataTypes
         public bool Enabled
         {
             get { return channel_enabled == 1; }
-            set { channel_enabled = (byte)(value ? 1 : 0); }
+            set { channel_enabled = (byte)(value ? 1 : 0); CHANGED = true; }
         }
 
         public Valralio_Config_V2 Get_Parent_Config()

@@ -1,5 +1,8 @@
 using System.Collections.Generic;
+using System.Linq;
 using System.Text;
+using Valralio.Shared;
+using Valralio.Shared.EditHelpers;
 
 namespace Valralio.SDM_V2.DataTypes
 {
@@ -67,6 +70,42 @@ namespace Valralio.SDM_V2.DataTypes
                 y_values[i] = (short)(raw[pos + 2 + 2 * POINTS + 2 * i] | raw[pos + 3 + 2 * POINTS + 2 * i] << 8);
             }
             return Size_Bytes();
+        }
+
+        /// <summary>
+        /// One point of the table as TableEdit2D edits it: input (SRC) and output, raw values.
+        /// </summary>
+        public class Breakpoint
+        {
+            public int ID { get; set; }
+            public double? SRC { get; set; }
+            public double? Output { get; set; }
+        }
+
+        /// <summary>
+        /// Edits the label and settings, then picks the input channel and edits the points in
+        /// TableEdit2D; the table is CHANGED when any of them moved.
+        /// </summary>
+        public override void Edit()
+        {
+            base.Edit();
+            ushort src = (ushort)Valralio_Config_V2.Select_Data_Flag_Channel(parent_config, source_ref_in, true, true, false);
+            List<object> points = Enumerable.Range(0, POINTS).Select(i => (object)new Breakpoint { ID = i, SRC = x_points[i], Output = y_values[i] }).ToList();
+            ValralioXtraForm form = new ValralioXtraForm { Text = Label };
+            TableEdit2D table = new TableEdit2D(points, form) { maximum_breakpoints = POINTS };
+            table.custom_source_caption = Valralio_Config_V2.Get_Channel_Source_and_Label(parent_config, src, false);
+            table.custom_output_caption = Label;
+            form.Controls.Add(table);
+            form.ShowDialog();
+            short[] x = points.Select(b => (short)(((Breakpoint)b).SRC ?? 0)).ToArray();
+            short[] y = points.Select(b => (short)(((Breakpoint)b).Output ?? 0)).ToArray();
+            if (src != source_ref_in || !x.SequenceEqual(x_points) || !y.SequenceEqual(y_values))
+            {
+                source_ref_in = src;
+                x_points = x;
+                y_values = y;
+                CHANGED = true;
+            }
         }
 
         public string Check_if_channel_is_used(int ch)

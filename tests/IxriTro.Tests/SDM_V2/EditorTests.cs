@@ -2,11 +2,13 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.Utils;
 using DevExpress.XtraTreeList;
+using DevExpress.XtraVerticalGrid;
 using IxriTro.Tests.Shared;
 using Valralio.SDM_V2;
 using Valralio.SDM_V2.DataTypes;
@@ -58,7 +60,11 @@ namespace IxriTro.Tests.SDM_V2
         }
 
         /// <summary>Answers the property dialog an item's Edit opens: sets the property (when named) and presses OK.</summary>
-        static void When_Properties(string property, object value)
+        static void When_Properties(string property, object value) =>
+            When_Properties(item => { if (property != null) TypeDescriptor.GetProperties(item)[property].SetValue(item, value); });
+
+        /// <summary>Answers the property dialog an item's Edit opens: edit runs on the edited item, then OK is pressed.</summary>
+        static void When_Properties(Action<object> edit)
         {
             var timer = new System.Windows.Forms.Timer { Interval = 50 };
             timer.Tick += (s, e) =>
@@ -66,8 +72,7 @@ namespace IxriTro.Tests.SDM_V2
                 Form f = Application.OpenForms.Cast<Form>().LastOrDefault(x => x.Visible && Sta.Find<PropertyGrid>(x) != null);
                 if (f == null) return;
                 timer.Dispose();
-                object item = Sta.Find<PropertyGrid>(f).SelectedObject;
-                if (property != null) TypeDescriptor.GetProperties(item)[property].SetValue(item, value);
+                edit(Sta.Find<PropertyGrid>(f).SelectedObject);
                 Sta.Click(f, "OK");
             };
             timer.Start();
@@ -81,6 +86,86 @@ namespace IxriTro.Tests.SDM_V2
             Sta.Press(list, Keys.Enter);
         }
 
+        /// <summary>Clicks a cell of the editor's list with the button (a left click focuses the cell first, as the grid does).</summary>
+        static void Click_Cell(Form list, int row, string column, MouseButtons button)
+        {
+            DataGridView grid = Sta.Find<DataGridView>(list);
+            DataGridViewCell cell = grid.Rows[row].Cells.Cast<DataGridViewCell>().First(x => x.OwningColumn.Visible && x.OwningColumn.HeaderText == column);
+            if (button == MouseButtons.Left) grid.CurrentCell = cell;
+            Rectangle r = grid.GetCellDisplayRectangle(cell.ColumnIndex, row, false);
+            Sta.Raise(grid, "OnMouseClick", new MouseEventArgs(button, 1, r.X + 3, r.Y + 3, 0));
+        }
+
+        [Fact]
+        public void A_right_click_and_a_click_on_the_Enabled_box_turn_a_channel_on()
+        {
+            var di = (DIGITAL_Input)c.DI_Inputs[0];
+            Open(Node("Digital Inputs"), "Digital Inputs", f => Click_Cell(f, 0, "Label", MouseButtons.Right));
+            Assert.Equal(1, di.channel_enabled);
+            Assert.True(Node("Digital Inputs").CHANGED);
+
+            c.Reset_Data_Config_Changed_Flags();
+            INTERN_Channel ic = null;
+            Open(Node("Internal Channels"), "INTERN CHANNELS", f =>
+            {
+                Click_Cell(f, 0, "Enabled", MouseButtons.Left);
+                ic = (INTERN_Channel)Sta.Find<EditListControl>(f).Get_Focused_Item();
+            });
+            Assert.True(ic.Enabled);
+            Assert.True(Node("Internal Channels").CHANGED);
+            Assert.Equal(Valralio_Config_V2.config_status.CHANGED, c.CONFIG_STATUS);
+        }
+
+        [Fact]
+        public void A_shift_light_setting_typed_in_its_dialog_is_kept_within_its_range()
+        {
+            var setting = c.FUNCTION_Settings.Cast<Valralio.SETTINGS.DSet>().First(x => x.kind == Valralio.SETTINGS.DSet.KIND.uint8);
+            Sta.Run(() =>
+            {
+                When_Properties(item =>
+                {
+                    // The grid takes typed text through the property's converter.
+                    PropertyDescriptor value = TypeDescriptor.GetProperties(item)["VALUE"];
+                    if (!value.IsReadOnly && value.Converter.CanConvertFrom(typeof(string)))
+                        value.SetValue(item, value.Converter.ConvertFromString((setting.high + 1000).ToString()));
+                });
+                c.DataConfig_Tree_Callback(setting);
+            });
+            Assert.Equal(setting.high, setting.Get_num_Value());
+            Assert.True(setting.CHANGED);
+            Assert.Equal(Valralio_Config_V2.config_status.CHANGED, c.CONFIG_STATUS);
+        }
+
+        [Fact]
+        public void A_2D_table_edited_in_its_editor_takes_its_input_and_points_into_the_image()
+        {
+            var an1 = (ANALOG_Input)c.AN_Inputs[0];
+            var table = (MATH_Table_2D)c.MATH_2D_Tables[0];
+            for (int i = 0; i < MATH_Table_2D.POINTS; i++) { table.x_points[i] = (short)(10 * i); table.y_values[i] = (short)i; }
+            Open(Node("2D Lookup Tables"), "MATH TABLES 2D", f =>
+            {
+                Sta.When_Shown("Select Data or Flag Channel Source", s => { Sta.Find<TextBox>(s).Text = "= " + an1.Label; Sta.Press(s, Keys.Enter); });
+                Sta.When_Shown("BOOST", t =>
+                {
+                    VGridControl points = Sta.Find<VGridControl>(t);
+                    DataGridView cells = Sta.Find<DataGridView>(points);
+                    cells.CurrentCell = cells[3, points.Rows["Output"].Index];
+                    cells.BeginEdit(true);
+                    cells.EditingControl.Text = "99";
+                    cells.EndEdit();
+                    t.Close();
+                });
+                Edit_Row(f, 0, "Label", "BOOST");
+            });
+            Assert.Equal(99, table.y_values[3]);
+            Assert.Equal(an1.Get_Source_Ref(), table.source_ref_in);
+            Assert.True(Node("2D Lookup Tables").CHANGED);
+            var back = (Valralio_Config_V2)Valralio_Config_V2.Valralio_Config_from_Array(c.FlexCfg_Export_Config_to_Array(false), Valralio_Config_V2.CONFIG_GENERATION.SDM_V2);
+            var read = (MATH_Table_2D)back.MATH_2D_Tables[0];
+            Assert.Equal(new short[] { 0, 1, 2, 99, 4, 5, 6, 7 }, read.y_values);
+            Assert.Equal("BOOST", read.Label);
+        }
+
         [Theory]
         [InlineData("Data Channels", null, "SDM Printf | Live*", "AN_Inputs")]
         [InlineData("Analog Inputs", null, "Analog INPUTs", "AN_Inputs")]
@@ -88,7 +173,6 @@ namespace IxriTro.Tests.SDM_V2
         [InlineData("Status LEDs", null, "LED Outputs", "LED_Outputs")]
         [InlineData("Internal Channels", null, "INTERN CHANNELS", "INT_Channels")]
         [InlineData("Math Channels", null, "MATH CHANNELS", "MATH_Channels")]
-        [InlineData("2D Lookup Tables", null, "MATH TABLES 2D", "MATH_2D_Tables")]
         public void A_row_edit_in_a_node_editor_reaches_the_configuration_and_marks_it_changed(string node, string parent, string title, string list)
         {
             Open(Node(node, parent), title, f => Edit_Row(f, 0, "Label", "EDITED"));
@@ -209,6 +293,35 @@ namespace IxriTro.Tests.SDM_V2
         }
 
         [Fact]
+        public void A_transmit_message_slot_set_to_a_channel_in_its_editor_is_exported_to_DBC()
+        {
+            var an1 = (ANALOG_Input)c.AN_Inputs[0];
+            string path = Path.Combine(Path.GetTempPath(), "ixritro_tx_" + Guid.NewGuid().ToString("N") + ".dbc");
+            Open(Node("Transmission Messages", "CAN Bus 1"), "CAN1 TX-List", f =>
+            {
+                When_Properties(message =>
+                {
+                    // The slots are the message's expandable "Data Slots" property, each slot's members edited as properties.
+                    object slot = ((Array)TypeDescriptor.GetProperties(message)["Slots"].GetValue(message)).GetValue(2);
+                    PropertyDescriptorCollection members = TypeDescriptor.GetProperties(slot);
+                    members["Channel"].SetValue(slot, an1.Label);
+                    members["Little_Endian"].SetValue(slot, true);
+                });
+                Sta.Find<EditListControl>(f).Set_Focused_Row_Handle(0);
+                Sta.Press(f, Keys.Enter);
+                Sta.When_Shown("Save As", d => { Sta.Find<ComboBox>(d, b => !b.Text.Contains("(*.")).Text = path; Sta.Click(d, "Save"); });
+                Sta.Click(f, "Export DBC");
+            });
+            string dbc = File.ReadAllText(path);
+            File.Delete(path);
+            CAN_TX_Value v = ((CAN_Protocol)c.CAN_Buses[0]).tx_list[0].values[2];
+            Assert.False(v.is_fixed);
+            Assert.Equal(an1.Get_Source_Ref(), v.parameter);
+            Assert.Contains(" SG_ DASH_2 : 16|16@1+", dbc);
+            Assert.True(Node("Transmission Messages", "CAN Bus 1").CHANGED);
+        }
+
+        [Fact]
         public void A_transmit_message_renamed_in_its_list_is_exported_to_DBC()
         {
             string path = Path.Combine(Path.GetTempPath(), "ixritro_tx_" + Guid.NewGuid().ToString("N") + ".dbc");
@@ -257,11 +370,18 @@ namespace IxriTro.Tests.SDM_V2
         public void The_functions_overview_assigns_a_function_to_a_channel()
         {
             var an1 = (ANALOG_Input)c.AN_Inputs[0];
+            string[] columns = null;
+            object source = null;
             Open(Node("Channel Functions"), "View/Edit-Functions", f =>
             {
                 Sta.When_Shown("Select Data or Flag Channel Source", s => { Sta.Find<TextBox>(s).Text = "= " + an1.Label; Sta.Press(s, Keys.Enter); });
                 Sta.Press(f, Keys.Enter);
+                DataGridView grid = Sta.Find<DataGridView>(f);
+                columns = grid.Columns.Cast<DataGridViewColumn>().Where(x => x.Visible).OrderBy(x => x.DisplayIndex).Select(x => x.HeaderText).ToArray();
+                source = grid.Rows[0].Cells.Cast<DataGridViewCell>().First(x => x.OwningColumn.HeaderText == "Source").Value;
             });
+            Assert.Equal(new[] { "Name", "Source", "Utility" }, columns);
+            Assert.EndsWith(an1.Label, (string)source);
             Assert.Equal(DataChannel.Channel_Functions[1].Get_Index(), an1.function);
             Assert.True(Node("Channel Functions").CHANGED);
         }
