@@ -94,20 +94,78 @@ namespace Valralio.SDM_V2
 
         /// <summary>
         /// The labels of the compiled channels, in buffer order, in slots of DEV_max_label_length
-        /// bytes (read back by Decode_Channel_Names).
+        /// bytes (read back by Decode_Channel_Names); then the texts the item records lack
+        /// (Item_Texts): their count (16 bits) and each text as a length byte and its characters.
         /// </summary>
         private void Write_CHANNEL_LABELS(byte[] buf, ref int cur_idx, byte[] self_buf, ref int self_bytes)
         {
-            if (DataBuffer.Count > 0)
+            Write_FlexCfg_Entry(buf, ref cur_idx, CFGTYP.channel_labels, DataBuffer.Count, self_bytes);
+            foreach (DataChannel d in DataBuffer)
             {
-                Write_FlexCfg_Entry(buf, ref cur_idx, CFGTYP.channel_labels, DataBuffer.Count, self_bytes);
-                foreach (DataChannel d in DataBuffer)
-                {
-                    byte[] temp_arr = System.Text.Encoding.ASCII.GetBytes(d.label);
-                    Array.Copy(temp_arr, 0, self_buf, self_bytes, Math.Min(temp_arr.Length, DEV_max_label_length));
-                    self_bytes += DEV_max_label_length;
-                }
+                byte[] temp_arr = System.Text.Encoding.ASCII.GetBytes(d.label);
+                Array.Copy(temp_arr, 0, self_buf, self_bytes, Math.Min(temp_arr.Length, DEV_max_label_length));
+                self_bytes += DEV_max_label_length;
             }
+            System.Collections.Generic.List<object> items = Item_Texts();
+            nb.ByteAccessHelper.SetUInt16InByteArray(self_buf, ref self_bytes, (ushort)items.Count);
+            foreach (object o in items)
+            {
+                byte[] text = System.Text.Encoding.ASCII.GetBytes(Item_Text(o, null));
+                self_buf[self_bytes] = (byte)Math.Min(text.Length, 255);
+                Array.Copy(text, 0, self_buf, self_bytes + 1, self_buf[self_bytes]);
+                self_bytes += 1 + self_buf[self_bytes];
+            }
+        }
+
+        /// <summary>
+        /// The items whose text no record carries, in the order the channel-labels section holds
+        /// them: the labels of the inputs, internal channels, outputs and bus receive channels
+        /// (a channel that is not compiled has no buffer label), the math channels' equations, the
+        /// transmit messages' names and the text settings' texts.
+        /// </summary>
+        private System.Collections.Generic.List<object> Item_Texts()
+        {
+            return AN_Inputs.Concat(DI_Inputs).Concat(FREQ_Inputs).Concat(INT_Channels).Concat(COMBUSTION_Channels).Concat(AUX_Outputs).Concat(LED_Outputs)
+                .Concat(CAN_Buses.Cast<CAN_Protocol>().SelectMany(b => b.rx_list))
+                .Concat(RS232_Buses.Cast<RS232_Protocol>().SelectMany(b => b.rx_list))
+                .Concat(LIN_Buses.Cast<LIN_Protocol>().SelectMany(b => b.rx_list))
+                .Concat(MATH_Channels)
+                .Concat(CAN_Buses.Cast<CAN_Protocol>().SelectMany(b => b.tx_list))
+                .Concat(FUNCTION_Settings.Cast<Valralio.SETTINGS.DSet>().Where(s => s.kind == Valralio.SETTINGS.DSet.KIND.text)).ToList();
+        }
+
+        /// <summary>
+        /// An item's text (label, equation or name); a text given is put in its place first.
+        /// </summary>
+        private static string Item_Text(object item, string text)
+        {
+            if (item is MATH_Channel m)
+            {
+                if (text != null) m.equation.equ_arr = text.ToCharArray();
+                return m.EQUATION;
+            }
+            if (item is DataChannel d) return d.label = text ?? d.label;
+            if (item is AUX_Output a) return a.label = text ?? a.label;
+            if (item is LED_RGB l) return l.label = text ?? l.label;
+            if (item is Valralio.SETTINGS.DSet s) return s.str_value = text ?? s.str_value;
+            CAN_TX_Message t = (CAN_TX_Message)item;
+            return t.name = text ?? t.name;
+        }
+
+        /// <summary>
+        /// The texts that follow the buffer labels of the channel-labels section at offset.
+        /// </summary>
+        private static System.Collections.Generic.List<string> Read_Item_Texts(byte[] data, int offset)
+        {
+            var texts = new System.Collections.Generic.List<string>();
+            int count = nb.ByteAccessHelper.GetUInt16FromByteArray(data, offset);
+            offset += 2;
+            for (int n = 0; n < count; n++)
+            {
+                texts.Add(System.Text.Encoding.ASCII.GetString(data, offset + 1, data[offset]));
+                offset += 1 + data[offset];
+            }
+            return texts;
         }
 
         /// <summary>
@@ -173,7 +231,8 @@ namespace Valralio.SDM_V2
         /// <summary>
         /// Reads the sections of an image made by FlexCfg_Export_Config_to_Array into this model:
         /// fixed hardware items (inputs, outputs, buses, internal channels) in place, the lists
-        /// anew. Channel labels go back on the compiled channels in buffer order.
+        /// anew. Channel labels go back on the compiled channels in buffer order, and the texts
+        /// the records lack on their items.
         /// </summary>
         public void FlexCfg_Fill_Config_from_Array(byte[] image)
         {
@@ -183,6 +242,7 @@ namespace Valralio.SDM_V2
             int data_start = FLEXCFG_HEADER_BYTES + 7 * entries;
             int pages_list_offset = -1;
             channel_names.Clear();
+            System.Collections.Generic.List<string> item_texts = new System.Collections.Generic.List<string>();
             for (int e = 0; e < entries; e++)
             {
                 Read_FlexCfg_Entry(image, FLEXCFG_HEADER_BYTES + 7 * e, out byte type, out ushort count, out int address);
@@ -217,7 +277,10 @@ namespace Valralio.SDM_V2
                     case CFGTYP.user_bitfields: Decode_User_Bitfields(image, offset, count); break;
                     case CFGTYP.user_counters: Decode_User_Counters(image, offset, count); break;
                     case CFGTYP.engine_log_entries: Decode_Engine_Log_Items(image, offset, count); break;
-                    case CFGTYP.channel_labels: Decode_Channel_Names(image, offset, count); break;
+                    case CFGTYP.channel_labels:
+                        Decode_Channel_Names(image, offset, count);
+                        item_texts = Read_Item_Texts(image, offset + count * DEV_max_label_length);
+                        break;
                     case CFGTYP.flag_labels: Decode_Flag_Names(image, offset, count); break;
                     case CFGTYP.flag_ref_channels: Decode_Flag_Ref_Sources(image, offset, count); break;
                     case CFGTYP.flag_masks: Decode_Flag_Masks(image, offset, count); break;
@@ -245,6 +308,9 @@ namespace Valralio.SDM_V2
             Compile_Configuration();
             for (int n = 0; n < channel_names.Count && n < DataBuffer.Count; n++)
                 ((DataChannel)DataBuffer[n]).label = channel_names[n];
+            System.Collections.Generic.List<object> items = Item_Texts();
+            for (int n = 0; n < item_texts.Count && n < items.Count; n++)
+                Item_Text(items[n], item_texts[n]);
         }
 
         /// <summary>

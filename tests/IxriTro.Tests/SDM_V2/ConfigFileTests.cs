@@ -130,6 +130,40 @@ namespace IxriTro.Tests.SDM_V2
         }
 
         [Fact]
+        public void Labels_names_equations_flags_units_and_points_edited_come_back_after_save_and_load()
+        {
+            var c = Sdm550();
+            var an2 = (ANALOG_Input)c.AN_Inputs[1];
+            an2.Label = "FUELP";
+            an2.Internal_Units = Valralio.Domain._UNITS.IntUnits.PRESSURE_bar.ToString();
+            ((AUX_Output)c.AUX_Outputs[1]).Label = "PUMP";
+            ((LED_RGB)c.LED_Outputs[0]).Label = "SHIFT";
+            ((INTERN_Channel)c.INT_Channels[0]).Enabled = true;
+            var bus = (CAN_Protocol)c.CAN_Buses[0];
+            bus.rx_list.Add(new CAN_DataChannel(bus) { label = "SPEED", channel_enabled = 0 });
+            bus.tx_list[0].Message_Name = "GAUGES";
+            var math = new MATH_Channel(c) { label = "CALC" };
+            c.MATH_Channels.Add(math);
+            math.EQUATION = "OILP+5";
+            var table = new MATH_Table_2D(c) { label = "MAP" };
+            table.y_values[3] = 99;
+            c.MATH_2D_Tables.Add(table);
+            string path = Temp(".esav");
+            Assert.Equal(0, Valralio_Config_V2.Save_Encrypted_Configuration_To_File(c, path, out string name));
+            var back = (Valralio_Config_V2)Valralio_Config_V2.Load_Configuration_from_File(path, null);
+            File.Delete(path);
+            Assert.Equal("FUELP", ((ANALOG_Input)back.AN_Inputs[1]).Label);
+            Assert.Equal(an2.internal_units, ((ANALOG_Input)back.AN_Inputs[1]).internal_units);
+            Assert.Equal("PUMP", ((AUX_Output)back.AUX_Outputs[1]).Label);
+            Assert.Equal("SHIFT", ((LED_RGB)back.LED_Outputs[0]).Label);
+            Assert.True(((INTERN_Channel)back.INT_Channels[0]).Enabled);
+            Assert.Equal("SPEED", ((CAN_Protocol)back.CAN_Buses[0]).rx_list[1].Label);
+            Assert.Equal("GAUGES", ((CAN_Protocol)back.CAN_Buses[0]).tx_list[0].Message_Name);
+            Assert.Equal("OILP+5", ((MATH_Channel)back.MATH_Channels[0]).EQUATION);
+            Assert.Equal(99, ((MATH_Table_2D)back.MATH_2D_Tables[0]).y_values[3]);
+        }
+
+        [Fact]
         public void A_configuration_exported_to_XML_imports_back_section_by_section()
         {
             var c = Sdm550();
