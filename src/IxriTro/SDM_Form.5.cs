@@ -165,30 +165,6 @@ namespace IxriTro
             Valralio_Config_V2.Export_Configuration_To_XML_File((Valralio_Config_V2)Valralio_Config, null);
         }
 
-        /// <summary>File, Import XML: a configuration from an XML file replaces the current one, as a loaded file does.</summary>
-        private void barButtonItem_Import_XML_ItemClick(object sender, ItemClickEventArgs e)
-        {
-            if (Valralio_Config != null && ((Valralio_Config_V2)Valralio_Config).CONFIG_STATUS == Valralio_Config_V2.config_status.CHANGED)
-            {
-                if (MBox.WarningQuestion("STR_WARNING", "STR_CONFIG_CHANGED_LOAD", 0) == DialogResult.No)
-                {
-                    return;
-                }
-            }
-            object imported = Valralio_Config_V2.Import_Configuration_from_XML_File(null);
-            if (imported == null)
-            {
-                return;
-            }
-            Close_Configuration_File();
-            Valralio_Config = imported;
-            Update_Config_Properties_from_Configuration();
-            Update_Settings_from_Configuration();
-            Update_Data_File_Status_Table();
-            Update_Data_from_Configuration();
-            ((Valralio_Config_V2)Valralio_Config).Update_Config_Status(Valralio_Config_V2.config_status.SYNCED_WITH_FILE);
-        }
-
         #endregion
 
         #region Links and device

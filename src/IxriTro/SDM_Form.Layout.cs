@@ -324,7 +324,6 @@ namespace IxriTro
             this.barButtonItem_Save_as_XML.Caption = "Export XML";
             this.barButtonItem_Save_as_XML.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem_Save_as_XML_ItemClick);
             this.barButtonItem_Import_XML.Caption = "Import XML";
-            this.barButtonItem_Import_XML.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem_Import_XML_ItemClick);
             this.barFileClose.Caption = "Close";
             this.barFileClose.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barFileClose_Event);
             this.ep.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] { new DevExpress.XtraBars.LinkPersistInfo(this.barFileLoadFile), new DevExpress.XtraBars.LinkPersistInfo(this.barFileSaveToFavorites), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem_Save_as_XML, true), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem_Import_XML), new DevExpress.XtraBars.LinkPersistInfo(this.barFileClose, true) });

@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 using System.Windows.Forms;
 using System.Xml;
 using DevExpress.XtraEditors;
@@ -8,7 +7,7 @@ using Valralio.Shared;
 namespace Valralio.SDM_V2
 {
     /// <summary>
-    /// Export XML / Import XML: a small XML document whose payload is the configuration image
+    /// Export XML: a small XML document whose payload is the configuration image
     /// (base 64), with the generation and device type as attributes.
     /// </summary>
     public partial class Valralio_Config_V2
@@ -49,43 +48,6 @@ namespace Valralio.SDM_V2
                 MBox.ShowMessage("Failed to save file", "Unable to save file: " + ex.Message, 0, MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBeepSound.Hand);
             }
             return 1;
-        }
-
-        /// <summary>
-        /// A new configuration of the device type the XML file holds, read from it; a null path
-        /// asks for one. Null when cancelled or when the file holds no configuration.
-        /// </summary>
-        public static object Import_Configuration_from_XML_File(string filename)
-        {
-            if (filename == null)
-            {
-                OpenFileDialog openFileDialog = new OpenFileDialog();
-                openFileDialog.DefaultExt = "xml";
-                openFileDialog.Filter = "xml files (*.xml)|*.xml";
-                openFileDialog.Title = "Select configuration file to load ...";
-                if (openFileDialog.ShowDialog() != DialogResult.OK)
-                    return null;
-                filename = openFileDialog.FileName;
-            }
-            object configuration = null;
-            try
-            {
-                XmlDocument doc = new XmlDocument();
-                doc.Load(filename);
-                XmlElement root = doc.DocumentElement;
-                CONFIG_GENERATION generation = (CONFIG_GENERATION)Enum.Parse(typeof(CONFIG_GENERATION), root.GetAttribute("generation"));
-                configuration = Valralio_Config_from_Array(Convert.FromBase64String(root["Image"].InnerText), generation);
-            }
-            catch (Exception)
-            {
-            }
-            if (configuration == null)
-            {
-                MBox.ErrorMessage("Failed to load configuration", "Unable to open specified configuration file.\r\nPossibly invalid file type.");
-                return null;
-            }
-            ((Valralio_Config_V2)configuration).device_id.config_source = Path.GetFileName(filename);
-            return configuration;
         }
     }
 }

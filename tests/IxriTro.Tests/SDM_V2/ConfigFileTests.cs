@@ -129,17 +129,6 @@ namespace IxriTro.Tests.SDM_V2
             File.Delete(path);
         }
 
-        [Fact]
-        public void A_configuration_exported_to_XML_imports_back_section_by_section()
-        {
-            var c = Sdm550();
-            string path = Temp(".xml");
-            Assert.Equal(0, Valralio_Config_V2.Export_Configuration_To_XML_File(c, path));
-            var back = (Valralio_Config_V2)Valralio_Config_V2.Import_Configuration_from_XML_File(path);
-            Assert_Same_Sections(c.FlexCfg_Export_Config_to_Array(true), back.FlexCfg_Export_Config_to_Array(true));
-            File.Delete(path);
-        }
-
         /// <summary>
         /// The bytes written encrypted with the configuration file key, as the program's files are.
         /// </summary>
