@@ -7,12 +7,10 @@ namespace DevExpress.LookAndFeel
         public static UserLookAndFeel Default { get; } = new UserLookAndFeel();
 
         public string SkinName { get; private set; } = "Office White";
-        public string PaletteName { get; private set; } = "Default";
 
         public void SetSkinStyle(string skinName, string paletteName)
         {
             SkinName = skinName;
-            PaletteName = paletteName;
         }
     }
 

@@ -16,8 +16,6 @@ namespace DevExpress.Skins
 
     public class SkinElement
     {
-        public SkinElement(string name) { ElementName = name; }
-        public string ElementName { get; }
     }
 
     public class Skin
@@ -26,19 +24,17 @@ namespace DevExpress.Skins
 
         public Skin(string name)
         {
-            Name = name;
             bool dark = name != null && name.Contains("Black");
             Colors = new SkinColors(dark ? Color.Gainsboro : Color.Black, dark ? Color.FromArgb(45, 45, 48) : SystemColors.Control);
         }
 
-        public string Name { get; }
         public SkinColors Colors { get; }
 
         public SkinElement this[string name]
         {
             get
             {
-                if (!elements.TryGetValue(name, out SkinElement e)) elements[name] = e = new SkinElement(name);
+                if (!elements.TryGetValue(name, out SkinElement e)) elements[name] = e = new SkinElement();
                 return e;
             }
         }

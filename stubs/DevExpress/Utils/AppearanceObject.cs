@@ -3,7 +3,6 @@
 // FontStyleDelta; owners listen to Changed and apply it.
 using System;
 using System.Drawing;
-using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 
 namespace DevExpress.Utils
@@ -21,7 +20,6 @@ namespace DevExpress.Utils
 
         public AppearanceOptions Options { get; } = new AppearanceOptions();
         public TextOptions TextOptions { get; }
-        public LinearGradientMode GradientMode { get; set; }
 
         public Font Font { get => font; set { font = value; OnChanged(); } }
         public int FontSizeDelta { get => fontSizeDelta; set { fontSizeDelta = value; OnChanged(); } }

@@ -8,8 +8,5 @@ namespace DevExpress.Utils
     {
         public DXMouseEventArgs(MouseButtons button, int clicks, int x, int y, int delta)
             : base(button, clicks, x, y, delta) { }
-
-        public static DXMouseEventArgs GetMouseArgs(MouseEventArgs e) =>
-            e as DXMouseEventArgs ?? new DXMouseEventArgs(e.Button, e.Clicks, e.X, e.Y, e.Delta);
     }
 }

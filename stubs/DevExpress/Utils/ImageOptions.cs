@@ -14,11 +14,9 @@ namespace DevExpress.Utils
         public event EventHandler Changed;
 
         public Image Image { get => image; set { image = value; Changed?.Invoke(this, EventArgs.Empty); } }
-        public Image LargeImage { get; set; }
         public SvgImage SvgImage { get; set; }
         public Size SvgImageSize { get; set; }
         public ImageLocation Location { get; set; }
         public ImageAlignToText ImageToTextAlignment { get; set; }
-        public DefaultBoolean AllowGlyphSkinning { get; set; }
     }
 }

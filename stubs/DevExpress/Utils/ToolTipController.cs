@@ -21,8 +21,6 @@ namespace DevExpress.Utils
         public ToolTipType ToolTipType { get; set; }
         public bool AllowHtmlText { get; set; }
         public int SuperTipMaxWidth { get; set; }
-        public int AutoPopDelay { get => Shared.AutoPopDelay; set => Shared.AutoPopDelay = value; }
-        public bool KeepWhileHovered { get; set; }
 
         /// <summary>Sets the tooltip text of a control (empty text removes it).</summary>
         internal static void SetText(Control control, string text) => Shared.SetToolTip(control, text ?? "");
@@ -64,11 +62,9 @@ namespace DevExpress.Utils
     {
         public ToolTipControlInfo(object obj, string text)
         {
-            Object = obj;
             Text = text;
         }
 
-        public object Object { get; }
         public string Text { get; }
     }
 }

@@ -11,12 +11,7 @@ namespace DevExpress.XtraBars
         public Bar() { LinksPersistInfo = new LinkPersistInfoCollection(AddLink); }
 
         public string BarName { get; set; }
-        public string Text { get => Strip.Text; set => Strip.Text = value; }
-        public BarCanDockStyle CanDockStyle { get; set; }
-        public int DockCol { get; set; }
-        public int DockRow { get; set; }
         public BarDockStyle DockStyle { get; set; }
-        public BarOptions OptionsBar { get; } = new BarOptions();
         public LinkPersistInfoCollection LinksPersistInfo { get; }
 
         void AddLink(LinkPersistInfo info)
@@ -24,14 +19,5 @@ namespace DevExpress.XtraBars
             if (info.BeginGroup && Strip.Items.Count > 0) Strip.Items.Add(new ToolStripSeparator());
             Strip.Items.Add(info.Item.AddLink());
         }
-    }
-
-    public class BarOptions
-    {
-        public bool AllowQuickCustomization { get; set; }
-        public bool DisableClose { get; set; }
-        public bool DisableCustomization { get; set; }
-        public bool DrawDragBorder { get; set; }
-        public bool UseWholeRow { get; set; }
     }
 }

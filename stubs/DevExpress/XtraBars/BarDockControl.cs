@@ -2,14 +2,12 @@
 // dock; it takes the height (or width) of the bars it holds, none when empty.
 using System.Drawing;
 using System.Windows.Forms;
-using DevExpress.Utils;
 
 namespace DevExpress.XtraBars
 {
     public class BarDockControl : Control
     {
         public BarManager Manager { get; set; }
-        public AppearanceObject Appearance { get; } = new AppearanceObject();
 
         protected override void SetBoundsCore(int x, int y, int width, int height, BoundsSpecified specified)
         {

@@ -24,11 +24,8 @@ namespace DevExpress.XtraBars
             ItemAppearance.Normal.Changed += (s, e) => Update();
         }
 
-        public int Id { get; set; }
         public string Name { get; set; }
-        public BarItemPaintStyle PaintStyle { get; set; }
         public BarItemLinkAlignment Alignment { get; set; }
-        public BarItemContentAlignment ContentHorizontalAlignment { get; set; }
         public ImageOptions ImageOptions { get; } = new ImageOptions();
         public BarItemAppearance ItemAppearance { get; } = new BarItemAppearance();
         public List<BarItemLink> Links { get; } = new List<BarItemLink>();

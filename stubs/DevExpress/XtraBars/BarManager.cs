@@ -19,10 +19,8 @@ namespace DevExpress.XtraBars
         public List<BarDockControl> DockControls { get; } = new List<BarDockControl>();
         public List<BarItem> Items { get; } = new List<BarItem>();
         public List<RepositoryItem> RepositoryItems { get; } = new List<RepositoryItem>();
-        public int MaxItemId { get; set; }
         public bool AllowCustomization { get; set; }
         public bool ShowScreenTipsInMenus { get; set; }
-        public BarManagerOptionsLayout OptionsLayout { get; } = new BarManagerOptionsLayout();
 
         public Form Form
         {
@@ -57,10 +55,5 @@ namespace DevExpress.XtraBars
                 added(bar);
             }
         }
-    }
-
-    public class BarManagerOptionsLayout
-    {
-        public bool AllowAddNewItems { get; set; }
     }
 }

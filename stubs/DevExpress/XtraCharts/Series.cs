@@ -56,8 +56,6 @@ namespace DevExpress.XtraCharts
 
     public class SeriesCollection : List<Series>
     {
-        /// <summary>The series with the name, or null.</summary>
-        public Series this[string name] => Find(s => s.Name == name);
     }
 
     public abstract class SeriesViewBase : ISupportInitialize

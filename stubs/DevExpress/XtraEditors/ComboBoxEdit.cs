@@ -15,13 +15,6 @@ namespace DevExpress.XtraEditors
         }
 
         public RepositoryItemComboBox Properties { get; } = new RepositoryItemComboBox();
-        public object StyleController { get; set; }
-
-        public object EditValue
-        {
-            get => SelectedIndex >= 0 ? SelectedItem : Text;
-            set { SelectedIndex = Items.IndexOf(value); if (SelectedIndex < 0 && DropDownStyle != ComboBoxStyle.DropDownList) Text = value?.ToString(); }
-        }
 
         public bool IsPopupOpen => DroppedDown;
         public void ShowPopup() => DroppedDown = true;

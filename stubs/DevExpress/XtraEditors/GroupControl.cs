@@ -12,9 +12,7 @@ namespace DevExpress.XtraEditors
             AppearanceCaption.Changed += (s, e) => AppearanceCaption.ApplyTo(this, null);
         }
 
-        public AppearanceObject Appearance { get; } = new AppearanceObject();
         public AppearanceObject AppearanceCaption { get; } = new AppearanceObject();
-        public ToolTipController ToolTipController { get; set; }
 
         public void BeginInit() { }
         public void EndInit() { }

@@ -27,14 +27,11 @@ namespace DevExpress.XtraEditors
 
         public RepositoryItemMemoEdit Properties { get; } = new RepositoryItemMemoEdit();
         public object StyleController { get; set; }
-        public object MenuManager { get; set; }
-
-        public object EditValue { get => Text; set => Text = value?.ToString() ?? ""; }
 
         protected override void OnTextChanged(EventArgs e)
         {
             if (applying) return;
-            var args = new ChangingEventArgs(accepted, Text);
+            var args = new ChangingEventArgs(Text);
             EditValueChanging?.Invoke(this, args);
             string result = args.Cancel ? accepted : args.NewValue?.ToString() ?? "";
             if (result != Text)

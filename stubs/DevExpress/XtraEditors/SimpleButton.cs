@@ -21,7 +21,6 @@ namespace DevExpress.XtraEditors
         public ImageOptions ImageOptions { get; } = new ImageOptions();
         public object StyleController { get; set; }
         public bool AutoWidthInLayoutControl { get; set; }
-        public DefaultBoolean ShowFocusRectangle { get; set; }
 
         public SuperToolTip SuperTip { get => superTip; set { superTip = value; ToolTipController.SetText(this, value?.ToString()); } }
         public string ToolTip { get => toolTip; set { toolTip = value; ToolTipController.SetText(this, value); } }

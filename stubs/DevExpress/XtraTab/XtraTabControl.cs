@@ -4,9 +4,6 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
-using DevExpress.Data.Utils;
-using DevExpress.Utils;
-using DevExpress.XtraEditors.Controls;
 
 namespace DevExpress.XtraTab
 {
@@ -18,10 +15,6 @@ namespace DevExpress.XtraTab
         public event TabPageChangedEventHandler SelectedPageChanged;
 
         public XtraTabPage SelectedTabPage { get => SelectedTab as XtraTabPage; set => SelectedTab = value; }
-        public PageAppearance AppearancePage { get; } = new PageAppearance();
-        public TabTransition Transition { get; } = new TabTransition();
-        public BorderStyles BorderStyle { get; set; }
-        public BorderStyles BorderStylePage { get; set; }
 
         public void BeginInit() { }
         public void EndInit() { }
@@ -37,9 +30,8 @@ namespace DevExpress.XtraTab
             base.OnSelectedIndexChanged(e);
             XtraTabPage page = SelectedTabPage;
             if (page == previous) return;
-            var args = new TabPageChangedEventArgs(previous, page);
             previous = page;
-            SelectedPageChanged?.Invoke(this, args);
+            SelectedPageChanged?.Invoke(this, new TabPageChangedEventArgs());
         }
     }
 
@@ -47,25 +39,5 @@ namespace DevExpress.XtraTab
 
     public class TabPageChangedEventArgs : EventArgs
     {
-        public TabPageChangedEventArgs(XtraTabPage prevPage, XtraTabPage page)
-        {
-            PrevPage = prevPage;
-            Page = page;
-        }
-
-        public XtraTabPage PrevPage { get; }
-        public XtraTabPage Page { get; }
-    }
-
-    public class PageAppearance
-    {
-        public AppearanceObject Header { get; } = new AppearanceObject();
-        public AppearanceObject HeaderActive { get; } = new AppearanceObject();
-    }
-
-    public class TabTransition
-    {
-        public bool AllowTransition { get; set; }
-        public EasingMode EasingMode { get; set; }
     }
 }

@@ -2,7 +2,6 @@
 // its tab control and puts it back at its place among the shown pages.
 using System.Linq;
 using System.Windows.Forms;
-using DevExpress.Utils;
 
 namespace DevExpress.XtraTab
 {
@@ -12,9 +11,6 @@ namespace DevExpress.XtraTab
         bool pageVisible = true;
 
 
-        public PageAppearance Appearance { get; } = new PageAppearance();
-        public ImageOptions ImageOptions { get; } = new ImageOptions();
-        public bool PageEnabled { get => Enabled; set => Enabled = value; }
 
         public bool PageVisible
         {

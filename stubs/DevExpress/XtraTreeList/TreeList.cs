@@ -72,7 +72,7 @@ namespace DevExpress.XtraTreeList
             if (Columns.Count == 0)
                 foreach (string field in ListData.GetFieldNames(list))
                     if (!field.Equals(KeyFieldName, StringComparison.OrdinalIgnoreCase) && !field.Equals(ParentFieldName, StringComparison.OrdinalIgnoreCase))
-                        Columns.Add(new TreeListColumn { FieldName = field, Name = "col" + field });
+                        Columns.Add(new TreeListColumn { FieldName = field });
             Nodes.Clear();
             var keys = new HashSet<string>(list.Cast<object>().Select(item => Convert.ToString(ListData.GetValue(item, KeyFieldName))));
             var byParent = list.Cast<object>().ToLookup(item => Convert.ToString(ListData.GetValue(item, ParentFieldName)));

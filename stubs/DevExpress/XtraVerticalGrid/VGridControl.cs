@@ -165,9 +165,8 @@ namespace DevExpress.XtraVerticalGrid
         {
             BaseRow row = FocusedRow;
             if (row == lastFocusedRow) return;
-            BaseRow old = lastFocusedRow;
             lastFocusedRow = row;
-            FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(row, old));
+            FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(row));
         }
 
         public RowValueInfo[] GetSelectedCells() =>

@@ -4,8 +4,6 @@ namespace DevExpress.XtraEditors.Controls
 {
     public class EditorButton
     {
-        public EditorButton(ButtonPredefines kind) { Kind = kind; }
-
-        public ButtonPredefines Kind { get; }
+        public EditorButton(ButtonPredefines kind) { }
     }
 }

@@ -2,8 +2,6 @@
 // enumerations the code uses.
 namespace DevExpress.XtraEditors.Controls
 {
-    public enum BorderStyles { Default, NoBorder, Simple, Flat, HotFlat, UltraFlat, Style3D, Office2003 }
-
     public enum ButtonPredefines { Ellipsis, Combo, SpinUp, SpinDown, Close, OK, Delete }
 
     public enum PictureSizeMode { Clip, Stretch, Zoom, StretchHorizontal, StretchVertical, Squeeze }

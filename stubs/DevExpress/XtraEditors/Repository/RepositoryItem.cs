@@ -12,7 +12,6 @@ namespace DevExpress.XtraEditors.Repository
 
         public event EventHandler PropertiesChanged;
 
-        public string Name { get; set; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public bool AutoHeight { get; set; } = true;
 

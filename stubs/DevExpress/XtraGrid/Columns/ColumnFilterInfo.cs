@@ -10,11 +10,8 @@ namespace DevExpress.XtraGrid.Columns
 
         public ColumnFilterInfo(string filterString)
         {
-            FilterString = filterString;
             Criteria = CriteriaFilter.Parse(filterString);
         }
-
-        public string FilterString { get; } = "";
 
         internal CriteriaFilter Criteria { get; }
     }

@@ -17,7 +17,6 @@ namespace DevExpress.XtraGrid.Columns
         internal GridView View { get; set; }
 
         public string FieldName { get; set; }
-        public string Name { get; set; }
         public AppearanceObject AppearanceHeader { get; } = new AppearanceObject();
         public OptionsColumnFilter OptionsFilter { get; } = new OptionsColumnFilter();
         public OptionsColumn OptionsColumn { get; } = new OptionsColumn();

@@ -14,7 +14,6 @@ namespace DevExpress.XtraTreeList.Columns
         internal TreeList TreeList { get; set; }
 
         public string FieldName { get; set; }
-        public string Name { get; set; }
         public RepositoryItem ColumnEdit { get; set; }
         public TreeListOptionsColumn OptionsColumn { get; } = new TreeListOptionsColumn();
 

@@ -11,12 +11,10 @@ namespace DevExpress.XtraTreeList.ViewInfo
         {
             Node = node;
             Column = column;
-            Info = info;
         }
 
         public TreeListNode Node { get; }
         public TreeListColumn Column { get; }
-        public object Info { get; }
 
         public override bool Equals(object obj) => obj is TreeListCellToolTipInfo o && o.Node == Node && o.Column == Column;
         public override int GetHashCode() => (Node?.GetHashCode() ?? 0) ^ (Column?.GetHashCode() ?? 0);

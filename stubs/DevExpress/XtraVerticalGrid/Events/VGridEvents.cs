@@ -24,13 +24,11 @@ namespace DevExpress.XtraVerticalGrid.Events
 
     public class FocusedRowChangedEventArgs : EventArgs
     {
-        public FocusedRowChangedEventArgs(BaseRow row, BaseRow oldRow)
+        public FocusedRowChangedEventArgs(BaseRow row)
         {
             Row = row;
-            OldRow = oldRow;
         }
 
         public BaseRow Row { get; }
-        public BaseRow OldRow { get; }
     }
 }

@@ -83,7 +83,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             BeginUpdate();
             Columns.Clear();
             foreach (string field in ListData.GetFieldNames(list))
-                Columns.Add(new GridColumn { FieldName = field, Name = "col" + field });
+                Columns.Add(new GridColumn { FieldName = field });
             EndUpdate();
         }
 
