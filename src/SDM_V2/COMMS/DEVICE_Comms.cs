@@ -343,13 +343,10 @@ namespace Valralio.SDM_V2.COMMS
         }
 
         /// <summary>
-        /// Erases the device's firmware flash (CAN.Erase_Flash for a device on CAN). Returns 0 on
-        /// success.
+        /// Erases the device's firmware flash. Returns 0 on success.
         /// </summary>
         public static int Erase_Firmware(ProgressMade mybar)
         {
-            if (detected.comms_interface == COM_INTERFACE.CAN)
-                return CAN.Erase_Flash(detected, mybar);
             mybar?.Invoke(0, 100, 0, "Erasing Device Flash", Color.Red, true);
             if (Request(DeviceFrame.CMD.FIRMWARE_ERASE) != 0)
             {
@@ -361,13 +358,11 @@ namespace Valralio.SDM_V2.COMMS
         }
 
         /// <summary>
-        /// Programs image into the firmware flash from address 0 and reads it back to verify it
-        /// (on CAN, CAN.Program_Binary has every frame acknowledged instead). Returns 0 on success.
+        /// Programs image into the firmware flash from address 0 and reads it back to verify it.
+        /// Returns 0 on success.
         /// </summary>
         public static int Program_Firmware(byte[] image, ProgressMade mybar)
         {
-            if (detected.comms_interface == COM_INTERFACE.CAN)
-                return CAN.Program_Binary(detected, image, 0, mybar);
             if (Write_Memory(DeviceFrame.CMD.FIRMWARE_WRITE, 0, image, image.Length, mybar, "Programming Firmware", false, false) != 0)
                 return 1;
             byte[] back = Read_Memory(DeviceFrame.CMD.FIRMWARE_READ, 0, image.Length, mybar, "Verifying Firmware");

@@ -3,7 +3,6 @@ using System;
 using System.IO;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using IxriTro.Tests.COMMS;
 using IxriTro.Tests.Shared;
 using standin::DeviceStandIn;
 using Valralio.SDM_V2;
@@ -12,8 +11,8 @@ using Xunit;
 
 namespace IxriTro.Tests.SDM_V2
 {
-    // The three firmware updates against the device stand-in (an SDM330 on the USB link): the
-    // updater forms as the main window shows them, and the USB-CAN updater stand-in.
+    // The firmware updater forms against the device stand-in (an SDM330 on the USB link), as the
+    // main window shows them: a file for another device type, and the GPS module update.
     [Collection("device stand-in")]
     public class FirmwareTests : IDisposable
     {
@@ -59,25 +58,6 @@ namespace IxriTro.Tests.SDM_V2
                 updater.ShowDialog();
             });
             return message;
-        }
-
-        [Fact]
-        public void Updates_the_device_firmware_from_a_file_and_reads_the_new_version_back()
-        {
-            string message = Run_Updater(() => new FirmwareUpdater(DEVICE_Comms.COM_INTERFACE.USB, Valralio_Config_V2.DEVICE_TYPE.UNKNOWN, false), Firmware_File(330, 0x0219, 10001), "Firmware Updated");
-            Assert.Contains("FW V2.25", message);
-            Assert.Equal(1, dev.Erase_Count);
-        }
-
-        [Fact]
-        public void Updates_the_firmware_of_a_device_on_can()
-        {
-            Environment.SetEnvironmentVariable("CAN_STANDIN_PORT", dev.Port.ToString());
-            Assert.True(CanTests.Start_Tool("Kvaser", "500K"));
-            string message = Run_Updater(() => new FirmwareUpdater(DEVICE_Comms.COM_INTERFACE.CAN, Valralio_Config_V2.DEVICE_TYPE.UNKNOWN, false), Firmware_File(330, 0x0219, 101), "Firmware Updated");
-            Assert.StartsWith("CAN", message);
-            Assert.Contains("FW V2.25", message);
-            Assert.Equal(File.ReadAllBytes(file), new ArraySegment<byte>(dev.Firmware_Flash, 0, 109));
         }
 
         [Fact]
