@@ -1,7 +1,7 @@
 // Stand-in for a Valralio device (SDM display/logger): it plays the device at the other end of the
 // program's USB (through the FTDI stand-in), Ethernet and WiFi links. It listens on 127.0.0.1,
 // answers DeviceFrame requests, keeps a configuration memory (persisted to a file), a clock, an
-// engine log, a media flash, streams realtime data and CAN/RS232/LIN/GPS messages while a stream
+// engine log, a media flash, streams realtime data and CAN messages while a stream
 // mode is on, records the CAN messages it is asked to transmit, and returns a screen image.
 // Start it with Program (command line) or in-process with new DeviceServer(...).Start().
 using System;
@@ -271,8 +271,8 @@ namespace DeviceStandIn
         /// <summary>
         /// One answer to STREAM_POLL: stream mode byte, then what became due since the last poll
         /// (one packet every 10 ms): realtime data = offset u16 + 16 bytes of the 64-byte data
-        /// buffer (Data_Words, or running values); CAN/RS232/LIN = 18-byte messages (bus, id u32, dlc, 8 bytes, time ms u32);
-        /// GPS = one UBX message. Nothing due, or no stream: an empty answer.
+        /// buffer (Data_Words, or running values); CAN = 18-byte messages (bus, id u32, dlc, 8 bytes, time ms u32).
+        /// Nothing due, or no stream: an empty answer.
         /// </summary>
         byte[] Stream_Packet()
         {
@@ -285,7 +285,6 @@ namespace DeviceStandIn
             switch (stream_mode)
             {
                 case 1:
-                case 7:
                     {
                         int offset = (int)(stream_sent % 4) * 16;
                         a.Add((byte)offset); a.Add((byte)(offset >> 8));
@@ -297,28 +296,12 @@ namespace DeviceStandIn
                         stream_sent++;
                         break;
                     }
-                case 6:
-                    {
-                        if (due / 10 <= stream_sent / 10) return null;     // one fix every 100 ms
-                        byte[] pl = new byte[8];
-                        DeviceFrame.Put_UInt32(pl, 0, (uint)(Now().TimeOfDay.TotalMilliseconds));
-                        DeviceFrame.Put_UInt32(pl, 4, (uint)stream_sent);
-                        byte[] ubx = new byte[pl.Length + 6];
-                        ubx[0] = 0x01; ubx[1] = 0x07; ubx[2] = (byte)pl.Length;
-                        Array.Copy(pl, 0, ubx, 4, pl.Length);
-                        byte ck_a = 0, ck_b = 0;
-                        for (int i = 0; i < ubx.Length - 2; i++) { ck_a += ubx[i]; ck_b += ck_a; }
-                        ubx[ubx.Length - 2] = ck_a; ubx[ubx.Length - 1] = ck_b;
-                        a.AddRange(ubx);
-                        stream_sent = due;
-                        break;
-                    }
                 default:
                     while (stream_sent < due)
                     {
                         byte[] m = new byte[18];
                         m[0] = (byte)(stream_mode == 3 ? 1 : 0);
-                        uint id = stream_mode == 4 ? 0u : stream_mode == 5 ? (uint)(stream_sent % 64) : 0x100u + (uint)(stream_sent % 4);
+                        uint id = 0x100u + (uint)(stream_sent % 4);
                         DeviceFrame.Put_UInt32(m, 1, id);
                         m[5] = 8;
                         DeviceFrame.Put_UInt32(m, 6, (uint)stream_sent);
