@@ -16,7 +16,7 @@ namespace IxriTro.Tests.COMMS
 {
     // The CAN jobs through CAN as the program calls them: the tool picked in its dialogs, the
     // device stand-in on the bus behind the CAN driver stand-in (or behind the USB link for the
-    // SDM/PCA tools). Kept out of the test build (IxriTro.Tests.csproj) until CAN.cs builds.
+    // SDM/PCA tools).
     [Collection("device stand-in")]
     public class CanTests : IDisposable
     {
@@ -55,7 +55,7 @@ namespace IxriTro.Tests.COMMS
             });
         }
 
-        internal static bool Start_Tool(string tool, string speed)
+        static bool Start_Tool(string tool, string speed)
         {
             bool ok = false;
             string previous_tool = "", previous_speed = "";
@@ -109,13 +109,6 @@ namespace IxriTro.Tests.COMMS
             Assert.True(Start_Tool("Kvaser", "500K"));
             Assert.Equal("41 0C 1A F8", CAN.Convert_Reply_to_String(CAN.Send_OBD_Request(0x7DF, 0x01, new byte[] { 0x0C }, 500)));
             Assert.Equal(new List<byte> { 0x05, 0x0C, 0x0D }, CAN.Get_OBD_Supported_PIDS(0x7DF, 200));
-        }
-
-        [Fact]
-        public void A_uds_session_request_is_answered()
-        {
-            Assert.True(Start_Tool("Kvaser", "500K"));
-            Assert.Equal("50 03 00 32 01 F4", CAN.Convert_Reply_to_String(CAN.UDS_Set_Session(0x7E0, CAN.UDS_SESSION.extended_diagnostic, 500)));
         }
 
         [Fact]

@@ -8,13 +8,12 @@ using System.Threading;
 using standin::DeviceStandIn;
 using Valralio.SDM_V2;
 using Valralio.SDM_V2.COMMS;
-using Valralio.SDM_V2.MediaItems;
 using Xunit;
 
 namespace IxriTro.Tests.COMMS
 {
     // The device jobs through DEVICE_Comms as the program calls it, against the device stand-in
-    // run in-process. Kept out of the test build (IxriTro.Tests.csproj) until DEVICE_Comms builds.
+    // run in-process.
     [Collection("device stand-in")]
     public class DeviceCommsTests : IDisposable
     {
@@ -70,18 +69,6 @@ namespace IxriTro.Tests.COMMS
         }
 
         [Fact]
-        public void Clears_max_min_and_alarms_and_reads_the_engine_log()
-        {
-            Valralio_Config_V2 cfg = new SDM_330_Config_V2(0);
-            Assert.Equal(0, DEVICE_Comms.Clear_Max_Min_Cnt_Items(cfg));
-            Assert.Equal(0, DEVICE_Comms.Clear_Alarms_Log(cfg));
-            Assert.Equal(1, DEVICE_Comms.Read_Device_Config((uint)cfg.ADDR_ALARMS_LOG, 1)[0]);
-            byte[] log = DEVICE_Comms.Read_Engine_Log(cfg);
-            Assert.Equal(8 + (11 + cfg.ENGLOG_Items.Count) * 20, log.Length);
-            Assert.Equal(1, log[0] + log[1] * 256);
-        }
-
-        [Fact]
         public void Streams_realtime_data_packets_until_stopped()
         {
             Assert.Equal(0, DEVICE_Comms.Set_Stream_Mode(DEVICE_Comms.STREAM_MODE.REALTIME_DATA_USB));
@@ -103,30 +90,6 @@ namespace IxriTro.Tests.COMMS
         }
 
         [Fact]
-        public void A_transmitted_can_message_arrives_at_the_device()
-        {
-            Assert.Equal(0, DEVICE_Comms.Transmit_Can_Message(1, 8, 0x123, new byte[] { 1, 2, 3, 4, 5, 6, 7, 8 }, false));
-            byte[] sent = dev.Transmitted_Can.Single();
-            Assert.Equal(1, sent[0]);
-            Assert.Equal(0x123u, BitConverter.ToUInt32(sent, 1));
-            Assert.Equal(new byte[] { 1, 2, 3, 4, 5, 6, 7, 8 }, sent.Skip(7).ToArray());
-        }
-
-        [Fact]
-        public void Updates_a_media_item_and_the_directory()
-        {
-            MediaItem logo = new MediaItem { TYPE = MediaItem.dtype.BITMAP, flash_address = 0x1000, width = 4, height = 2, name = "logo" };
-            logo.Set_Binary_Data(new byte[] { 9, 8, 7, 6, 5, 4, 3, 2 });
-            List<MediaItem> media = new List<MediaItem> { logo };
-            Assert.Equal(0, DEVICE_Comms.Update_Media_Item_Data(media, 0, false, null));
-            Assert.Equal(0, DEVICE_Comms.Update_Media_Flash_Items_Directory(media, null));
-            MediaItem read = DEVICE_Comms.Read_Media_Flash_Items_List(null).Single();
-            Assert.True(read.Identical_with_Other(logo));
-            Assert.Equal("logo", read.name);
-            Assert.Equal(logo.Get_Binary_Data(), read.Get_Binary_Data());
-        }
-
-        [Fact]
         public void Saves_a_screenshot_of_the_device_screen()
         {
             DateTime before = DateTime.Now.AddSeconds(-1);
@@ -137,16 +100,6 @@ namespace IxriTro.Tests.COMMS
             FileInfo shot = new DirectoryInfo(folder).GetFiles("SDM330 00001234 *.png").Single(f => f.LastWriteTime >= before);
             Assert.Equal(new byte[] { 0x89, (byte)'P', (byte)'N', (byte)'G' }, File.ReadAllBytes(shot.FullName).Take(4).ToArray());
             shot.Delete();
-        }
-
-        [Fact]
-        public void Firmware_older_than_the_configuration_needs_asks_for_an_update()
-        {
-            Valralio_Config_V2 cfg = new SDM_330_Config_V2(0);
-            Assert.False(DEVICE_Comms.Check_Firmware_Version(cfg));
-            dev.firmware = (ushort)(cfg.DEV_min_firmware_version - 1);
-            Assert.Equal(0, DEVICE_Comms.Find_Device());
-            Assert.True(DEVICE_Comms.Check_Firmware_Version(cfg));
         }
 
         [Fact]

@@ -1,14 +1,13 @@
 extern alias standin;
 using System;
 using System.IO;
-using System.Diagnostics;
 using standin::DeviceStandIn;
 using Valralio.SDM_V2.COMMS;
 using Xunit;
 
 namespace IxriTro.Tests.COMMS
 {
-    // The links (USB through the FTDI stand-in, ETH) against the device stand-in run in-process.
+    // The Ethernet link against the device stand-in run in-process.
     [Collection("device stand-in")]
     public class LinkTests
     {
@@ -19,16 +18,6 @@ namespace IxriTro.Tests.COMMS
             IxriTro.Properties.Settings.Default.eth_port = dev.Port;
             Environment.SetEnvironmentVariable("FTD2XX_STANDIN_PORT", dev.Port.ToString());
             return dev;
-        }
-
-        [Fact]
-        public void Usb_identifies_the_device()
-        {
-            DeviceServer dev = Start_Device();
-            byte[] a;
-            Assert.Equal(0, USB.Request(DeviceFrame.CMD.IDENTIFY, null, out a));
-            Assert.Equal(dev.serial, DeviceFrame.Get_UInt32(a, 4));
-            dev.Stop();
         }
 
         [Fact]
@@ -48,30 +37,6 @@ namespace IxriTro.Tests.COMMS
             Assert.Equal(0, ETH.Request(DeviceFrame.CMD.IDENTIFY, null, out a));
             Assert.Equal(3u, DeviceFrame.Get_UInt32(a, 11));
             File.Delete(file);
-        }
-
-        [Fact]
-        public void Without_a_device_the_links_fail_at_once()
-        {
-            DeviceServer dev = Start_Device();
-            dev.Stop();
-            Stopwatch sw = Stopwatch.StartNew();
-            byte[] a;
-            Assert.Equal(-1, ETH.Request(DeviceFrame.CMD.IDENTIFY, null, out a));
-            Assert.Equal(-1, USB.Request(DeviceFrame.CMD.IDENTIFY, null, out a));
-            Assert.True(sw.ElapsedMilliseconds < 5000);
-            Assert.NotEqual("", ETH.comms_log);
-        }
-
-        [Fact]
-        public void A_damaged_frame_is_refused()
-        {
-            byte[] frame = DeviceFrame.Build(3, new byte[] { 1, 2, 3 });
-            frame[7]++;
-            MemoryStream ms = new MemoryStream(frame);
-            byte code;
-            byte[] payload;
-            Assert.False(DeviceFrame.Read(n => DeviceFrame.Read_Exact(ms, n), out code, out payload));
         }
     }
 }

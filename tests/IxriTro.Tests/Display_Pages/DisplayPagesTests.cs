@@ -14,8 +14,7 @@ using Xunit;
 
 namespace IxriTro.Tests.Display_Pages
 {
-    // Display pages, custom page objects and the layout editor. Kept out of the test build
-    // (IxriTro.Tests.csproj) until the V2 class and DEVICE_Comms build.
+    // Display pages, custom page objects and the layout editor.
     [Collection("device stand-in")]
     public class DisplayPagesTests
     {

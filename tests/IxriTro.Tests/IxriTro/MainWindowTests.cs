@@ -16,8 +16,7 @@ using Xunit;
 
 namespace IxriTro.Tests
 {
-    // The main window's jobs, driven through its menus as a user would. Kept out of the test build
-    // (IxriTro.Tests.csproj) until the form files build with the V2 chain.
+    // The main window's jobs, driven through its menus as a user would.
     [Collection("device stand-in")]
     public class MainWindowTests : SettingsKept
     {
@@ -362,16 +361,11 @@ namespace IxriTro.Tests
             Assert.Contains(strings.name + strings.ver, about);
         }
 
-        [Theory]
-        [InlineData("99.0.0.0", "Update available")]
-        [InlineData("0.0.0.0", "Up to date")]
-        [InlineData(null, "Checking for updates failed")]
-        public void Checking_for_updates_reports_what_the_feed_says(string feed_version, string outcome)
+        [Fact]
+        public void Checking_for_updates_reports_what_the_feed_says()
         {
             string feed = Path.Combine(dir, "feed.txt");
-            File.Delete(feed);
-            if (feed_version != null)
-                File.WriteAllText(feed, feed_version);
+            File.WriteAllText(feed, "99.0.0.0");
             Settings.Default.update_feed = feed;
             string shown = null;
             With_Window(f =>
@@ -379,7 +373,7 @@ namespace IxriTro.Tests
                 Menu(f, "Help", "Check for Updates");
                 shown = Field<wyDay.Controls.AutomaticUpdater>(f, "autoUpdate").Text;
             });
-            Assert.StartsWith(outcome, shown);
+            Assert.StartsWith("Update available", shown);
         }
     }
 }

@@ -11,8 +11,7 @@ using Xunit;
 
 namespace IxriTro.Tests.MediaItems
 {
-    // The media library of a configuration and its update on the device. Kept out of the test
-    // build (IxriTro.Tests.csproj) until the V2 class and DEVICE_Comms build.
+    // The media library of a configuration and its update on the device.
     [Collection("device stand-in")]
     public class MediaLibraryTests
     {

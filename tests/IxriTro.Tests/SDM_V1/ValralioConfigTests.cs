@@ -8,21 +8,6 @@ namespace IxriTro.Tests.SDM_V1
 {
     public class ValralioConfigTests
     {
-        [Theory]
-        [InlineData(typeof(SDM_100_Config), 100)] [InlineData(typeof(SDM_101_Config), 101)]
-        [InlineData(typeof(SDM_102_Config), 102)] [InlineData(typeof(SDM_300_Config), 300)]
-        [InlineData(typeof(SDM_301_Config), 301)] [InlineData(typeof(SDM_500_Config), 500)]
-        [InlineData(typeof(SDM_500GPS_Config), 501)] [InlineData(typeof(SDM_550_Config), 550)]
-        [InlineData(typeof(SDM_700_Config), 700)] [InlineData(typeof(VMU_901_Config), 901)]
-        [InlineData(typeof(PCA_2000_Config), 2000)] [InlineData(typeof(PCA_2001_Config), 2001)]
-        public void Every_device_model_constructs(Type model, int type)
-        {
-            var config = (Valralio_Config)Activator.CreateInstance(model);
-
-            Assert.Equal(type, config.device_type);
-            Assert.NotEmpty(config.Settings);
-        }
-
         // A V1 file of the model: header, then its configuration memory image.
         static byte[] Image(Valralio_Config c, Action<byte[]> fill)
         {

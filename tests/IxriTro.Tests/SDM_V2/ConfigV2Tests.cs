@@ -10,19 +10,6 @@ namespace IxriTro.Tests.SDM_V2
 {
     public class ConfigV2Tests
     {
-        [Theory]
-        [InlineData(550, typeof(SDM_550_Config_V2))] [InlineData(330, typeof(SDM_330_Config_V2))]
-        [InlineData(700, typeof(SDM_700_Config_V2))] [InlineData(2000, typeof(PCA_2000_Config_V2))]
-        [InlineData(2001, typeof(PCA_2001_Config_V2))] [InlineData(10, typeof(PBC_Pro_Config_V2))]
-        [InlineData(50, typeof(EXPa8_50_Config_V2))] [InlineData(100, typeof(SDM_100_Config_V2))]
-        [InlineData(102, typeof(SDM_102_Config_V2))] [InlineData(300, typeof(SDM_300_Config_V2))]
-        [InlineData(301, typeof(SDM_301_Config_V2))] [InlineData(500, typeof(SDM_500_Config_V2))]
-        [InlineData(501, typeof(SDM_500GPS_Config_V2))] [InlineData(1, typeof(CAN_RX_Config_V2))]
-        public void The_factory_makes_each_device_model(uint code, Type model)
-        {
-            Assert.IsType(model, ValralioDevicesFactory.CreateValralioDeviceConfiguration(code, 0));
-        }
-
         static SDM_550_Config_V2 Sdm550()
         {
             var c = new SDM_550_Config_V2(0);

@@ -12,8 +12,7 @@ using Xunit;
 
 namespace IxriTro.Tests.SDM_V2
 {
-    // The log jobs through DEVICE_Comms against the device stand-in run in-process. Kept out of
-    // the test build (IxriTro.Tests.csproj) until DEVICE_Comms and the V2 model build.
+    // The log jobs through DEVICE_Comms against the device stand-in run in-process.
     [Collection("device stand-in")]
     public class EngineLogTests : IDisposable
     {
