@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Data;
 using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
@@ -52,11 +53,60 @@ namespace IxriTro
             Data_Settings_Tree_List_Show_Valralio_Config();
         }
 
-        /// <summary>Title and device status show where the configuration came from.</summary>
+        /// <summary>
+        /// Title and device status show where the configuration came from. The status table on the
+        /// General tab gets a leaf for each item the device has (under a parent for each bus), and
+        /// TreeListOperationPopulateRecursive fills in the configuration's summary (DATA1), the
+        /// compared configuration's (DATA2) and the marks.
+        /// </summary>
         private void Update_Data_File_Status_Table()
         {
             Update_Window_Title();
             Update_CAN_Status();
+            Valralio_Config_V2 cfg = Valralio_Config as Valralio_Config_V2;
+            DataTable rows = new DataTable();
+            foreach (string field in new[] { "ID", "ParentID", "NAME", "DATA1", "DATA2" })
+                rows.Columns.Add(field);
+            rows.Columns.Add("CHANGED", typeof(bool));
+            rows.Columns.Add("DIFFERENT", typeof(bool));
+            if (cfg != null)
+            {
+                Add_Status_Rows(rows, null, ("Buffers", cfg.DEV_data_buffer_size > 0), ("Flags", cfg.DEV_flag_buffer_size > 0), ("CAN_Frames", cfg.DEV_notes));
+                for (int bus = 0; bus < Math.Min(2, cfg.CAN_Buses.Count); bus++)
+                    Add_Status_Rows(rows, "CAN_Bus_" + bus, ("CAN_Devices", true), ("Hardware", true), ("CAN_Tx_Frames", cfg.DEV_max_can_tx_msgs > 0), ("CAN_Rx_Frames", true));
+                if (cfg.RS232_Buses.Count > 0)
+                    Add_Status_Rows(rows, "RS232_Bus_0", ("Hardware", true), ("CAN_Rx_Frames", true));
+                if (cfg.LIN_Buses.Count > 0)
+                    Add_Status_Rows(rows, "LIN_Bus_0", ("Hardware", true), ("CAN_Rx_Frames", true));
+                Add_Status_Rows(rows, "Configuration", ("Land_Classification", cfg.AN_Inputs.Count > 0), ("Tilt_Classification", cfg.DI_Inputs.Count > 0),
+                    ("Frequency_Inputs", cfg.FREQ_Inputs.Count > 0), ("Output_Configuration", cfg.AUX_Outputs.Count > 0), ("LED_Outputs", cfg.LED_Outputs.Count > 0),
+                    ("Internal_Timers", cfg.INT_Channels.Count > 0), ("USER_Bitfields", true), ("USER_Counters", true),
+                    ("PRESERVED_Channels", cfg.DEV_max_preserved_channels > 0), ("MATH_Channels", true), ("MATH_2D_Tables", true),
+                    ("MATH_3D_Tables", true), ("FLAGS_User", true), ("Tx_Frames", true), ("Tracks", cfg.DEV_has_gps_lap_timing));
+            }
+            treeList_Data_File_Status.DataSource = rows;
+            treeList_Data_File_Status.NodesIterator.DoOperation(new TreeListOperationPopulateRecursive(cfg));
+            foreach (DevExpress.XtraTreeList.Columns.TreeListColumn column in treeList_Data_File_Status.Columns)
+                column.BestFit();
+        }
+
+        /// <summary>
+        /// Adds a row for each leaf the device has, under a new parent row when parent is named
+        /// (and some leaf is added).
+        /// </summary>
+        static void Add_Status_Rows(DataTable rows, string parent, params (string name, bool has)[] leaves)
+        {
+            string parent_id = "";
+            if (parent != null)
+            {
+                if (!Array.Exists(leaves, leaf => leaf.has))
+                    return;
+                parent_id = rows.Rows.Count.ToString();
+                rows.Rows.Add(parent_id, "", parent);
+            }
+            foreach (var leaf in leaves)
+                if (leaf.has)
+                    rows.Rows.Add(rows.Rows.Count.ToString(), parent_id, leaf.name);
         }
 
         /// <summary>Display pages and link options of the loaded configuration.</summary>
@@ -89,6 +139,7 @@ namespace IxriTro
             Visual_Configuration.Clear_Filter();
             Visual_Configuration.tree.DataSource = null;
             Visual_Configuration.tree.ClearNodes();
+            treeList_Data_File_Status.DataSource = null;
             edit_list.Null_DataList();
             page_preview.Image = null;
             page_hotspots = new List<Rectangle>();

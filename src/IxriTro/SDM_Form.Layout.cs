@@ -130,6 +130,7 @@ namespace IxriTro
         private DevExpress.XtraLayout.LayoutControlGroup layoutGroup_Streams;
         private DevExpress.XtraLayout.LayoutControl layoutControl_General;
         private DevExpress.XtraLayout.LayoutControlGroup layoutGroup_General;
+        private DevExpress.XtraTreeList.TreeList treeList_Data_File_Status;
         private DevExpress.XtraLayout.LayoutControlItem layoutItem_Realtime_Channels;
         private DevExpress.XtraLayout.LayoutControlItem layoutItem_CAN1_Stream;
         private DevExpress.XtraLayout.LayoutControlItem layoutItem_CAN2_Stream;
@@ -288,6 +289,7 @@ namespace IxriTro
             this.layoutGroup_Streams = new DevExpress.XtraLayout.LayoutControlGroup();
             this.layoutControl_General = new DevExpress.XtraLayout.LayoutControl();
             this.layoutGroup_General = new DevExpress.XtraLayout.LayoutControlGroup();
+            this.treeList_Data_File_Status = new DevExpress.XtraTreeList.TreeList();
             this.layoutItem_Realtime_Channels = new DevExpress.XtraLayout.LayoutControlItem();
             this.layoutItem_CAN1_Stream = new DevExpress.XtraLayout.LayoutControlItem();
             this.layoutItem_CAN2_Stream = new DevExpress.XtraLayout.LayoutControlItem();
@@ -471,7 +473,7 @@ namespace IxriTro
             this.xtraTabPage_Realtime.Text = "Realtime";
             this.progress.Text = "Updates";
             //
-            // General: firmware and log download
+            // General: firmware and log download, and the configuration status table
             //
             this.layoutItem_Upgrade_GPS.Control = this.Upgrade_GPS;
             this.layoutItem_Upgrade_GPS.Location = new System.Drawing.Point(0, 0);
@@ -499,6 +501,10 @@ namespace IxriTro
             this.Label_Usb_Download_Log.Click += new System.EventHandler(this.Label_Usb_Download_Log_Click);
             this.layoutControl_General.Dock = System.Windows.Forms.DockStyle.Left;
             this.layoutControl_General.Width = 260;
+            this.treeList_Data_File_Status.Dock = System.Windows.Forms.DockStyle.Fill;
+            foreach (string field in new[] { "NAME", "DATA1", "DATA2", "CHANGED", "DIFFERENT" })
+                this.treeList_Data_File_Status.Columns.Add(new DevExpress.XtraTreeList.Columns.TreeListColumn { FieldName = field });
+            this.xtraTabPage_General.Controls.Add(this.treeList_Data_File_Status);
             this.xtraTabPage_General.Controls.Add(this.layoutControl_General);
             //
             // Config: the configuration tree

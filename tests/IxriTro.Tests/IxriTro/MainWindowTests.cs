@@ -205,6 +205,37 @@ namespace IxriTro.Tests
         }
 
         [Fact]
+        public void The_status_table_shows_the_loaded_configuration_and_beside_it_the_compared_one()
+        {
+            Valralio_Config_V2 cfg = (Valralio_Config_V2)ValralioDevicesFactory.CreateValralioDeviceConfiguration(330, 0);
+            cfg.MATH_Channels.Add(new MATH_Channel(cfg) { label = "CALC" });
+            string path = Path.Combine(dir, "status.esav");
+            Assert.Equal(0, Valralio_Config_V2.Save_Encrypted_Configuration_To_File(cfg, path, out _));
+            Valralio_Config_V2 other = (Valralio_Config_V2)ValralioDevicesFactory.CreateValralioDeviceConfiguration(330, 0);
+            ((CAN_Protocol)other.CAN_Buses[0]).tx_list.Add(new CAN_TX_Message(other) { can_id = 0x321 });
+            string other_path = Path.Combine(dir, "status_compare.esav");
+            Assert.Equal(0, Valralio_Config_V2.Save_Encrypted_Configuration_To_File(other, other_path, out _));
+            With_Window(f =>
+            {
+                var table = Field<DevExpress.XtraTreeList.TreeList>(f, "treeList_Data_File_Status");
+                Func<string, string, DevExpress.XtraTreeList.Nodes.TreeListNode> leaf = (parent, name) =>
+                    table.Nodes.First(n => (string)n.GetValue("NAME") == parent).Nodes.First(n => (string)n.GetValue("NAME") == name);
+                Load(f, path);
+                Assert.Equal(new object[] { "1 of 1 used", "", false }, new[] { "DATA1", "DATA2", "DIFFERENT" }.Select(leaf("Configuration", "MATH_Channels").GetValue));
+
+                Sta.When_Shown("Open configuration from ...", d => Sta.Click(d, "Desktop"));
+                Sta.When_Shown("Select configuration file to load ...", d =>
+                {
+                    All<ComboBox>(d).First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = other_path;
+                    Sta.Click(d, "Open");
+                });
+                Menu(f, "Config", Field<BarButtonItem>(f, "barConfigAddToCompare").Caption);
+                Assert.Equal(new object[] { "1 of 1 used", "0 of 0 used", true }, new[] { "DATA1", "DATA2", "DIFFERENT" }.Select(leaf("Configuration", "MATH_Channels").GetValue));
+                Assert.Equal(new object[] { "", "321" }, new[] { "DATA1", "DATA2" }.Select(leaf("CAN_Bus_0", "CAN_Tx_Frames").GetValue));
+            });
+        }
+
+        [Fact]
         public void Export_xml_writes_the_configuration_to_an_xml_file()
         {
             string xml = Path.Combine(dir, "export.xml");
