@@ -136,6 +136,7 @@ namespace IxriTro
         private DevExpress.XtraLayout.LayoutControlGroup layoutGroup_Streams;
         private DevExpress.XtraLayout.LayoutControl layoutControl_General;
         private DevExpress.XtraLayout.LayoutControlGroup layoutGroup_General;
+        private DevExpress.XtraTreeList.TreeList treeList_Data_File_Status;
         private DevExpress.XtraLayout.LayoutControlItem layoutItem_Realtime_Channels;
         private DevExpress.XtraLayout.LayoutControlItem layoutItem_CAN1_Stream;
         private DevExpress.XtraLayout.LayoutControlItem layoutItem_CAN2_Stream;
@@ -300,6 +301,7 @@ namespace IxriTro
             this.layoutGroup_Streams = new DevExpress.XtraLayout.LayoutControlGroup();
             this.layoutControl_General = new DevExpress.XtraLayout.LayoutControl();
             this.layoutGroup_General = new DevExpress.XtraLayout.LayoutControlGroup();
+            this.treeList_Data_File_Status = new DevExpress.XtraTreeList.TreeList();
             this.layoutItem_Realtime_Channels = new DevExpress.XtraLayout.LayoutControlItem();
             this.layoutItem_CAN1_Stream = new DevExpress.XtraLayout.LayoutControlItem();
             this.layoutItem_CAN2_Stream = new DevExpress.XtraLayout.LayoutControlItem();
@@ -336,7 +338,6 @@ namespace IxriTro
             this.barButtonItem_Save_as_XML.Caption = "Export XML";
             this.barButtonItem_Save_as_XML.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem_Save_as_XML_ItemClick);
             this.barButtonItem_Import_XML.Caption = "Import XML";
-            this.barButtonItem_Import_XML.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem_Import_XML_ItemClick);
             this.barFileClose.Caption = "Close";
             this.barFileClose.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barFileClose_Event);
             this.ep.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] { new DevExpress.XtraBars.LinkPersistInfo(this.barFileLoadFile), new DevExpress.XtraBars.LinkPersistInfo(this.barFileSaveToFavorites), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem_Save_as_XML, true), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem_Import_XML), new DevExpress.XtraBars.LinkPersistInfo(this.barFileClose, true) });
@@ -496,7 +497,7 @@ namespace IxriTro
             this.xtraTabPage_Realtime.Text = "Realtime";
             this.progress.Text = "Updates";
             //
-            // General: firmware and log download
+            // General: firmware and log download, and the configuration status table
             //
             this.layoutItem_Upgrade_GPS.Control = this.Upgrade_GPS;
             this.layoutItem_Upgrade_GPS.Location = new System.Drawing.Point(0, 0);
@@ -524,6 +525,10 @@ namespace IxriTro
             this.Label_Usb_Download_Log.Click += new System.EventHandler(this.Label_Usb_Download_Log_Click);
             this.layoutControl_General.Dock = System.Windows.Forms.DockStyle.Left;
             this.layoutControl_General.Width = 260;
+            this.treeList_Data_File_Status.Dock = System.Windows.Forms.DockStyle.Fill;
+            foreach (string field in new[] { "NAME", "DATA1", "DATA2", "CHANGED", "DIFFERENT" })
+                this.treeList_Data_File_Status.Columns.Add(new DevExpress.XtraTreeList.Columns.TreeListColumn { FieldName = field });
+            this.xtraTabPage_General.Controls.Add(this.treeList_Data_File_Status);
             this.xtraTabPage_General.Controls.Add(this.layoutControl_General);
             //
             // Config: the configuration tree

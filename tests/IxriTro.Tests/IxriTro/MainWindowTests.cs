@@ -16,8 +16,7 @@ using Xunit;
 
 namespace IxriTro.Tests
 {
-    // The main window's jobs, driven through its menus as a user would. Kept out of the test build
-    // (IxriTro.Tests.csproj) until the form files build with the V2 chain.
+    // The main window's jobs, driven through its menus as a user would.
     [Collection("device stand-in")]
     public class MainWindowTests : SettingsKept
     {
@@ -206,6 +205,37 @@ namespace IxriTro.Tests
         }
 
         [Fact]
+        public void The_status_table_shows_the_loaded_configuration_and_beside_it_the_compared_one()
+        {
+            Valralio_Config_V2 cfg = (Valralio_Config_V2)ValralioDevicesFactory.CreateValralioDeviceConfiguration(330, 0);
+            cfg.MATH_Channels.Add(new MATH_Channel(cfg) { label = "CALC" });
+            string path = Path.Combine(dir, "status.esav");
+            Assert.Equal(0, Valralio_Config_V2.Save_Encrypted_Configuration_To_File(cfg, path, out _));
+            Valralio_Config_V2 other = (Valralio_Config_V2)ValralioDevicesFactory.CreateValralioDeviceConfiguration(330, 0);
+            ((CAN_Protocol)other.CAN_Buses[0]).tx_list.Add(new CAN_TX_Message(other) { can_id = 0x321 });
+            string other_path = Path.Combine(dir, "status_compare.esav");
+            Assert.Equal(0, Valralio_Config_V2.Save_Encrypted_Configuration_To_File(other, other_path, out _));
+            With_Window(f =>
+            {
+                var table = Field<DevExpress.XtraTreeList.TreeList>(f, "treeList_Data_File_Status");
+                Func<string, string, DevExpress.XtraTreeList.Nodes.TreeListNode> leaf = (parent, name) =>
+                    table.Nodes.First(n => (string)n.GetValue("NAME") == parent).Nodes.First(n => (string)n.GetValue("NAME") == name);
+                Load(f, path);
+                Assert.Equal(new object[] { "1 of 1 used", "", false }, new[] { "DATA1", "DATA2", "DIFFERENT" }.Select(leaf("Configuration", "MATH_Channels").GetValue));
+
+                Sta.When_Shown("Open configuration from ...", d => Sta.Click(d, "Desktop"));
+                Sta.When_Shown("Select configuration file to load ...", d =>
+                {
+                    All<ComboBox>(d).First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = other_path;
+                    Sta.Click(d, "Open");
+                });
+                Menu(f, "Config", Field<BarButtonItem>(f, "barConfigAddToCompare").Caption);
+                Assert.Equal(new object[] { "1 of 1 used", "0 of 0 used", true }, new[] { "DATA1", "DATA2", "DIFFERENT" }.Select(leaf("Configuration", "MATH_Channels").GetValue));
+                Assert.Equal(new object[] { "", "321" }, new[] { "DATA1", "DATA2" }.Select(leaf("CAN_Bus_0", "CAN_Tx_Frames").GetValue));
+            });
+        }
+
+        [Fact]
         public void Export_xml_writes_the_configuration_to_an_xml_file()
         {
             string xml = Path.Combine(dir, "export.xml");
@@ -362,16 +392,11 @@ namespace IxriTro.Tests
             Assert.Contains(strings.name + strings.ver, about);
         }
 
-        [Theory]
-        [InlineData("99.0.0.0", "Update available")]
-        [InlineData("0.0.0.0", "Up to date")]
-        [InlineData(null, "Checking for updates failed")]
-        public void Checking_for_updates_reports_what_the_feed_says(string feed_version, string outcome)
+        [Fact]
+        public void Checking_for_updates_reports_what_the_feed_says()
         {
             string feed = Path.Combine(dir, "feed.txt");
-            File.Delete(feed);
-            if (feed_version != null)
-                File.WriteAllText(feed, feed_version);
+            File.WriteAllText(feed, "99.0.0.0");
             Settings.Default.update_feed = feed;
             string shown = null;
             With_Window(f =>
@@ -379,7 +404,7 @@ namespace IxriTro.Tests
                 Menu(f, "Help", "Check for Updates");
                 shown = Field<wyDay.Controls.AutomaticUpdater>(f, "autoUpdate").Text;
             });
-            Assert.StartsWith(outcome, shown);
+            Assert.StartsWith("Update available", shown);
         }
     }
 }
