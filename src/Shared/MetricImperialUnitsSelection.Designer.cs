@@ -249,7 +249,7 @@ namespace Valralio.Shared
          labelControl1.Size = new System.Drawing.Size(100, 22);
          labelControl1.StyleController = layoutControl1;
          labelControl1.TabIndex = 30;
-         labelControl1.Text = "Air/Fuel Ratio:";
+         labelControl1.Text = "Torque:";
          // 
          // labelControl2
          // 
@@ -291,7 +291,7 @@ namespace Valralio.Shared
          labelControl4.Size = new System.Drawing.Size(100, 22);
          labelControl4.StyleController = layoutControl1;
          labelControl4.TabIndex = 27;
-         labelControl4.Text = "Speed:";
+         labelControl4.Text = "Air/Fuel Ratio:";
          // 
          // labelControl5
          // 
@@ -305,7 +305,7 @@ namespace Valralio.Shared
          labelControl5.Size = new System.Drawing.Size(100, 22);
          labelControl5.StyleController = layoutControl1;
          labelControl5.TabIndex = 26;
-         labelControl5.Text = "Temperature:";
+         labelControl5.Text = "Speed:";
          // 
          // labelControl6
          // 
@@ -333,7 +333,7 @@ namespace Valralio.Shared
          labelControl7.Size = new System.Drawing.Size(100, 22);
          labelControl7.StyleController = layoutControl1;
          labelControl7.TabIndex = 24;
-         labelControl7.Text = "Torque:";
+         labelControl7.Text = "Temperature:";
          // 
          // checkButton13
          // 
