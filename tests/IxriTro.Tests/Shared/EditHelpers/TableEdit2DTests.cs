@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using DevExpress.XtraCharts;
 using DevExpress.XtraEditors;
 using IxriTro.Tests.Shared;
+using Valralio.SDM_V2.DataTypes;
 using Valralio.Shared.EditHelpers;
 using Xunit;
 
@@ -11,17 +12,10 @@ namespace IxriTro.Tests.Shared.EditHelpers
 {
     public class TableEdit2DTests
     {
-        public class Breakpoint
-        {
-            public int ID { get; set; }
-            public double? SRC { get; set; }
-            public double? Output { get; set; }
-        }
-
         [Fact]
         public void Source_is_kept_increasing_an_edited_value_reaches_the_list_and_the_chart_follows()
         {
-            List<object> table = new[] { 0.0, 10, 20, 15 }.Select((s, i) => (object)new Breakpoint { ID = i, SRC = s, Output = i + 1 }).ToList();
+            List<object> table = new[] { 0.0, 10, 20, 15 }.Select((s, i) => (object)new MATH_Table_2D.Breakpoint { ID = i, SRC = s, Output = i + 1 }).ToList();
             List<double> chart_outputs = null;
             Sta.Run(() =>
             {
@@ -39,7 +33,7 @@ namespace IxriTro.Tests.Shared.EditHelpers
                 });
                 form.ShowDialog();
             });
-            Breakpoint[] rows = table.Cast<Breakpoint>().ToArray();
+            MATH_Table_2D.Breakpoint[] rows = table.Cast<MATH_Table_2D.Breakpoint>().ToArray();
             Assert.Equal(new double?[] { 0, 10, 20, 20 }, rows.Select(r => r.SRC));
             Assert.Equal(new double?[] { 1, 7, 3, 3 }, rows.Select(r => r.Output));
             Assert.Equal(new double[] { 1, 7, 3, 3 }, chart_outputs);
