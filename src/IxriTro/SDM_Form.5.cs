@@ -137,7 +137,7 @@ namespace IxriTro
             selection.Set_Action_Button("Apply");
             form.Controls.Add(selection);
             form.ShowDialog();
-            if (selection.perform_button_action && Valralio_Config != null)
+            if (selection.perform_button_action && ((Valralio_Config_V2)Valralio_Config).device_id.type != Valralio_Config_V2.DEVICE_TYPE.UNKNOWN)
             {
                 Valralio_Config_V2.Apply_Display_Unit_Preferences_to_Config((Valralio_Config_V2)Valralio_Config, units_preferences);
                 ((Valralio_Config_V2)Valralio_Config).Update_DataConfigStatus(Visual_Configuration.tree);

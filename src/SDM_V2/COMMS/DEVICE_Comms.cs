@@ -402,11 +402,11 @@ namespace Valralio.SDM_V2.COMMS
 
         /// <summary>
         /// The engine log block: 8-byte header, 11 fixed items and the configured items, 20 bytes
-        /// each (as Engine_LogV2 decodes it); null when it cannot be read.
+        /// each (as Engine_LogV2 decodes it); null when it cannot be read or no device is found.
         /// </summary>
         public static byte[] Read_Engine_Log(Valralio_Config_V2 cfg)
         {
-            if (cfg == null || cfg.ADDR_ENGINE_LOG < 0)
+            if (cfg == null || cfg.ADDR_ENGINE_LOG < 0 || Find_Device(null, true, false) != 0)
                 return null;
             return Read_Device_Config((uint)cfg.ADDR_ENGINE_LOG, 8 + (11 + cfg.ENGLOG_Items.Count) * 20);
         }
@@ -591,12 +591,12 @@ namespace Valralio.SDM_V2.COMMS
 
         /// <summary>
         /// Saves the device's screen as "&lt;type&gt; &lt;serial&gt; &lt;date time&gt;.png" in the
-        /// user's Pictures folder (Documents when there is none).
+        /// user's Pictures folder (Documents when there is none); nothing when no device is found.
         /// </summary>
         public static void Save_Screenshot()
         {
             byte[] png;
-            if (Request(DeviceFrame.CMD.SCREENSHOT, null, out png) != 0 || png == null)
+            if (Find_Device(null, true, false) != 0 || Request(DeviceFrame.CMD.SCREENSHOT, null, out png) != 0 || png == null)
                 return;
             string folder = Environment.GetFolderPath(Environment.SpecialFolder.MyPictures);
             if (string.IsNullOrEmpty(folder) || Directory.Exists(folder) == false)

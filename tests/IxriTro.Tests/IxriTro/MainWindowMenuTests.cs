@@ -1,5 +1,6 @@
 extern alias standin;
 using System;
+using System.ComponentModel;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -9,6 +10,7 @@ using IxriTro.Tests.Shared;
 using standin::DeviceStandIn;
 using Valralio.SDM_V2;
 using Valralio.SDM_V2.DataTypes;
+using Valralio.Shared;
 using Valralio.Shared.EditHelpers;
 using Xunit;
 using static IxriTro.Tests.MainWindowTests;
@@ -62,13 +64,8 @@ namespace IxriTro.Tests
                 folder = Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments);
             Directory.CreateDirectory(folder);
             string[] before = Directory.GetFiles(folder, "SDM330 00001234 *.png");
-            With_Device_Window(new DeviceServer(), f =>
-            {
-                // Writing the configuration finds the device the screenshot is asked of.
-                Sta.When_Shown("Media Library Mismatch", d => Sta.Click(d, "Leave Device unchanged"));
-                Menu(f, "Device", "Write Configuration");
-                Menu(f, "Device", "Save Screenshot");
-            });
+            // No read or write has found the device before: the screenshot finds it itself.
+            With_Device_Window(new DeviceServer(), f => Menu(f, "Device", "Save Screenshot"));
             string shot = Assert.Single(Directory.GetFiles(folder, "SDM330 00001234 *.png").Except(before));
             byte[] png = File.ReadAllBytes(shot);
             File.Delete(shot);
@@ -94,13 +91,9 @@ namespace IxriTro.Tests
             string[] last = null;
             With_Device_Window(dev, f =>
             {
-                // No editor adds engine log items: the configuration written to the device carries
-                // one, and the configuration read back from it has it.
+                // No editor adds engine log items; no read or write has found the device before.
                 Valralio_Config_V2 cfg = Config(f);
                 cfg.ENGLOG_Items.Add(new ENGINE_LOG_Item(cfg) { item_type = ENGINE_LOG_Item.ENGINE_LOG_ITEM_TYPE.count, label = "Trips" });
-                Sta.When_Shown("Media Library Mismatch", d => Sta.Click(d, "Leave Device unchanged"));
-                Menu(f, "Device", "Write Configuration");
-                Menu(f, "Device", "Read Configuration");
                 dev.Set_Engine_Log_Item(11, 4, trip);
                 Sta.When_Shown("Engine Log", d =>
                 {
@@ -119,10 +112,15 @@ namespace IxriTro.Tests
             new[] { node }.Concat(node.Nodes.Cast<TreeNode>().SelectMany(Descendants));
 
         [Fact]
-        public void Display_units_set_to_psi_show_a_pressure_channel_in_psi_and_mark_the_configuration_changed()
+        public void Display_units_set_to_psi_change_nothing_before_a_load_and_then_show_a_pressure_channel_in_psi()
         {
             With_Window(f =>
             {
+                Valralio_Config_V2.config_status empty = Config(f).CONFIG_STATUS;
+                Sta.When_Shown("Display Units", d => Sta.Click(d, "Apply"));
+                Menu(f, "Config", "Display Units");
+                Assert.Equal(empty, Config(f).CONFIG_STATUS);
+
                 Load(f, Config_File("units.esav"));
                 Valralio_Config_V2 cfg = Config(f);
                 DataChannel pressure = (DataChannel)cfg.AN_Inputs[0];
@@ -138,6 +136,41 @@ namespace IxriTro.Tests
                 Assert.Equal(3, pressure.display_units);
                 Assert.Equal(Valralio_Config_V2.config_status.CHANGED, cfg.CONFIG_STATUS);
             });
+        }
+
+        [Fact]
+        public void A_custom_display_message_edited_through_its_row_shows_its_text_and_flag()
+        {
+            string summary = null, flag = null;
+            With_Window(f =>
+            {
+                Load(f, Config_File("messages.esav"));
+                Config(f).FLAGS_User.Add(new USER_Flag(null) { Label = "Oil Low" });
+                Config(f).External_Trigger_Compile_Configuration();
+                flag = ((FlagChannel)Config(f).FlagBuffer[0]).Label;
+                Sta.When_Shown("Custom Display Messages List", d =>
+                {
+                    Sta.Find<EditListControl>(d).Set_Focused_Row_Handle(0);
+                    var timer = new Timer { Interval = 50 };
+                    timer.Tick += (s, e) =>
+                    {
+                        Form p = Application.OpenForms.Cast<Form>().LastOrDefault(x => x.Visible && Sta.Find<PropertyGrid>(x) != null);
+                        if (p == null) return;
+                        timer.Dispose();
+                        object message = Sta.Find<PropertyGrid>(p).SelectedObject;
+                        TypeDescriptor.GetProperties(message)["Message"].SetValue(message, "OIL LOW");
+                        TypeDescriptor.GetProperties(message)["Flag"].SetValue(message, flag);
+                        Sta.Click(p, "OK");
+                    };
+                    timer.Start();
+                    Sta.Press(d, Keys.Enter);
+                    DataGridView grid = Sta.Find<DataGridView>(d);
+                    summary = Convert.ToString(grid.Rows[0].Cells.Cast<DataGridViewCell>().First(c => c.OwningColumn.Name == "Summary").Value);
+                    d.Close();
+                });
+                Menu(f, "Config", "Custom Display Messages");
+            });
+            Assert.Equal("OIL LOW (" + flag + ")", summary);
         }
     }
 }
