@@ -90,6 +90,15 @@ namespace IxriTro.Tests.SDM_V2
         }
 
         [Fact]
+        public void A_pbc_pro_from_the_device_factory_has_a_limit_for_each_pressure_channel()
+        {
+            var c = (Valralio_Config_V2)ValralioDevicesFactory.CreateValralioDeviceConfiguration((uint)Valralio_Config_V2.DEVICE_TYPE.PBC_Pro, 0);
+            var limits = c.FUNCTION_Settings.Cast<DSet>().Where(s => s.SETTING.EndsWith("_LIMIT")).ToList();
+            Assert.Equal(new[] { "PRESSURE_1_LIMIT", "PRESSURE_2_LIMIT", "PRESSURE_3_LIMIT" }, limits.Select(s => s.SETTING));
+            Assert.All(limits, s => Assert.Equal(10, s.Get_num_Value()));
+        }
+
+        [Fact]
         public void The_image_reads_back_inputs_and_math_channels()
         {
             var c = Sdm550();
