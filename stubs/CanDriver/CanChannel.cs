@@ -54,26 +54,13 @@ namespace CanDriver
         public bool Open()
         {
             Close();
-            TcpClient c = new TcpClient();
-            try
+            TcpClient c = StandInLink.Connect(Port());
+            if (c != null)
             {
-                // Connected on this thread, not on a pool thread a busy pool could hold back.
-                c.Client.Blocking = false;
-                try { c.Client.Connect("127.0.0.1", Port()); }
-                catch (SocketException ex) when (ex.SocketErrorCode == SocketError.WouldBlock || ex.SocketErrorCode == SocketError.InProgress) { }
-                bool connected = c.Client.Poll(500 * 1000, SelectMode.SelectWrite) && c.Client.Connected;
-                c.Client.Blocking = true;
-                if (connected)
-                {
-                    c.ReceiveTimeout = 1000;
-                    client = c;
-                    return true;
-                }
+                c.ReceiveTimeout = 1000;
+                client = c;
+                return true;
             }
-            catch (Exception)
-            {
-            }
-            c.Close();
             Last_Error = "No " + Tool + " found";
             return false;
         }

@@ -35,33 +35,12 @@ namespace FTD2XX_NET
             return int.TryParse(Environment.GetEnvironmentVariable("FTD2XX_STANDIN_PORT"), out port) ? port : 47011;
         }
 
-        static TcpClient Connect()
-        {
-            TcpClient c = new TcpClient();
-            try
-            {
-                // Connected on this thread, not on a pool thread a busy pool could hold back.
-                c.Client.Blocking = false;
-                try { c.Client.Connect("127.0.0.1", Port()); }
-                catch (SocketException ex) when (ex.SocketErrorCode == SocketError.WouldBlock || ex.SocketErrorCode == SocketError.InProgress) { }
-                bool connected = c.Client.Poll(500 * 1000, SelectMode.SelectWrite) && c.Client.Connected;
-                c.Client.Blocking = true;
-                if (connected)
-                    return c;
-            }
-            catch (Exception)
-            {
-            }
-            c.Close();
-            return null;
-        }
-
         /// <summary>
         /// One device while the device stand-in accepts connections, none otherwise.
         /// </summary>
         public FT_STATUS GetNumberOfDevices(ref uint devcount)
         {
-            TcpClient c = Connect();
+            TcpClient c = StandInLink.Connect(Port());
             devcount = (uint)(c != null ? 1 : 0);
             if (c != null) c.Close();
             return FT_STATUS.FT_OK;
@@ -78,7 +57,7 @@ namespace FTD2XX_NET
         {
             if (serialnumber != SERIAL)
                 return FT_STATUS.FT_DEVICE_NOT_FOUND;
-            client = Connect();
+            client = StandInLink.Connect(Port());
             return client != null ? FT_STATUS.FT_OK : FT_STATUS.FT_DEVICE_NOT_FOUND;
         }
 

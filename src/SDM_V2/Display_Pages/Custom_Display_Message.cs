@@ -49,7 +49,7 @@ namespace Valralio.SDM_V2.Display_Pages
         {
             get
             {
-                string flag = Flag_Source == DataChannel.UNDEFINED_REF ? "---" : Valralio_Config_V2.Get_Channel_Source_and_Label(parent_config, Flag_Source, false);
+                string flag = Flag_Source == DataChannel.UNDEFINED_REF ? "---" : Flag;
                 return Message + " (" + flag + ")";
             }
         }
