@@ -108,7 +108,7 @@ namespace IxriTro.Tests
             Assert.Equal(new[] { "Trips", "4", "Since Reset: " + trip }, last);
         }
 
-        static System.Collections.Generic.IEnumerable<TreeNode> Descendants(TreeNode node) =>
+        internal static System.Collections.Generic.IEnumerable<TreeNode> Descendants(TreeNode node) =>
             new[] { node }.Concat(node.Nodes.Cast<TreeNode>().SelectMany(Descendants));
 
         [Fact]

@@ -148,7 +148,10 @@ namespace IxriTro.Tests
         [Fact]
         public void A_loaded_file_fills_the_tree_shows_the_tabs_and_names_the_file_in_the_title()
         {
-            string path = Config_File("load.esav");
+            Valralio_Config_V2 saved = (Valralio_Config_V2)ValralioDevicesFactory.CreateValralioDeviceConfiguration(330, 0);
+            ((DataChannel)saved.AN_Inputs[0]).channel_enabled = 1;
+            string path = Path.Combine(dir, "load.esav");
+            Assert.Equal(0, Valralio_Config_V2.Save_Encrypted_Configuration_To_File(saved, path, out _));
             With_Window(f =>
             {
                 Load(f, path);
@@ -160,6 +163,13 @@ namespace IxriTro.Tests
                 Assert.Equal(9, Config(f).supported_coms);
                 Assert.True(Field<BarCheckItem>(f, "btn_ttip_USB").Checked && Field<BarCheckItem>(f, "btn_ttip_WIFI").Checked);
                 Assert.False(Field<BarCheckItem>(f, "btn_ttip_ETH").Checked);
+
+                // Opening and closing a channel list from the tree changes nothing.
+                Sta.When_Shown("SDM Printf | Live*", d => d.Close());
+                TreeView view = Sta.Find<TreeView>(Field<ValralioTreeList>(f, "Visual_Configuration"));
+                TreeNode node = view.Nodes.Cast<TreeNode>().SelectMany(MainWindowMenuTests.Descendants).First(n => n.Text == "Data Channels");
+                Sta.Raise(view, "OnNodeMouseClick", new TreeNodeMouseClickEventArgs(node, MouseButtons.Left, 1, 0, 0));
+                Assert.Equal(Valralio_Config_V2.config_status.SYNCED_WITH_FILE, Config(f).CONFIG_STATUS);
             });
         }
             [Fact]
