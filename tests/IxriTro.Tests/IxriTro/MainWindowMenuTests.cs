@@ -101,15 +101,10 @@ namespace IxriTro.Tests
                     last = new[] { "Item", "Value", "Last_Update" }.Select(c => Convert.ToString(row.Cells[c].Value)).ToArray();
                     d.Close();
                 });
-                TreeView view = Sta.Find<TreeView>(Field<ValralioTreeList>(f, "Visual_Configuration"));
-                TreeNode item = view.Nodes.Cast<TreeNode>().SelectMany(Descendants).First(n => n.Text == "Item" && n.Parent.Text == "Engine Logs");
-                Sta.Raise(view, "OnNodeMouseClick", new TreeNodeMouseClickEventArgs(item, MouseButtons.Left, 1, 0, 0));
+                Click_Node(f, "Item", "Engine Logs");
             });
             Assert.Equal(new[] { "Trips", "4", "Since Reset: " + trip }, last);
         }
-
-        internal static System.Collections.Generic.IEnumerable<TreeNode> Descendants(TreeNode node) =>
-            new[] { node }.Concat(node.Nodes.Cast<TreeNode>().SelectMany(Descendants));
 
         [Fact]
         public void Display_units_set_to_psi_change_nothing_before_a_load_and_then_show_a_pressure_channel_in_psi()

@@ -106,6 +106,17 @@ namespace IxriTro.Tests
             Menu(f, "File", "Load File");
         }
 
+        /// <summary>Clicks the settings tree's node named text (under the node named parent, when given).</summary>
+        internal static void Click_Node(SDM_Form f, string text, string parent = null)
+        {
+            TreeView view = Sta.Find<TreeView>(Field<ValralioTreeList>(f, "Visual_Configuration"));
+            TreeNode node = view.Nodes.Cast<TreeNode>().SelectMany(Descendants).First(n => n.Text == text && (parent == null || n.Parent?.Text == parent));
+            Sta.Raise(view, "OnNodeMouseClick", new TreeNodeMouseClickEventArgs(node, MouseButtons.Left, 1, 0, 0));
+        }
+
+        static System.Collections.Generic.IEnumerable<TreeNode> Descendants(TreeNode node) =>
+            new[] { node }.Concat(node.Nodes.Cast<TreeNode>().SelectMany(Descendants));
+
 
         [Fact]
         public void Opens_with_its_title_no_configuration_tabs_and_the_links_of_the_last_session()
@@ -166,9 +177,7 @@ namespace IxriTro.Tests
 
                 // Opening and closing a channel list from the tree changes nothing.
                 Sta.When_Shown("SDM Printf | Live*", d => d.Close());
-                TreeView view = Sta.Find<TreeView>(Field<ValralioTreeList>(f, "Visual_Configuration"));
-                TreeNode node = view.Nodes.Cast<TreeNode>().SelectMany(MainWindowMenuTests.Descendants).First(n => n.Text == "Data Channels");
-                Sta.Raise(view, "OnNodeMouseClick", new TreeNodeMouseClickEventArgs(node, MouseButtons.Left, 1, 0, 0));
+                Click_Node(f, "Data Channels");
                 Assert.Equal(Valralio_Config_V2.config_status.SYNCED_WITH_FILE, Config(f).CONFIG_STATUS);
             });
         }
