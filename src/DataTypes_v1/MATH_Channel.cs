@@ -123,8 +123,7 @@ namespace Valralio.DataTypes_v1
 
         /// <summary>
         /// Fills bytes 0-47 of the caller's array, which must hold at least 48 bytes. ICP sources
-        /// are biased in opsrc itself, so after this call the object holds the +4000 values until
-        /// the next Build_Item_From_Raw_Data.
+        /// are biased only in the bytes written, so opsrc keeps the plain ids after this call.
         /// </summary>
         public void Get_Item_In_Raw_Format(ref byte[] raw)
         {
@@ -176,6 +175,8 @@ namespace Valralio.DataTypes_v1
                 // Sources from an ICP get a bias added before sending
                 int unit_group = 0;
                 int unit_desig = 0;
+                ushort src0 = opsrc[2 * i];
+                ushort src1 = opsrc[2 * i + 1];
 
                 // Only the low three bits pick which operands can be ICP sources: 1 checks both, 2
                 // only the second, 3 only the first. Other values send the sources unbiased.
@@ -186,23 +187,23 @@ namespace Valralio.DataTypes_v1
                     Get_Data_Item_Units(opsrc[i * 2], out unit_group, out unit_desig);                         // group 100-199 are ICP data sources...
                     // Group 100 or above marks an ICP source, e.g. id 25 is sent as 4025, which
                     // the reader turns back into 25.
-                    if (unit_group >= 100) opsrc[i * 2] += 4000;
+                    if (unit_group >= 100) src0 += 4000;
 
                     Get_Data_Item_Units(opsrc[2 * i + 1], out unit_group, out unit_desig);                         // group 100-199 are ICP data sources...
-                    if (unit_group >= 100) opsrc[2 * i + 1] += 4000;
+                    if (unit_group >= 100) src1 += 4000;
                     break;
                 case 2:
                     Get_Data_Item_Units(opsrc[2 * i + 1], out unit_group, out unit_desig);                        // group 100-199 are ICP data sources...
-                    if (unit_group >= 100) opsrc[2 * i + 1] += 4000;
+                    if (unit_group >= 100) src1 += 4000;
                     break;
                 case 3:
                     Get_Data_Item_Units(opsrc[2 * i], out unit_group, out unit_desig);                         // group 100-199 are ICP data sources...
-                    if (unit_group >= 100) opsrc[2 * i] += 4000;
+                    if (unit_group >= 100) src0 += 4000;
                     break;
                 }
 
-                Data_Item.TwoBytesFromUShort(opsrc[2 * i], out raw[17 + 5 * i], out raw[18 + 5 * i]);
-                Data_Item.TwoBytesFromUShort(opsrc[2 * i + 1], out raw[19 + 5 * i], out raw[20 + 5 * i]);
+                Data_Item.TwoBytesFromUShort(src0, out raw[17 + 5 * i], out raw[18 + 5 * i]);
+                Data_Item.TwoBytesFromUShort(src1, out raw[19 + 5 * i], out raw[20 + 5 * i]);
             }
 
             // reference_idx goes high byte first, e.g. 0x0123 gives 0x01 then 0x23.
