@@ -99,7 +99,7 @@ namespace Valralio.DataTypes_v1
 
             //then, no parentheses, eval argstr(0), store as argstr(0cur_arg_str_idx)
             string eq = new string(charray);
-            if (eq.Length == 2)
+            if (eq.Length == 6)
             {
                 result = result ?? "";
             }

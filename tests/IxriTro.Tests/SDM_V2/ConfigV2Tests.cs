@@ -76,6 +76,9 @@ namespace IxriTro.Tests.SDM_V2
             Assert.Equal(Resources._None, err);
             MATH_Equation_Parser.Evaluate_Equation("(" + label + "+5", out pequ, out err, out info);
             Assert.Equal(Resources._Missing__Right__Parenthesis, err);
+            ((DataChannel)c.DataBuffer[0]).Label = "OIL#";
+            MATH_Equation_Parser.Evaluate_Equation("(OIL#+5)*2", out pequ, out err, out info);
+            Assert.Equal(Resources._None, err);
         }
 
         [Fact]
