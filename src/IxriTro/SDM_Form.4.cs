@@ -348,8 +348,8 @@ namespace IxriTro
             String report = "";
 
             // The outer loop runs over sorted log ids, so the kept channels follow ascending log
-            // id, not their old order. A channel that matches several log ids is added once for
-            // each of them.
+            // id, not their old order. A channel that matches several log ids is added once, at
+            // its first match.
             foreach (uint log_id in log_ids)
             {
                 foreach (CAN_DataChannel channel in can_bus.rx_list)
@@ -360,7 +360,8 @@ namespace IxriTro
                     if (channel.id == (log_id & 0x03FFFF00u) >> 8)
                     {
                         report = report + channel.id.ToString("X") + " " + log_id.ToString("X") + " " + channel.Label + "\r\n";
-                        filtered.Add(channel);
+                        if (!filtered.Contains(channel))
+                            filtered.Add(channel);
                     }
                 }
             }

@@ -39,6 +39,7 @@ namespace IxriTro.Tests
             Directory.CreateDirectory(Path.GetDirectoryName(log));
             File.WriteAllLines(log, new[] { "date", "base hex", "", "", "", "Begin Triggerblock",
                 "   0.010000 1  18FEF100x       Rx   d 8 00 00 00 00 00 00 00 00",
+                "   0.015000 1  18FEF1FEx       Rx   d 8 00 00 00 00 00 00 00 00",
                 "   0.020000 1  0CF00400x       Rx   d 8 00 00 00 00 00 00 00 00" });
             With_Window(f =>
             {
