@@ -855,11 +855,11 @@ namespace Valralio.SDM_V1
 			DEVICE_display_gauge_labels = 256;
 			DEVICE_log_graph_factors = 0;
 			DEVICE_max_pages_number = 48;
-			DEVICE_max_custom_pages_number = 48;
+			DEVICE_max_custom_pages_number = 19;
 			DEVICE_max_objects_in_custom_page = 32;
 			DEVICE_realtime_layout_edit = true;
 			// The custom pages area spans 11504 to 16880, which is 5376 bytes. At 272 bytes per
-			// page that fits 19 pages, since 19 × 272 = 5168, not the 48 allowed by
+			// page that fits 19 pages, since 19 × 272 = 5168, matching
 			// DEVICE_max_custom_pages_number. The page configuration area spans 8432 to 11504,
 			// which is 3072 bytes, and at 64 bytes per page that gives exactly 48 pages, matching
 			// DEVICE_max_pages_number.
