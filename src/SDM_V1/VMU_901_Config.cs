@@ -264,6 +264,7 @@ namespace Valralio.SDM_V1
             ENG_LOG_Parameters.Add(ENG_LOG_oil_high);
 
             Engine_Log_Item ENG_LOG_oil_press_low = new Engine_Log_Item(3, "Oil press low", "Format:RTC");
+            ENG_LOG_Parameters.Add(ENG_LOG_oil_press_low);
 
             //
             // Device setting
