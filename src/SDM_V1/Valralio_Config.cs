@@ -684,6 +684,7 @@ namespace Valralio.SDM_V1
                     Data_Item.LogBuffer_Items_type.Add(((Data_Item)LogBuffer[i]).SOURCE);
 
                     Data_Item.LogBuffer_Items.Add("SDM100 Type");
+                    Data_Item.LogBuffer_Items_type.Add(((Data_Item)LogBuffer[i]).SOURCE);
                 }
 
             }
