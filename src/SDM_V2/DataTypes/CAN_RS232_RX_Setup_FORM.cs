@@ -919,7 +919,8 @@ namespace Valralio.SDM_V2.DataTypes
                 }
                 else if (e.KeyCode == System.Windows.Forms.Keys.Delete)
                 {
-                    this.DeleteItem();
+                    if (btnDelete.Enabled)
+                        this.DeleteItem();
                 }
                 else if (e.KeyCode == System.Windows.Forms.Keys.C)
                 {
