@@ -857,6 +857,7 @@ namespace Valralio.SDM_V2.DataTypes
 
             if (e.KeyCode == Keys.Space)
             {
+                e.SuppressKeyPress = true;
                 try
                 {
                     Toggle_Enable();
@@ -946,6 +947,7 @@ namespace Valralio.SDM_V2.DataTypes
                 generic_grid.ColumnHeadersVisible = false;
                 generic_grid.DataSource = object_list_view;
 
+                Update_RowIndexes();
                 SetHighlights();
                 generic_grid.CurrentCell = null;
                 generic_grid.ColumnHeadersVisible = true;
