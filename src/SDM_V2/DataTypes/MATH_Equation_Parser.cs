@@ -386,6 +386,10 @@ namespace Valralio.SDM_V2.DataTypes
                             // constant 0.
                             _equation.op[i] |= 0x03;
                         }
+                        else
+                        {
+                            result = Error.InvalidOperand;
+                        }
 
                         // Each step uses two consecutive slots in operands: step i has its first
                         // operand at 2i and its second at 2i + 1.
@@ -1056,23 +1060,29 @@ namespace Valralio.SDM_V2.DataTypes
                 while (op_found != -1)
                 {
                     // Inlines references to earlier steps. Only the single digit after '#' is
-                    // read, so references to step 10 or above are not supported, and int.Parse
-                    // throws if a non-digit follows.
+                    // read, so references to step 10 or above are not supported, and a non-digit
+                    // after '#' is not treated as a reference.
                     op_found = stripped_opstrs[i].IndexOf('#', op_find);
                     if ((op_found != -1) && (op_found + 1 < stripped_opstrs[i].Length))
                     {
-                        int op_ptr = int.Parse(stripped_opstrs[i].Substring(op_found + 1, 1));
+                        if (!int.TryParse(stripped_opstrs[i].Substring(op_found + 1, 1), out int op_ptr))
+                        {
+                            op_ptr = -1;
+                        }
                         string found_str = "";
                         // Only earlier steps are inlined. When the reference is not inlined,
-                        // found_str stays empty, the search resumes at that same '#', and the loop
-                        // does not move forward.
+                        // found_str stays empty and the search resumes just after that '#'.
                         if ((op_ptr >= 0) && (op_ptr < i))
                         {
                             stripped_opstrs[i] = stripped_opstrs[i].Remove(op_found, 2);
                             found_str = stripped_opstrs[op_ptr];
                             stripped_opstrs[i] = stripped_opstrs[i].Insert(op_found, found_str);
                         }
-                        op_find = op_found + found_str.Length;
+                        op_find = op_found + Math.Max(found_str.Length, 1);
+                    }
+                    else if (op_found != -1)
+                    {
+                        op_find = op_found + 1;
                     }
                 }
             }
