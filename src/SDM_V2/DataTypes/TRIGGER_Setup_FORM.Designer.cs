@@ -308,7 +308,7 @@ namespace Valralio.SDM_V2.DataTypes
             "Source 14",
             "Source 15",
             "Source 16",
-            "Source 16",
+            "Source 17",
             "Source 18",
             "Source 19",
             "Source 20",
