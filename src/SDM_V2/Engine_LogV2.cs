@@ -451,7 +451,7 @@ namespace Valralio.SDM_V2
                         //This is the "decoding"
     
                         //we dont know the expected count of entries, chunk array in chunks.  each chunk is 20 bytes.
-                        int count_of_entries = raw.Length / 20;
+                        int count_of_entries = (raw.Length - idx_word) / 20;
                         lcv_log_items.Clear();
                         for (int i = 0; i < count_of_entries; i++)
                         {
@@ -460,7 +460,7 @@ namespace Valralio.SDM_V2
                             //retrieve/reassemble the chunk, 20 bytess each
                             for (int u = 0; u < 20; u++)
                             {
-                                chunk[u] = raw[(i * 20) + u];
+                                chunk[u] = raw[idx_word + (i * 20) + u];
                             }
 
                             Performance_Log_Review_Item prli = Performance_Log_Review_Item.Create_Review_Item(chunk);
