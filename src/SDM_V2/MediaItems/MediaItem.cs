@@ -612,7 +612,7 @@ namespace Valralio.SDM_V2.MediaItems
         {
             // The size uses integer division, so it rounds down. For example, 1500 bytes shows as
             // 1 KBytes.
-            return name + ": " + width.ToString() + " X " + height.ToString() + " px, Coding = " + coding.ToString() + ", " + (imagedata.Length / 1024).ToString() + " KBytes.";
+            return name + ": " + width.ToString() + " X " + height.ToString() + " px, Coding = " + coding.ToString() + ", " + ((imagedata != null ? (long)imagedata.Length : lengthbytes) / 1024).ToString() + " KBytes.";
         }
 
     }
