@@ -561,7 +561,7 @@ namespace Valralio.SDM_V2
          FlagChannel equ_warn = new FlagChannel(builtinalarms1, "equ_warn", 0x0040, false, false, 2);
          builtinalarms1.FLAGS.Add(equ_warn);
          
-         FlagChannel for_warn = new FlagChannel(builtinalarms1, "dlc_warn", 0x0080, false, false, 2);
+         FlagChannel for_warn = new FlagChannel(builtinalarms1, "for_warn", 0x0080, false, false, 2);
          builtinalarms1.FLAGS.Add(for_warn);
          
          FlagChannel fwb_warn = new FlagChannel(builtinalarms1, "fwb_warn", 0x0100, false, false, 2);
