@@ -228,17 +228,18 @@ namespace Valralio.SDM_V2
           SelectFromList selectFromList = new SelectFromList();
           bool fileExists = File.Exists(cfg_to_save.device_id.config_fullfilename);
           Path.GetFileName(cfg_to_save.device_id.config_fullfilename);
-          // GetNextFileName can return an empty string. GetConfigFileName would then be called on
-          // an empty path.
+          // GetNextFileName can return an empty string. The "Save as new" choice is then not
+          // offered.
           string nextFileName = Valralio_Config_V2.GetNextFileName(cfg_to_save.device_id.config_fullfilename);
-          string configFileName = Valralio_Config_V2.GetConfigFileName(nextFileName);
+          string configFileName = nextFileName != "" ? Valralio_Config_V2.GetConfigFileName(nextFileName) : "";
           selectFromList.Set_Title("Save configuration to file");
           if (fileExists)
           {
             string configFileName2 = Valralio_Config_V2.GetConfigFileName(cfg_to_save.device_id.config_fullfilename);
             selectFromList.Add("Save to: " + configFileName2);
           }
-          selectFromList.Add("Save as new: " + configFileName);
+          if (nextFileName != "")
+            selectFromList.Add("Save as new: " + configFileName);
           selectFromList.Add("cancel");
           selectFromList.initial_selected_index = 0;
           selectFromList.return_initial_index_on_escape = false;

@@ -184,7 +184,7 @@ namespace IxriTro.Tests
             [Fact]
         public void Saving_writes_the_file_again_and_marks_the_configuration_synced_with_it()
         {
-            string path = Config_File("save.esav");
+            string path = Config_File("save_v99.esav");
             File.SetLastWriteTime(path, DateTime.Now.AddHours(-1));
             With_Window(f =>
             {
