@@ -320,17 +320,15 @@ namespace Valralio.Shared
                     this.ffc.RefreshData();
 
                     //update the focused row index
-                    GridViewInfo vi = (GridViewInfo)ffc.GetViewInfo();
-
-                    // After deleting the last row the old index is past the end, so focus moves to
-                    // the new last row. Example: with 5 visible rows and row 4 deleted, 4 is
+                    // After deleting the last item the old index is past the end, so focus moves to
+                    // the new last item. Example: with 5 items and item 4 deleted, 4 is
                     // clamped to 3.
-                    if (target_row >= vi.RowsInfo.Count)
+                    if (target_row >= fef.Count)
                     {
-                        target_row = vi.RowsInfo.Count - 1;
+                        target_row = fef.Count - 1;
                     }
 
-                    ffc.FocusedRowHandle = target_row;
+                    ffc.FocusedRowHandle = ffc.GetRowHandle(target_row);
 
                     ffc.SelectRow(ffc.FocusedRowHandle);
 
@@ -367,7 +365,7 @@ namespace Valralio.Shared
                 ffc.Focus();
 
                 // Focus follows the item to its new position, one row higher.
-                ffc.FocusedRowHandle = target_row - 1;
+                ffc.FocusedRowHandle = ffc.GetRowHandle(target_row - 1);
             }
         }
 
@@ -391,7 +389,7 @@ namespace Valralio.Shared
 
                 ffc.Focus();
 
-                ffc.FocusedRowHandle = target_row + 1;
+                ffc.FocusedRowHandle = ffc.GetRowHandle(target_row + 1);
             }
         }
 

@@ -174,6 +174,9 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         public int GetDataSourceRowIndex(int rowHandle) => rowHandle >= 0 && rowHandle < rows.Count ? rows[rowHandle] : -1;
 
+        /// <summary>The handle of the row showing list item dataSourceIndex, or -1 when none shows it.</summary>
+        public int GetRowHandle(int dataSourceIndex) => rows.IndexOf(dataSourceIndex);
+
         public object GetRowCellValue(int rowHandle, GridColumn column)
         {
             int index = GetDataSourceRowIndex(rowHandle);
@@ -230,8 +233,6 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         /// <summary>Detail (nested) views are not shown by this stand-in.</summary>
         public BaseView GetDetailView(int rowHandle, int relationIndex) => null;
-
-        public GridViewInfo GetViewInfo() => new GridViewInfo(rows.Count);
 
         public void BestFitColumns() => Table?.AutoResizeColumns(DataGridViewAutoSizeColumnsMode.AllCells);
 
