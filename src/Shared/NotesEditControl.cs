@@ -113,10 +113,13 @@ namespace Valralio.Shared
                     else lineList.Add(overflow);
                 }
 
-                // AppendLine makes the result always end with a newline after the last kept line.
+                // AppendLine ends each kept line with a newline; the one after the last kept line is removed below.
                 sb.AppendLine(lineList[i]);
 
             }
+
+            if (sb.Length > 0)
+                sb.Length -= System.Environment.NewLine.Length;
 
             e.NewValue = sb.ToString();
 
@@ -218,7 +221,7 @@ namespace Valralio.Shared
             for (int i = 0; i < lines.Length; i++)
             {
                 // Empty lines are dropped, including the one after the trailing newline that
-                // Set_Notes and the edit filter add.
+                // Set_Notes adds.
                 bool valid_line = lines[i] != string.Empty;
 
                 if (valid_line)

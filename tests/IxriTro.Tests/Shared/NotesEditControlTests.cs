@@ -13,6 +13,7 @@ namespace IxriTro.Tests.Shared
         public void Edited_notes_come_back_wrapped_to_the_line_length()
         {
             List<char[]> notes = null;
+            string text = null;
             Sta.Run(() =>
             {
                 ValralioXtraForm form = new ValralioXtraForm { Text = "Notes" };
@@ -21,13 +22,16 @@ namespace IxriTro.Tests.Shared
                 control.Set_Notes(new List<char[]> { "ab".ToCharArray(), "cd".ToCharArray() });
                 Sta.When_Shown("Notes", f =>
                 {
-                    Sta.Find<MemoEdit>(f, m => m.Visible).Text = string.Join(Environment.NewLine, "abcdefg", "x", "lost");
+                    MemoEdit memo = Sta.Find<MemoEdit>(f, m => m.Visible);
+                    memo.Text = string.Join(Environment.NewLine, "abcdefg", "x", "lost");
+                    text = memo.Text;
                     notes = control.Get_Notes();
                     f.Close();
                 });
                 form.ShowDialog();
             });
             Assert.Equal(new[] { "abcde", "fgx" }, notes.Select(n => new string(n)));
+            Assert.Equal("abcde" + Environment.NewLine + "fgx", text);
         }
     }
 }
