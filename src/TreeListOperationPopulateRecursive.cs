@@ -96,6 +96,8 @@ internal sealed class TreeListOperationPopulateRecursive : TreeListOperation
             if (strA != strB)
               node.SetValue("DIFFERENT", true);
           }
+          else
+            node.SetValue("DATA2", "");
         }
         return;
       }
