@@ -165,7 +165,7 @@ namespace IxriTro
             edit_list.Null_DataList();
             page_preview.Image = null;
             page_hotspots = new List<Rectangle>();
-            foreach (Control thumbnail in ew.Controls)
+            foreach (Control thumbnail in page_thumbnails.Controls)
             {
                 ((PictureBox)thumbnail).Image = null;
             }
@@ -193,7 +193,7 @@ namespace IxriTro
                 return;
             }
             Update_Status_Icon_last_state = state;
-            ey.Caption = state;
+            barStatusText.Caption = state;
 
             Update_Status_Icon_elapsed_ms = 0;
             Update_Status_Icon_timer.Interval = 500;
@@ -208,9 +208,9 @@ namespace IxriTro
             if (Update_Status_Icon_elapsed_ms >= Update_Status_Icon_duration_ms)
             {
                 Update_Status_Icon_timer.Stop();
-                if (ey.Caption == Update_Status_Icon_last_state)
+                if (barStatusText.Caption == Update_Status_Icon_last_state)
                 {
-                    ey.Caption = "";
+                    barStatusText.Caption = "";
                 }
             }
         }

@@ -111,13 +111,13 @@ namespace IxriTro
             // as it was.
             if (dev_info != "" && dev_info != "N/A")
             {
-                ex.Caption = DEVICE_Comms.Get_DevId_Info();
-                ex.Hint = DEVICE_Comms.Get_DevId_Submodules_Info();
+                barDeviceInfo.Caption = DEVICE_Comms.Get_DevId_Info();
+                barDeviceInfo.Hint = DEVICE_Comms.Get_DevId_Submodules_Info();
             }
             else if (Valralio_Config != null && ((Valralio_Config_V2)Valralio_Config).device_id != null)
             {
-                ex.Caption = ((Valralio_Config_V2)Valralio_Config).device_id.Device_Info();
-                ex.Hint = "";
+                barDeviceInfo.Caption = ((Valralio_Config_V2)Valralio_Config).device_id.Device_Info();
+                barDeviceInfo.Hint = "";
             }
         }
 
@@ -141,24 +141,24 @@ namespace IxriTro
 
         private void UpdateProgressBar(int min, int max, int val, string text, Color color, bool progressbar_visible = false)
         {
-            fa.Minimum = min;
-            fa.Maximum = max;
-            ez.EditValue = val;
-            ey.Caption = text;
-            ey.ItemAppearance.Normal.Options.UseForeColor = true;
-            ey.ItemAppearance.Normal.ForeColor = color;
+            repositoryProgressBar.Minimum = min;
+            repositoryProgressBar.Maximum = max;
+            barProgress.EditValue = val;
+            barStatusText.Caption = text;
+            barStatusText.ItemAppearance.Normal.Options.UseForeColor = true;
+            barStatusText.ItemAppearance.Normal.ForeColor = color;
 
             // While a progress bar is shown, the tabs and interface toggles are disabled, so the
             // user cannot switch view or link during a transfer.
             if (progressbar_visible)
             {
-                ep.Enabled = false;
-                et.Enabled = false;
-                eu.Enabled = false;
-                ev.Enabled = false;
-                ew.Enabled = false;
+                barMenuFile.Enabled = false;
+                barMenuConfig.Enabled = false;
+                barMenuDevice.Enabled = false;
+                barMenuHelp.Enabled = false;
+                page_thumbnails.Enabled = false;
                 dataTabControl.Enabled = false;
-                gk.Enabled = false;
+                page_buttons_panel.Enabled = false;
                 btn_ttip_CAN.Enabled = false;
                 btn_ttip_ETH.Enabled = false;
                 btn_ttip_USB.Enabled = false;
@@ -166,13 +166,13 @@ namespace IxriTro
             }
             else
             {
-                ep.Enabled = true;
-                et.Enabled = true;
-                eu.Enabled = true;
-                ev.Enabled = true;
-                ew.Enabled = true;
+                barMenuFile.Enabled = true;
+                barMenuConfig.Enabled = true;
+                barMenuDevice.Enabled = true;
+                barMenuHelp.Enabled = true;
+                page_thumbnails.Enabled = true;
                 dataTabControl.Enabled = true;
-                gk.Enabled = true;
+                page_buttons_panel.Enabled = true;
                 btn_ttip_CAN.Enabled = true;
                 btn_ttip_ETH.Enabled = true;
                 btn_ttip_USB.Enabled = true;
@@ -193,7 +193,7 @@ namespace IxriTro
             if (!string.IsNullOrEmpty(CAN.comms_log))
                 SetCheckedMenuIcon(btn_ttip_CAN, "CAN Log", CAN.comms_log);
 
-            ez.Refresh();
+            barProgress.Refresh();
         }
 
         private void SetCheckedMenuIcon(DevExpress.XtraBars.BarCheckItem item, string title, string text)
