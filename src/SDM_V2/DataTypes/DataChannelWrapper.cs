@@ -6,91 +6,91 @@ namespace Valralio.SDM_V2.DataTypes
     /// </summary>
     public class DataChannelWrapper
     {
-        private DataChannel doe;
+        private DataChannel refchannel;
 
         public DataChannelWrapper(DataChannel _refchannel)
         { 
-            doe = _refchannel;
+            refchannel = _refchannel;
         }
 
         public string REF_IDX
         {
-            get { return doe.REF_IDX; }
+            get { return refchannel.REF_IDX; }
         }
 
         public string Source
         {
-            get { return doe.Source; }
+            get { return refchannel.Source; }
         }
 
         public virtual string Label
         {
-            get { return doe.Label; }
-            set { doe.Label = value; }
+            get { return refchannel.Label; }
+            set { refchannel.Label = value; }
         }
 
         public string Functions
         {
-            get { return doe.Functions; }
-            set { doe.Functions = value; }
+            get { return refchannel.Functions; }
+            set { refchannel.Functions = value; }
         }
 
         public virtual string Internal_Units
         {
-            get { return doe.Internal_Units; }
-            set { doe.Internal_Units = value; }
+            get { return refchannel.Internal_Units; }
+            set { refchannel.Internal_Units = value; }
         }
 
         public string Display_Units
         {
-            get { return doe.Display_Units; }
-            set { doe.Display_Units = value; }
+            get { return refchannel.Display_Units; }
+            set { refchannel.Display_Units = value; }
         }
 
         public string Display_Units_items
         {
-            get { return doe.Display_Units_items; }
+            get { return refchannel.Display_Units_items; }
         }
 
         public string Display_Format
         {
-            get { return doe.Display_Format; }
-            set { doe.Display_Format = value; }
+            get { return refchannel.Display_Format; }
+            set { refchannel.Display_Format = value; }
         }
         
         public string Low
         {
-            get { return doe.Low; }
-            set { doe.Low = value; }
+            get { return refchannel.Low; }
+            set { refchannel.Low = value; }
         }
 
         public string High
         {
-            get { return doe.High; }
-            set { doe.High = value; }
+            get { return refchannel.High; }
+            set { refchannel.High = value; }
         }
 
         public string Gauge_Min
         {
-            get { return doe.Gauge_Min; }
-            set { doe.Gauge_Min = value; }
+            get { return refchannel.Gauge_Min; }
+            set { refchannel.Gauge_Min = value; }
         }
 
         public string Gauge_Max
         {
-            get { return doe.Gauge_Max; }
-            set { doe.Gauge_Max = value; }
+            get { return refchannel.Gauge_Max; }
+            set { refchannel.Gauge_Max = value; }
         }
         public string Review_Min
         {
-            get { return doe.Review_Min; }
-            set { doe.Review_Min = value; }
+            get { return refchannel.Review_Min; }
+            set { refchannel.Review_Min = value; }
         }
 
         public string Review_Max
         {
-            get { return doe.Review_Max; }
-            set { doe.Review_Max = value; }
+            get { return refchannel.Review_Max; }
+            set { refchannel.Review_Max = value; }
         }
 
         /// <summary>
@@ -98,19 +98,19 @@ namespace Valralio.SDM_V2.DataTypes
         /// </summary>
         public string Log_Rate
         {
-            get { return doe.Log_Rate; }
+            get { return refchannel.Log_Rate; }
         }
 
         public string Display_Refresh
         {
-            get { return doe.Display_Refresh; }
-            set { doe.Display_Refresh = value; }
+            get { return refchannel.Display_Refresh; }
+            set { refchannel.Display_Refresh = value; }
         }
 
         public string Display_Filter
         {
-            get { return doe.Display_Filter; }
-            set { doe.Display_Filter = value; }
+            get { return refchannel.Display_Filter; }
+            set { refchannel.Display_Filter = value; }
         }
 
         /// <summary>
@@ -118,17 +118,17 @@ namespace Valralio.SDM_V2.DataTypes
         /// </summary>
         public string Used_In
         {
-            get { return doe.usage_report; }
+            get { return refchannel.usage_report; }
         }
 
         public bool CHANGED 
         {
-            get { return doe.CHANGED; }
+            get { return refchannel.CHANGED; }
         }
 
         public bool DIFFERENT
         {
-            get { return doe.DIFFERENT; }
+            get { return refchannel.DIFFERENT; }
         }
 
         /// <summary>
@@ -142,12 +142,12 @@ namespace Valralio.SDM_V2.DataTypes
 
         public void Edit()
         {
-            doe.Edit();
+            refchannel.Edit();
         }
 
         public void Edit_Visual()
         {
-            doe.Edit_Visual();
+            refchannel.Edit_Visual();
         }
 
         /// <summary>

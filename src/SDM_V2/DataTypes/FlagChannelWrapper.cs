@@ -6,49 +6,49 @@ namespace Valralio.SDM_V2.DataTypes
     /// </summary>
     public class FlagChannelWrapper
     {
-        private FlagChannel doe;
+        private FlagChannel refchannel;
 
         public FlagChannelWrapper(FlagChannel _refchannel)
         {
-            doe = _refchannel;
+            refchannel = _refchannel;
         }
 
         public string Ref
         {
-            get { return doe.Get_Source_Ref().ToString("X4"); }
+            get { return refchannel.Get_Source_Ref().ToString("X4"); }
         }
 
         public string Source
         {
-            get { return doe.Source; }
+            get { return refchannel.Source; }
         }
 
         public string Label
         {
-            get { return doe.Label; }
-            set { if (doe.label_editable) doe.Label = value; }
+            get { return refchannel.Label; }
+            set { if (refchannel.label_editable) refchannel.Label = value; }
         }
 
         public bool Invert
         {
-            get { return doe.invert; }
-            set { doe.invert = value; doe.CHANGED = true; }
+            get { return refchannel.invert; }
+            set { refchannel.invert = value; refchannel.CHANGED = true; }
         }
 
         public bool Enable
         {
-            get { return doe.add_to_flagbuffer; }
-            set { doe.add_to_flagbuffer = value; doe.CHANGED = true; }
+            get { return refchannel.add_to_flagbuffer; }
+            set { refchannel.add_to_flagbuffer = value; refchannel.CHANGED = true; }
         }
 
         public string Used_In
         {
-            get { return doe.usage_report; }
+            get { return refchannel.usage_report; }
         }
 
         public void Edit()
         {
-            doe.Edit();
+            refchannel.Edit();
         }
     }
 }
