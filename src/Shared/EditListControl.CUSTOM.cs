@@ -46,33 +46,33 @@ namespace Valralio.Shared
                 allow_direct_type_filtering == true)
             {
                 // An empty filter string reads as "ALL" rather than an empty pair of quotes.
-                if (fem.Length == 0)
+                if (filter_text.Length == 0)
                 {
-                    ffk.Text = "Filter: ALL";
+                    filter_label.Text = "Filter: ALL";
 
                     if (use_caption_for_filter)
                     {
-                        ffc.ViewCaption = "Filter: ALL";
+                        grid_view.ViewCaption = "Filter: ALL";
                     }
                 }
                 else {
-                    ffk.Text = "Filter : '" + fem + "'";
+                    filter_label.Text = "Filter : '" + filter_text + "'";
 
                     if (use_caption_for_filter)
                     {
-                        ffc.ViewCaption = "Filter : '" + fem + "'";
+                        grid_view.ViewCaption = "Filter : '" + filter_text + "'";
                     }
                 }
 
                 // The filter column index is resolved once by a case-insensitive field name match
-                // and cached in fee; when no column matches it stays -1 and no filter is applied.
-                if (fee == -1)
+                // and cached in filter_column_index; when no column matches it stays -1 and no filter is applied.
+                if (filter_column_index == -1)
                 {
-                    for (int c = 0; c < ffc.Columns.Count; c++)
+                    for (int c = 0; c < grid_view.Columns.Count; c++)
                     {
-                        if (ffc.Columns[c].FieldName.Equals(filter_column_header, StringComparison.OrdinalIgnoreCase) == true)
+                        if (grid_view.Columns[c].FieldName.Equals(filter_column_header, StringComparison.OrdinalIgnoreCase) == true)
                         {
-                            fee = c;
+                            filter_column_index = c;
 
                             break;
                         }
@@ -80,56 +80,56 @@ namespace Valralio.Shared
                 }
 
                 //define filter for columns - all rows with column containing such keyword should be retained (multi-part search supported)
-                if (fee != -1 &&
-                    fee < ffc.Columns.Count)
+                if (filter_column_index != -1 &&
+                    filter_column_index < grid_view.Columns.Count)
                 {
                     // Only one to three words are turned into a filter; with four or more words
                     // none of the branches below matches and the filter from the previous
                     // keystroke stays applied. Repeated spaces produce empty parts, which count
                     // toward the total and match every row.
-                    string[] parts = fem.Trim().Split(' ');
+                    string[] parts = filter_text.Trim().Split(' ');
                     if (parts.Length == 1)
                     {
                         // A single word keeps rows whose column contains it anywhere; doubling
                         // each quote keeps the user's text inside the string literal of the
                         // criteria expression. Example: typing O'Hara yields like '%O''Hara%'.
-                        string the_filter = $"[{ffc.Columns[fee].FieldName}] like '%" + parts[0].Replace("'", "''") + "%'";
+                        string the_filter = $"[{grid_view.Columns[filter_column_index].FieldName}] like '%" + parts[0].Replace("'", "''") + "%'";
 
-                        ffc.Columns[ffc.Columns[fee].FieldName].FilterInfo = new ColumnFilterInfo(the_filter);
+                        grid_view.Columns[grid_view.Columns[filter_column_index].FieldName].FilterInfo = new ColumnFilterInfo(the_filter);
                     }
                     else if (parts.Length == 2)
                     {
                         // Two words are combined with OR, so a row is kept when the column
                         // contains either word, not both.
-                        string the_filter = $"[{ffc.Columns[fee].FieldName}] like '%" + parts[0].Replace("'", "''") + "%'";
+                        string the_filter = $"[{grid_view.Columns[filter_column_index].FieldName}] like '%" + parts[0].Replace("'", "''") + "%'";
 
                         the_filter += " OR ";
 
-                        the_filter += $"[{ffc.Columns[fee].FieldName}] like '%" + parts[1].Replace("'", "''") + "%'";
+                        the_filter += $"[{grid_view.Columns[filter_column_index].FieldName}] like '%" + parts[1].Replace("'", "''") + "%'";
 
-                        ffc.Columns[ffc.Columns[fee].FieldName].FilterInfo = new ColumnFilterInfo(the_filter);
+                        grid_view.Columns[grid_view.Columns[filter_column_index].FieldName].FilterInfo = new ColumnFilterInfo(the_filter);
                     }
                     else if (parts.Length == 3)
                     {
-                        string the_filter = $"[{ffc.Columns[fee].FieldName}] like '%" + parts[0].Replace("'", "''") + "%'";
+                        string the_filter = $"[{grid_view.Columns[filter_column_index].FieldName}] like '%" + parts[0].Replace("'", "''") + "%'";
 
                         the_filter += " OR ";
 
-                        the_filter += $"[{ffc.Columns[fee].FieldName}] like '%" + parts[1].Replace("'", "''") + "%'";
+                        the_filter += $"[{grid_view.Columns[filter_column_index].FieldName}] like '%" + parts[1].Replace("'", "''") + "%'";
 
                         the_filter += " OR ";
 
-                        the_filter += $"[{ffc.Columns[fee].FieldName}] like '%" + parts[2].Replace("'", "''") + "%'";
+                        the_filter += $"[{grid_view.Columns[filter_column_index].FieldName}] like '%" + parts[2].Replace("'", "''") + "%'";
 
-                        ffc.Columns[ffc.Columns[fee].FieldName].FilterInfo = new ColumnFilterInfo(the_filter);
+                        grid_view.Columns[grid_view.Columns[filter_column_index].FieldName].FilterInfo = new ColumnFilterInfo(the_filter);
                     }
                 }
 
                 // The grid is refreshed so that the new column filter and label text are shown
                 // before the row count is read below.
-                ffb.Refresh();
+                grid_control.Refresh();
 
-                if (feh != null)
+                if (parent_form != null)
                 {
                     update_mapping_labels();
                 }
@@ -141,11 +141,11 @@ namespace Valralio.Shared
 
         void remove_char_filter_string()
         {
-            if (fem.Length > 0)
+            if (filter_text.Length > 0)
             {
                 // Removes only the last typed character, as a backspace does, then rebuilds the
                 // filter from the shorter text.
-                fem = fem.Remove(fem.Length - 1, 1);
+                filter_text = filter_text.Remove(filter_text.Length - 1, 1);
 
                 display_filter_string();
             }
@@ -165,16 +165,16 @@ namespace Valralio.Shared
                 // the master row alone is refreshed.
                 if (show_nested_lists)
                 {
-                    ColumnView the_focused_detail_view = (ColumnView)ffc.GetDetailView(ffc.FocusedRowHandle, 0);
+                    ColumnView the_focused_detail_view = (ColumnView)grid_view.GetDetailView(grid_view.FocusedRowHandle, 0);
                     if (the_focused_detail_view == null)
                     {
-                        Int32 row_idx = ffc.GetDataSourceRowIndex(ffc.FocusedRowHandle);
+                        Int32 row_idx = grid_view.GetDataSourceRowIndex(grid_view.FocusedRowHandle);
 
                         refresh_data_one_edit_mode_row_mode(row_idx);
                     }
                     else
                     {
-                        Int32 master_row_idx = ffc.GetDataSourceRowIndex(ffc.FocusedRowHandle);
+                        Int32 master_row_idx = grid_view.GetDataSourceRowIndex(grid_view.FocusedRowHandle);
                         // This is the row handle within the detail view, not a data source index.
                         Int32 nested_row_sel_idx = the_focused_detail_view.FocusedRowHandle;
 
@@ -190,14 +190,14 @@ namespace Valralio.Shared
                 }
                 else
                 {
-                    Int32 row_idx = ffc.GetDataSourceRowIndex(ffc.FocusedRowHandle);
+                    Int32 row_idx = grid_view.GetDataSourceRowIndex(grid_view.FocusedRowHandle);
 
                     refresh_data_one_edit_mode_row_mode(row_idx);
                 }
 
-                if (fdn != null)
+                if (after_edit_action != null)
                 {
-                    fdn(this, "");
+                    after_edit_action(this, "");
                 }
 
                 // Row mode reports the key as unhandled even after refreshing and notifying.
@@ -208,11 +208,11 @@ namespace Valralio.Shared
             {
                 // The first Enter on a cell opens its editor; for a combo box the list is dropped
                 // down at once so a second Enter can pick a value.
-                if (ffc.ActiveEditor == null)
+                if (grid_view.ActiveEditor == null)
                 {
-                    ffc.ShowEditor();
+                    grid_view.ShowEditor();
 
-                    DevExpress.XtraEditors.ComboBoxEdit cbox = ffc.ActiveEditor as DevExpress.XtraEditors.ComboBoxEdit;
+                    DevExpress.XtraEditors.ComboBoxEdit cbox = grid_view.ActiveEditor as DevExpress.XtraEditors.ComboBoxEdit;
                     if (cbox != null)
                     {
                         cbox.ShowPopup();
@@ -221,9 +221,9 @@ namespace Valralio.Shared
                     return true;
                 }
 
-                if (ffc.ActiveEditor is DevExpress.XtraEditors.ComboBoxEdit)
+                if (grid_view.ActiveEditor is DevExpress.XtraEditors.ComboBoxEdit)
                 {
-                    DevExpress.XtraEditors.ComboBoxEdit cbox = ffc.ActiveEditor as DevExpress.XtraEditors.ComboBoxEdit;
+                    DevExpress.XtraEditors.ComboBoxEdit cbox = grid_view.ActiveEditor as DevExpress.XtraEditors.ComboBoxEdit;
                     if (cbox == null)
                     {
                         return false;
@@ -234,22 +234,22 @@ namespace Valralio.Shared
                     if (cbox.IsPopupOpen == true)
                     {
                         cbox.ClosePopup();
-                        ffc.CloseEditor();
+                        grid_view.CloseEditor();
                     }
                     else
                     {
-                        ffc.ShowEditor();
+                        grid_view.ShowEditor();
                     }
 
                     return true;
                 }
 
-                if (!(ffc.ActiveEditor is DevExpress.XtraEditors.TextEdit))
+                if (!(grid_view.ActiveEditor is DevExpress.XtraEditors.TextEdit))
                 {
                     return false;
                 }
 
-                DevExpress.XtraEditors.TextEdit tb = ffc.ActiveEditor as DevExpress.XtraEditors.TextEdit;
+                DevExpress.XtraEditors.TextEdit tb = grid_view.ActiveEditor as DevExpress.XtraEditors.TextEdit;
                 if (tb == null)
                 {
                     return false;
@@ -259,7 +259,7 @@ namespace Valralio.Shared
                 // typing replaces it.
                 if (tb.IsEditorActive == true)
                 {
-                    ffc.CloseEditor();
+                    grid_view.CloseEditor();
                 }
                 else
                 {
@@ -277,11 +277,11 @@ namespace Valralio.Shared
 
             // The data source index is stored rather than the row handle, so the chosen item
             // survives sorting or filtering of the grid.
-            selected_item_idx = ffc.GetDataSourceRowIndex(ffc.FocusedRowHandle);
+            selected_item_idx = grid_view.GetDataSourceRowIndex(grid_view.FocusedRowHandle);
 
-            if (feh != null)
+            if (parent_form != null)
             {
-                feh.Close();
+                parent_form.Close();
             }
 
             return true;
@@ -289,7 +289,7 @@ namespace Valralio.Shared
 
         void handle_delete_item()
         {
-            if (fej != null)
+            if (remove_action != null)
             {
                 bool confirm = true;
 
@@ -305,36 +305,36 @@ namespace Valralio.Shared
                 {
                     // The index is taken before deletion so focus can return to the same position
                     // afterwards.
-                    int target_row = ffc.GetDataSourceRowIndex(ffc.FocusedRowHandle);
+                    int target_row = grid_view.GetDataSourceRowIndex(grid_view.FocusedRowHandle);
 
                     //the external method manages deletion of list item of tagged list with the passed key:
-                    fej(add_remove_list_index, target_row);
+                    remove_action(add_remove_list_index, target_row);
 
                     //the data source will have changed by now
-                    ffb.DataSource = null;
+                    grid_control.DataSource = null;
 
-                    ffb.DataSource = fef;
+                    grid_control.DataSource = data_list;
 
-                    ffb.RefreshDataSource();
+                    grid_control.RefreshDataSource();
 
-                    this.ffc.RefreshData();
+                    this.grid_view.RefreshData();
 
                     //update the focused row index
                     // After deleting the last item the old index is past the end, so focus moves to
                     // the new last item. Example: with 5 items and item 4 deleted, 4 is
                     // clamped to 3.
-                    if (target_row >= fef.Count)
+                    if (target_row >= data_list.Count)
                     {
-                        target_row = fef.Count - 1;
+                        target_row = data_list.Count - 1;
                     }
 
-                    ffc.FocusedRowHandle = ffc.GetRowHandle(target_row);
+                    grid_view.FocusedRowHandle = grid_view.GetRowHandle(target_row);
 
-                    ffc.SelectRow(ffc.FocusedRowHandle);
+                    grid_view.SelectRow(grid_view.FocusedRowHandle);
 
-                    ffc.Focus();
+                    grid_view.Focus();
 
-                    if (feh != null)
+                    if (parent_form != null)
                     {
                         update_mapping_labels();
                     }
@@ -344,52 +344,52 @@ namespace Valralio.Shared
 
         void handle_move_up()
         {
-            int target_row = ffc.GetDataSourceRowIndex(ffc.FocusedRowHandle);
+            int target_row = grid_view.GetDataSourceRowIndex(grid_view.FocusedRowHandle);
 
             // Row 0 cannot move up; an index outside the list is ignored.
             if (target_row >= 1 &&
-                target_row < fef.Count)
+                target_row < data_list.Count)
             {
-                object az = fef[target_row];
+                object az = data_list[target_row];
 
                 // Remove takes the first equal element, so with duplicate items an earlier copy
                 // may be the one moved.
-                fef.Remove(az);
+                data_list.Remove(az);
 
-                fef.Insert(target_row - 1, az);
+                data_list.Insert(target_row - 1, az);
 
-                ffb.RefreshDataSource();
+                grid_control.RefreshDataSource();
 
-                ffc.RefreshData();
+                grid_view.RefreshData();
 
-                ffc.Focus();
+                grid_view.Focus();
 
                 // Focus follows the item to its new position, one row higher.
-                ffc.FocusedRowHandle = ffc.GetRowHandle(target_row - 1);
+                grid_view.FocusedRowHandle = grid_view.GetRowHandle(target_row - 1);
             }
         }
 
         void handle_move_down()
         {
-            int target_row = ffc.GetDataSourceRowIndex(ffc.FocusedRowHandle);
+            int target_row = grid_view.GetDataSourceRowIndex(grid_view.FocusedRowHandle);
 
             // The last row cannot move down, hence the bound of Count - 1.
             if (target_row >= 0 &&
-                target_row < fef.Count - 1)
+                target_row < data_list.Count - 1)
             {
-                object az = fef[target_row];
+                object az = data_list[target_row];
 
-                fef.Remove(az);
+                data_list.Remove(az);
 
-                fef.Insert(target_row + 1, az);
+                data_list.Insert(target_row + 1, az);
 
-                ffb.RefreshDataSource();
+                grid_control.RefreshDataSource();
 
-                ffc.RefreshData();
+                grid_view.RefreshData();
 
-                ffc.Focus();
+                grid_view.Focus();
 
-                ffc.FocusedRowHandle = ffc.GetRowHandle(target_row + 1);
+                grid_view.FocusedRowHandle = grid_view.GetRowHandle(target_row + 1);
             }
         }
 
@@ -397,7 +397,7 @@ namespace Valralio.Shared
         {
             // The focused row is saved because switching selection and edit options can move
             // focus; it is restored at the end.
-            int active_handle = ffc.FocusedRowHandle;
+            int active_handle = grid_view.FocusedRowHandle;
 
             switch (edit_mode)
             {
@@ -405,16 +405,16 @@ namespace Valralio.Shared
                     {
                         // Disabled mode hides the mode switches and filter label and makes the
                         // grid read-only.
-                        ffj.Visibility = LayoutVisibility.Never;
-                        ffi.Visibility = LayoutVisibility.Never;
-                        ffl.Visibility = LayoutVisibility.Never;
-                        ffn.Visibility = LayoutVisibility.Never;
+                        cell_mode_item.Visibility = LayoutVisibility.Never;
+                        row_mode_item.Visibility = LayoutVisibility.Never;
+                        filter_label_item.Visibility = LayoutVisibility.Never;
+                        grouping_space.Visibility = LayoutVisibility.Never;
 
-                        this.ffc.OptionsSelection.MultiSelect = false;
-                        this.ffc.OptionsSelection.MultiSelectMode = GridMultiSelectMode.RowSelect;
+                        this.grid_view.OptionsSelection.MultiSelect = false;
+                        this.grid_view.OptionsSelection.MultiSelectMode = GridMultiSelectMode.RowSelect;
 
                         //no rows should be editable
-                        this.ffc.OptionsBehavior.Editable = false;
+                        this.grid_view.OptionsBehavior.Editable = false;
                     }
 
                     break;
@@ -423,88 +423,88 @@ namespace Valralio.Shared
                     {
                         if (can_change_edit_mode == true)
                         {
-                            ffj.Visibility = LayoutVisibility.Always;
-                            ffi.Visibility = LayoutVisibility.Always;
+                            cell_mode_item.Visibility = LayoutVisibility.Always;
+                            row_mode_item.Visibility = LayoutVisibility.Always;
 
                             if (allow_grouping == true)
                             {
-                                ffn.Visibility = LayoutVisibility.Always;
+                                grouping_space.Visibility = LayoutVisibility.Always;
                             }
                             else
                             {
-                                ffn.Visibility = LayoutVisibility.Never;
+                                grouping_space.Visibility = LayoutVisibility.Never;
                             }
 
-                            ffg.Checked = true;
+                            cell_mode_button.Checked = true;
 
-                            ffh.Checked = false;
+                            row_mode_button.Checked = false;
                         }
                         else
                         {
-                            ffj.Visibility = LayoutVisibility.Never;
-                            ffi.Visibility = LayoutVisibility.Never;
+                            cell_mode_item.Visibility = LayoutVisibility.Never;
+                            row_mode_item.Visibility = LayoutVisibility.Never;
 
                             if(allow_grouping == true)
                             {
-                                ffn.Visibility = LayoutVisibility.Always;
+                                grouping_space.Visibility = LayoutVisibility.Always;
                             }
                             else
                             {
-                                ffn.Visibility = LayoutVisibility.Never;
+                                grouping_space.Visibility = LayoutVisibility.Never;
                             }
 
                         }
 
-                        ffl.Visibility = LayoutVisibility.Never;
+                        filter_label_item.Visibility = LayoutVisibility.Never;
 
-                        ffy.Visibility = LayoutVisibility.Never;
+                        filter_space.Visibility = LayoutVisibility.Never;
 
                         if (allow_multi_select == true)
                         {
-                            this.ffc.OptionsSelection.MultiSelect = true;
+                            this.grid_view.OptionsSelection.MultiSelect = true;
                         }
                         else
                         {
-                            this.ffc.OptionsSelection.MultiSelect = false;
+                            this.grid_view.OptionsSelection.MultiSelect = false;
                         }
 
                         // Cell mode selects individual cells so that values can be copied across a
                         // block of selected cells.
-                        this.ffc.OptionsSelection.MultiSelectMode = GridMultiSelectMode.CellSelect;
+                        this.grid_view.OptionsSelection.MultiSelectMode = GridMultiSelectMode.CellSelect;
 
                         //set editable individual cells
-                        this.ffc.OptionsBehavior.Editable = true;
-                        this.ffc.OptionsBehavior.EditingMode = GridEditingMode.Inplace;
+                        this.grid_view.OptionsBehavior.Editable = true;
+                        this.grid_view.OptionsBehavior.EditingMode = GridEditingMode.Inplace;
 
-                        this.ffc.FocusRectStyle = DrawFocusRectStyle.RowFocus;
+                        this.grid_view.FocusRectStyle = DrawFocusRectStyle.RowFocus;
 
                         if (show_autofilter_row == true)
                         {
-                            this.ffc.OptionsCustomization.AllowFilter = true;
-                            this.ffc.OptionsView.ShowAutoFilterRow = true;
+                            this.grid_view.OptionsCustomization.AllowFilter = true;
+                            this.grid_view.OptionsView.ShowAutoFilterRow = true;
                         }
                         else
                         {
-                            this.ffc.OptionsCustomization.AllowFilter = false;
-                            this.ffc.OptionsView.ShowAutoFilterRow = false;
+                            this.grid_view.OptionsCustomization.AllowFilter = false;
+                            this.grid_view.OptionsView.ShowAutoFilterRow = false;
                         }
 
                         if (allow_sorting == true)
                         {
-                            this.ffc.OptionsCustomization.AllowSort = true;
+                            this.grid_view.OptionsCustomization.AllowSort = true;
                         }
                         else
                         {
-                            this.ffc.OptionsCustomization.AllowSort = false;
+                            this.grid_view.OptionsCustomization.AllowSort = false;
                         }
 
                         if (allow_grouping == true)
                         {
-                            this.ffc.OptionsView.ShowGroupPanel = true;
+                            this.grid_view.OptionsView.ShowGroupPanel = true;
                         }
                         else
                         {
-                            this.ffc.OptionsView.ShowGroupPanel = false;
+                            this.grid_view.OptionsView.ShowGroupPanel = false;
                         }
 
                     }
@@ -515,44 +515,44 @@ namespace Valralio.Shared
                     {
                         if (can_change_edit_mode == true)
                         {
-                            ffj.Visibility = LayoutVisibility.Always;
-                            ffi.Visibility = LayoutVisibility.Always;
+                            cell_mode_item.Visibility = LayoutVisibility.Always;
+                            row_mode_item.Visibility = LayoutVisibility.Always;
 
-                            ffn.Visibility = LayoutVisibility.Never;
+                            grouping_space.Visibility = LayoutVisibility.Never;
 
-                            ffg.Checked = false;
+                            cell_mode_button.Checked = false;
 
-                            ffh.Checked = true;
+                            row_mode_button.Checked = true;
                         }
                         else
                         {
-                            ffj.Visibility = LayoutVisibility.Never;
-                            ffi.Visibility = LayoutVisibility.Never;
+                            cell_mode_item.Visibility = LayoutVisibility.Never;
+                            row_mode_item.Visibility = LayoutVisibility.Never;
 
-                            ffn.Visibility = LayoutVisibility.Never;
+                            grouping_space.Visibility = LayoutVisibility.Never;
                         }
 
                         //no multi-select
-                        this.ffc.OptionsSelection.MultiSelect = false;
-                        this.ffc.OptionsSelection.MultiSelectMode = GridMultiSelectMode.RowSelect;
+                        this.grid_view.OptionsSelection.MultiSelect = false;
+                        this.grid_view.OptionsSelection.MultiSelectMode = GridMultiSelectMode.RowSelect;
 
                         //no rows should be editable
-                        this.ffc.OptionsBehavior.Editable = false;
+                        this.grid_view.OptionsBehavior.Editable = false;
 
                         //always render whole row as active on mouse click
-                        this.ffc.FocusRectStyle = DrawFocusRectStyle.RowFullFocus;
+                        this.grid_view.FocusRectStyle = DrawFocusRectStyle.RowFullFocus;
 
                         // These settings are overridden a few lines below, where row mode always
                         // hides the auto filter row.
                         if (show_autofilter_row == true)
                         {
-                            this.ffc.OptionsCustomization.AllowFilter = true;
-                            this.ffc.OptionsView.ShowAutoFilterRow = true;
+                            this.grid_view.OptionsCustomization.AllowFilter = true;
+                            this.grid_view.OptionsView.ShowAutoFilterRow = true;
                         }
                         else
                         {
-                            this.ffc.OptionsCustomization.AllowFilter = false;
-                            this.ffc.OptionsView.ShowAutoFilterRow = false;
+                            this.grid_view.OptionsCustomization.AllowFilter = false;
+                            this.grid_view.OptionsView.ShowAutoFilterRow = false;
                         }
 
                         if (allow_direct_type_filtering == true)
@@ -561,35 +561,35 @@ namespace Valralio.Shared
                             // is not shown.
                             if (use_caption_for_filter == false)
                             {
-                                ffl.Visibility = LayoutVisibility.Always;
+                                filter_label_item.Visibility = LayoutVisibility.Always;
 
-                                ffk.Appearance.FontSizeDelta = font_size_delta;
+                                filter_label.Appearance.FontSizeDelta = font_size_delta;
 
-                                ffy.Visibility = LayoutVisibility.Always;
+                                filter_space.Visibility = LayoutVisibility.Always;
                             }
                         }
                         else
                         {
-                            ffl.Visibility = LayoutVisibility.Never;
+                            filter_label_item.Visibility = LayoutVisibility.Never;
 
-                            ffy.Visibility = LayoutVisibility.Never;
+                            filter_space.Visibility = LayoutVisibility.Never;
                         }
 
-                        this.ffc.OptionsView.ShowGroupPanel = false;
-                        this.ffc.OptionsView.ShowAutoFilterRow = false;
+                        this.grid_view.OptionsView.ShowGroupPanel = false;
+                        this.grid_view.OptionsView.ShowAutoFilterRow = false;
 
                         if (allow_sorting == true)
                         {
-                            this.ffc.OptionsCustomization.AllowSort = true;
+                            this.grid_view.OptionsCustomization.AllowSort = true;
                         }
                         else
                         {
-                            this.ffc.OptionsCustomization.AllowSort = false;
+                            this.grid_view.OptionsCustomization.AllowSort = false;
                         }
 
                         if (allow_grouping == true)
                         {
-                            this.ffc.OptionsView.ShowGroupPanel = true;
+                            this.grid_view.OptionsView.ShowGroupPanel = true;
                         }
 
                         // The toolbar row is hidden only when it would hold no visible action at
@@ -598,7 +598,7 @@ namespace Valralio.Shared
                             show_autofilter_row == false &&
                             allow_add_remove_items == false)
                         {
-                            ffs.Visibility = LayoutVisibility.Never;
+                            toolbar_item.Visibility = LayoutVisibility.Never;
                         }
                     }
 
@@ -608,45 +608,45 @@ namespace Valralio.Shared
             //show add/remove actions only when allowed
             if (allow_add_remove_items == true)
             {
-                ffp.Visibility = LayoutVisibility.Always;
-                ffr.Visibility = LayoutVisibility.Always;
+                add_item.Visibility = LayoutVisibility.Always;
+                remove_item.Visibility = LayoutVisibility.Always;
 
                 // Each handler is detached before being attached so that repeated calls to this
                 // method never register it twice and one click never runs it more than once.
-                ffo.Click -= handle_add_item;
-                ffq.Click -= handle_remove_item;
+                add_button.Click -= handle_add_item;
+                remove_button.Click -= handle_remove_item;
 
-                ffo.Click += handle_add_item;
-                ffq.Click += handle_remove_item;
+                add_button.Click += handle_add_item;
+                remove_button.Click += handle_remove_item;
             }
             else
             {
-                ffp.Visibility = LayoutVisibility.Never;
-                ffr.Visibility = LayoutVisibility.Never;
+                add_item.Visibility = LayoutVisibility.Never;
+                remove_item.Visibility = LayoutVisibility.Never;
             }
 
             if (allow_move_items_up_down == true)
             {
-                ffu.Visibility = LayoutVisibility.Always;
-                ffw.Visibility = LayoutVisibility.Always;
+                move_up_item.Visibility = LayoutVisibility.Always;
+                move_down_item.Visibility = LayoutVisibility.Always;
 
-                fft.Click -= handle_move_up_down_select;
-                fft.Click += handle_move_up_down_select;
+                move_up_button.Click -= handle_move_up_down_select;
+                move_up_button.Click += handle_move_up_down_select;
 
-                ffv.Click -= handle_move_down_down_select;
-                ffv.Click += handle_move_down_down_select;
+                move_down_button.Click -= handle_move_down_down_select;
+                move_down_button.Click += handle_move_down_down_select;
             }
             else
             {
-                ffu.Visibility = LayoutVisibility.Never;
-                ffw.Visibility = LayoutVisibility.Never;
+                move_up_item.Visibility = LayoutVisibility.Never;
+                move_down_item.Visibility = LayoutVisibility.Never;
             }
 
             // Restoring the handle saved at the start keeps the user on the same row after the
             // mode change.
-            ffc.FocusedRowHandle = active_handle;
+            grid_view.FocusedRowHandle = active_handle;
 
-            ffc.Focus();
+            grid_view.Focus();
 
             update_mapping_labels();
         }
@@ -655,28 +655,28 @@ namespace Valralio.Shared
         {
             try
             {
-                ffc.BeginUpdate();
+                grid_view.BeginUpdate();
 
-                // With a stored cell value in fez, that value is copied instead of the passed one
+                // With a stored_cell_value, that value is copied instead of the passed one
                 // and the focused row is skipped, since it already holds the value; without one,
                 // every selected cell receives val_to_set.
-                GridCell[] the_cells = ffc.GetSelectedCells();
+                GridCell[] the_cells = grid_view.GetSelectedCells();
                 for (int c = 0; c < the_cells.Length; c++)
                 {
-                    if (fez == null)
+                    if (stored_cell_value == null)
                     {
                         //Standard updates
-                        ffc.SetRowCellValue(the_cells[c].RowHandle, the_cells[c].Column, val_to_set);
+                        grid_view.SetRowCellValue(the_cells[c].RowHandle, the_cells[c].Column, val_to_set);
                     }
-                    else if (ffc.FocusedRowHandle != the_cells[c].RowHandle)
+                    else if (grid_view.FocusedRowHandle != the_cells[c].RowHandle)
                     {
                         //the stored cell value goes to all selected cells except those of the focused row
-                        ffc.SetRowCellValue(the_cells[c].RowHandle, the_cells[c].Column, fez);
+                        grid_view.SetRowCellValue(the_cells[c].RowHandle, the_cells[c].Column, stored_cell_value);
                     }
                 }
 
                 //clear the stored cell value
-                fez = null;
+                stored_cell_value = null;
             }
             catch (Exception)
             {
@@ -686,43 +686,43 @@ namespace Valralio.Shared
             {
                 // Refreshing and ending the update run even after a failure, so the grid is never
                 // left locked in BeginUpdate.
-                ffc.RefreshData();
+                grid_view.RefreshData();
 
-                ffc.EndUpdate();
+                grid_view.EndUpdate();
             }
         }
 
         void manage_caption()
         {
             // An empty filter resets both label and caption to their default colours.
-            if (fem.Length == 0)
+            if (filter_text.Length == 0)
             {
-                ffk.Appearance.Options.UseForeColor = false;
+                filter_label.Appearance.Options.UseForeColor = false;
 
-                ffc.Appearance.ViewCaption.Options.UseForeColor = false;
+                grid_view.Appearance.ViewCaption.Options.UseForeColor = false;
 
                 return;
             }
 
             //extreme type - if no results, show red
-            if (ffc.RowCount == 0)
+            if (grid_view.RowCount == 0)
             {
-                ffk.Appearance.ForeColor = Color.Red;
+                filter_label.Appearance.ForeColor = Color.Red;
 
-                ffk.Appearance.Options.UseForeColor = true;
+                filter_label.Appearance.Options.UseForeColor = true;
 
-                ffc.Appearance.ViewCaption.ForeColor = Color.Red;
+                grid_view.Appearance.ViewCaption.ForeColor = Color.Red;
             }
             else
             {
-                ffk.Appearance.ForeColor = Color.Green;
+                filter_label.Appearance.ForeColor = Color.Green;
 
-                ffk.Appearance.Options.UseForeColor = true;
+                filter_label.Appearance.Options.UseForeColor = true;
 
-                ffc.Appearance.ViewCaption.ForeColor = Color.Green;
+                grid_view.Appearance.ViewCaption.ForeColor = Color.Green;
             }
 
-            ffc.Appearance.ViewCaption.Options.UseForeColor = true;
+            grid_view.Appearance.ViewCaption.Options.UseForeColor = true;
         }
     }
 }

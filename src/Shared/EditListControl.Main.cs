@@ -70,13 +70,13 @@ namespace Valralio.Shared
         public int selected_item_idx = -1;
 
         // state
-        string fem = "";                       // typed filter text
-        int fee = -1;                          // index of the filter column, -1 until resolved
-        IList<object> fef;                     // the edited list
-        Form feh;                              // the parent form
-        Action<int, int> fej;                  // remove action
-        Action<object, string> fdn;            // after edit action
-        object fez;                            // stored cell value copied to the selected cells
+        string filter_text = "";               // typed filter text
+        int filter_column_index = -1;          // index of the filter column, -1 until resolved
+        IList<object> data_list;               // the edited list
+        Form parent_form;                      // the parent form
+        Action<int, int> remove_action;        // remove action
+        Action<object, string> after_edit_action; // after edit action
+        object stored_cell_value;              // stored cell value copied to the selected cells
         Action<int, int> add_action;
         Action<int, int> edit_action;
         Action<int> row_selection_changed_action;
@@ -106,30 +106,30 @@ namespace Valralio.Shared
         // controls
         LayoutControl layout_control;
         LayoutControlGroup layout_root;
-        GridControl ffb;
-        GridView ffc;
-        LabelControl ffk;
-        CheckButton ffg;                       // cell edit mode
-        CheckButton ffh;                       // row edit mode
-        SimpleButton ffo;                      // add
-        SimpleButton ffq;                      // remove
-        SimpleButton fft;                      // move up
-        SimpleButton ffv;                      // move down
+        GridControl grid_control;
+        GridView grid_view;
+        LabelControl filter_label;
+        CheckButton cell_mode_button;          // cell edit mode
+        CheckButton row_mode_button;           // row edit mode
+        SimpleButton add_button;               // add
+        SimpleButton remove_button;            // remove
+        SimpleButton move_up_button;           // move up
+        SimpleButton move_down_button;         // move down
         FlowLayoutPanel custom_buttons;                   // custom buttons
         LayoutControl toolbar;                     // the toolbar
         LayoutControlGroup toolbar_root;
-        LayoutControlItem ffs;                 // toolbar row
+        LayoutControlItem toolbar_item;        // toolbar row
         LayoutControlItem grid_item;                 // grid
-        LayoutControlItem ffj;                 // cell mode switch
-        LayoutControlItem ffi;                 // row mode switch
-        EmptySpaceItem ffn;                    // grouping space
-        LayoutControlItem ffl;                 // filter label
-        EmptySpaceItem ffy;                    // space after the filter
+        LayoutControlItem cell_mode_item;      // cell mode switch
+        LayoutControlItem row_mode_item;       // row mode switch
+        EmptySpaceItem grouping_space;         // grouping space
+        LayoutControlItem filter_label_item;   // filter label
+        EmptySpaceItem filter_space;           // space after the filter
         LayoutControlItem custom_buttons_item;                // custom buttons
-        LayoutControlItem ffp;                 // add
-        LayoutControlItem ffr;                 // remove
-        LayoutControlItem ffu;                 // move up
-        LayoutControlItem ffw;                 // move down
+        LayoutControlItem add_item;            // add
+        LayoutControlItem remove_item;         // remove
+        LayoutControlItem move_up_item;        // move up
+        LayoutControlItem move_down_item;      // move down
         ToolTip tooltips;
 
         public EditListControl()
@@ -140,7 +140,7 @@ namespace Valralio.Shared
         public EditListControl(ref List<object> list, Form parent)
         {
             InitializeComponent();
-            fef = list;
+            data_list = list;
             Set_Parent_Form(parent);
             Bind_Data(true);
         }
@@ -148,7 +148,7 @@ namespace Valralio.Shared
         public EditListControl(ref BindingList<object> list, Form parent)
         {
             InitializeComponent();
-            fef = list;
+            data_list = list;
             Set_Parent_Form(parent);
             Bind_Data(true);
         }
@@ -157,83 +157,83 @@ namespace Valralio.Shared
         {
             layout_control = new LayoutControl();
             layout_root = new LayoutControlGroup();
-            ffb = new GridControl();
-            ffc = new GridView();
-            ffk = new LabelControl();
-            ffg = new CheckButton();
-            ffh = new CheckButton();
-            ffo = new SimpleButton();
-            ffq = new SimpleButton();
-            fft = new SimpleButton();
-            ffv = new SimpleButton();
+            grid_control = new GridControl();
+            grid_view = new GridView();
+            filter_label = new LabelControl();
+            cell_mode_button = new CheckButton();
+            row_mode_button = new CheckButton();
+            add_button = new SimpleButton();
+            remove_button = new SimpleButton();
+            move_up_button = new SimpleButton();
+            move_down_button = new SimpleButton();
             custom_buttons = new FlowLayoutPanel();
             toolbar = new LayoutControl();
             toolbar_root = new LayoutControlGroup();
-            ffs = new LayoutControlItem();
+            toolbar_item = new LayoutControlItem();
             grid_item = new LayoutControlItem();
-            ffj = new LayoutControlItem();
-            ffi = new LayoutControlItem();
-            ffn = new EmptySpaceItem();
-            ffl = new LayoutControlItem();
-            ffy = new EmptySpaceItem();
+            cell_mode_item = new LayoutControlItem();
+            row_mode_item = new LayoutControlItem();
+            grouping_space = new EmptySpaceItem();
+            filter_label_item = new LayoutControlItem();
+            filter_space = new EmptySpaceItem();
             custom_buttons_item = new LayoutControlItem();
-            ffp = new LayoutControlItem();
-            ffr = new LayoutControlItem();
-            ffu = new LayoutControlItem();
-            ffw = new LayoutControlItem();
+            add_item = new LayoutControlItem();
+            remove_item = new LayoutControlItem();
+            move_up_item = new LayoutControlItem();
+            move_down_item = new LayoutControlItem();
             tooltips = new ToolTip();
 
             SuspendLayout();
 
-            ffb.MainView = ffc;
-            ffb.ViewCollection.Add(ffc);
-            ffc.OptionsView.ShowGroupPanel = false;
+            grid_control.MainView = grid_view;
+            grid_control.ViewCollection.Add(grid_view);
+            grid_view.OptionsView.ShowGroupPanel = false;
 
-            ffg.Text = "Cell";
-            ffg.GroupIndex = 1;
-            ffg.CheckedChanged += handle_edit_mode_switch;
-            ffh.Text = "Row";
-            ffh.GroupIndex = 1;
-            ffh.CheckedChanged += handle_edit_mode_switch;
-            ffk.Text = "Filter: ALL";
-            ffo.Text = "+";
-            ffq.Text = "-";
-            fft.Text = "\u25b2";
-            ffv.Text = "\u25bc";
-            tooltips.SetToolTip(fft, "Move up");
-            tooltips.SetToolTip(ffv, "Move down");
+            cell_mode_button.Text = "Cell";
+            cell_mode_button.GroupIndex = 1;
+            cell_mode_button.CheckedChanged += handle_edit_mode_switch;
+            row_mode_button.Text = "Row";
+            row_mode_button.GroupIndex = 1;
+            row_mode_button.CheckedChanged += handle_edit_mode_switch;
+            filter_label.Text = "Filter: ALL";
+            add_button.Text = "+";
+            remove_button.Text = "-";
+            move_up_button.Text = "\u25b2";
+            move_down_button.Text = "\u25bc";
+            tooltips.SetToolTip(move_up_button, "Move up");
+            tooltips.SetToolTip(move_down_button, "Move down");
             custom_buttons.WrapContents = false;
 
             // toolbar: a row of items, each taking its neighbour's space when hidden
-            ffj.Control = ffg; ffj.TextVisible = false; ffj.Location = new Point(0, 0); ffj.Size = new Size(60, 30);
-            ffi.Control = ffh; ffi.TextVisible = false; ffi.Location = new Point(60, 0); ffi.Size = new Size(60, 30);
-            ffn.Location = new Point(120, 0); ffn.Size = new Size(60, 30);
-            ffl.Control = ffk; ffl.TextVisible = false; ffl.Location = new Point(180, 0); ffl.Size = new Size(180, 30);
-            ffy.Location = new Point(360, 0); ffy.Size = new Size(20, 30);
+            cell_mode_item.Control = cell_mode_button; cell_mode_item.TextVisible = false; cell_mode_item.Location = new Point(0, 0); cell_mode_item.Size = new Size(60, 30);
+            row_mode_item.Control = row_mode_button; row_mode_item.TextVisible = false; row_mode_item.Location = new Point(60, 0); row_mode_item.Size = new Size(60, 30);
+            grouping_space.Location = new Point(120, 0); grouping_space.Size = new Size(60, 30);
+            filter_label_item.Control = filter_label; filter_label_item.TextVisible = false; filter_label_item.Location = new Point(180, 0); filter_label_item.Size = new Size(180, 30);
+            filter_space.Location = new Point(360, 0); filter_space.Size = new Size(20, 30);
             custom_buttons_item.Control = custom_buttons; custom_buttons_item.TextVisible = false; custom_buttons_item.Location = new Point(380, 0); custom_buttons_item.Size = new Size(60, 30);
-            ffp.Control = ffo; ffp.TextVisible = false; ffp.Location = new Point(440, 0); ffp.Size = new Size(40, 30);
-            ffr.Control = ffq; ffr.TextVisible = false; ffr.Location = new Point(480, 0); ffr.Size = new Size(40, 30);
-            ffu.Control = fft; ffu.TextVisible = false; ffu.Location = new Point(520, 0); ffu.Size = new Size(40, 30);
-            ffw.Control = ffv; ffw.TextVisible = false; ffw.Location = new Point(560, 0); ffw.Size = new Size(40, 30);
+            add_item.Control = add_button; add_item.TextVisible = false; add_item.Location = new Point(440, 0); add_item.Size = new Size(40, 30);
+            remove_item.Control = remove_button; remove_item.TextVisible = false; remove_item.Location = new Point(480, 0); remove_item.Size = new Size(40, 30);
+            move_up_item.Control = move_up_button; move_up_item.TextVisible = false; move_up_item.Location = new Point(520, 0); move_up_item.Size = new Size(40, 30);
+            move_down_item.Control = move_down_button; move_down_item.TextVisible = false; move_down_item.Location = new Point(560, 0); move_down_item.Size = new Size(40, 30);
             custom_buttons_item.Visibility = LayoutVisibility.Never;
             toolbar_root.Size = new Size(600, 30);
-            toolbar_root.Items.AddRange(new BaseLayoutItem[] { ffj, ffi, ffn, ffl, ffy, custom_buttons_item, ffp, ffr, ffu, ffw });
+            toolbar_root.Items.AddRange(new BaseLayoutItem[] { cell_mode_item, row_mode_item, grouping_space, filter_label_item, filter_space, custom_buttons_item, add_item, remove_item, move_up_item, move_down_item });
             toolbar.Root = toolbar_root;
 
             // the control: the toolbar above the grid
-            ffs.Control = toolbar; ffs.TextVisible = false; ffs.Location = new Point(0, 0); ffs.Size = new Size(600, 30);
-            grid_item.Control = ffb; grid_item.TextVisible = false; grid_item.Location = new Point(0, 30); grid_item.Size = new Size(600, 370);
+            toolbar_item.Control = toolbar; toolbar_item.TextVisible = false; toolbar_item.Location = new Point(0, 0); toolbar_item.Size = new Size(600, 30);
+            grid_item.Control = grid_control; grid_item.TextVisible = false; grid_item.Location = new Point(0, 30); grid_item.Size = new Size(600, 370);
             layout_root.Size = new Size(600, 400);
-            layout_root.Items.AddRange(new BaseLayoutItem[] { ffs, grid_item });
+            layout_root.Items.AddRange(new BaseLayoutItem[] { toolbar_item, grid_item });
             layout_control.Controls.Add(toolbar);
-            layout_control.Controls.Add(ffb);
-            toolbar.Controls.AddRange(new Control[] { ffg, ffh, ffk, custom_buttons, ffo, ffq, fft, ffv });
+            layout_control.Controls.Add(grid_control);
+            toolbar.Controls.AddRange(new Control[] { cell_mode_button, row_mode_button, filter_label, custom_buttons, add_button, remove_button, move_up_button, move_down_button });
             layout_control.Root = layout_root;
             layout_control.Dock = DockStyle.Fill;
 
-            ffc.DoubleClick += handle_double_click;
-            ffc.Click += handle_click;
-            ffc.RowCellStyle += handle_row_cell_style;
+            grid_view.DoubleClick += handle_double_click;
+            grid_view.Click += handle_click;
+            grid_view.RowCellStyle += handle_row_cell_style;
 
             Controls.Add(layout_control);
             Size = new Size(600, 400);
@@ -248,62 +248,62 @@ namespace Valralio.Shared
         /// </summary>
         public void Set_Parent_Form(Form parent)
         {
-            if (feh != null)
+            if (parent_form != null)
             {
-                feh.KeyDown -= handle_key_down;
-                feh.KeyPress -= handle_key_press;
-                feh.Shown -= handle_parent_shown;
+                parent_form.KeyDown -= handle_key_down;
+                parent_form.KeyPress -= handle_key_press;
+                parent_form.Shown -= handle_parent_shown;
             }
 
-            feh = parent;
+            parent_form = parent;
 
-            if (feh != null)
+            if (parent_form != null)
             {
-                feh.KeyPreview = true;
-                feh.KeyDown += handle_key_down;
-                feh.KeyPress += handle_key_press;
-                feh.Shown += handle_parent_shown;
+                parent_form.KeyPreview = true;
+                parent_form.KeyDown += handle_key_down;
+                parent_form.KeyPress += handle_key_press;
+                parent_form.Shown += handle_parent_shown;
             }
         }
 
         public void Set_DataList(ref List<object> list, bool reload_from_datasource = false)
         {
-            fef = list;
+            data_list = list;
             Bind_Data(reload_from_datasource);
         }
 
         public void Set_DataList(ref BindingList<object> list)
         {
-            fef = list;
+            data_list = list;
             Bind_Data(true);
         }
 
         /// <summary>Detaches the list; the grid shows nothing until Set_DataList.</summary>
         public void Null_DataList()
         {
-            fef = null;
-            ffb.DataSource = null;
+            data_list = null;
+            grid_control.DataSource = null;
         }
 
         void Bind_Data(bool reload_columns)
         {
             if (reload_columns)
             {
-                ffc.Columns.Clear();
-                fee = -1;
+                grid_view.Columns.Clear();
+                filter_column_index = -1;
             }
 
-            ffb.DataSource = fef;
+            grid_control.DataSource = data_list;
             apply_columns();
-            ffc.RefreshData();
+            grid_view.RefreshData();
         }
 
         /// <summary>Reads the list again (after the objects changed) and redraws.</summary>
         public void RefreshData()
         {
-            ffb.RefreshDataSource();
+            grid_control.RefreshDataSource();
             apply_columns();
-            ffc.RefreshData();
+            grid_view.RefreshData();
             update_mapping_labels();
         }
 
@@ -314,7 +314,7 @@ namespace Valralio.Shared
 
         public void Best_Fit_Columns()
         {
-            ffc.BestFitColumns();
+            grid_view.BestFitColumns();
         }
 
         /// <summary>Forgets every column setting made so far.</summary>
@@ -328,8 +328,8 @@ namespace Valralio.Shared
             button_columns.Clear();
             colored_cells.Clear();
             custom_caption = null;
-            ffc.Columns.Clear();
-            fee = -1;
+            grid_view.Columns.Clear();
+            filter_column_index = -1;
         }
 
         #region columns
@@ -447,7 +447,7 @@ namespace Valralio.Shared
             custom_caption = caption;
             if (!use_caption_for_filter)
             {
-                ffc.ViewCaption = caption;
+                grid_view.ViewCaption = caption;
             }
         }
 
@@ -470,7 +470,7 @@ namespace Valralio.Shared
                 button.ImageOptions.Image = image;
             }
             tooltips.SetToolTip(button, tooltip);
-            button.Click += (s, e) => action(this, caption, tooltip, add_remove_list_index, ffc.GetDataSourceRowIndex(ffc.FocusedRowHandle));
+            button.Click += (s, e) => action(this, caption, tooltip, add_remove_list_index, grid_view.GetDataSourceRowIndex(grid_view.FocusedRowHandle));
             button.Tag = shortcut;
             custom_buttons.Controls.Add(button);
             if (position == CUSTOM_BUTTON_POS.before_empty)
@@ -486,17 +486,17 @@ namespace Valralio.Shared
         /// </summary>
         GridColumn Get_Column(string name)
         {
-            GridColumn column = ffc.Columns[name];
+            GridColumn column = grid_view.Columns[name];
             if (column != null)
             {
                 return column;
             }
 
             string wanted = Normalise(name);
-            object first = fef != null && fef.Count > 0 ? fef[0] : null;
+            object first = data_list != null && data_list.Count > 0 ? data_list[0] : null;
             PropertyDescriptorCollection props = first != null ? TypeDescriptor.GetProperties(first) : null;
 
-            foreach (GridColumn c in ffc.Columns)
+            foreach (GridColumn c in grid_view.Columns)
             {
                 if (Normalise(c.FieldName) == wanted)
                 {
@@ -519,16 +519,16 @@ namespace Valralio.Shared
         /// <summary>Puts the column settings on the grid's columns.</summary>
         void apply_columns()
         {
-            if (ffc.Columns.Count == 0)
+            if (grid_view.Columns.Count == 0)
             {
                 return;
             }
 
-            ffc.BeginUpdate();
+            grid_view.BeginUpdate();
 
             if (start_with_all_columns_hidden)
             {
-                foreach (GridColumn c in ffc.Columns)
+                foreach (GridColumn c in grid_view.Columns)
                 {
                     c.Visible = false;
                 }
@@ -552,7 +552,7 @@ namespace Valralio.Shared
                 }
             }
 
-            foreach (GridColumn c in ffc.Columns)
+            foreach (GridColumn c in grid_view.Columns)
             {
                 c.AppearanceHeader.FontSizeDelta = header_font_size_delta;
                 c.AppearanceHeader.FontStyleDelta |= header_fontstyle_delta;
@@ -586,7 +586,7 @@ namespace Valralio.Shared
                 }
             }
 
-            ffc.EndUpdate();
+            grid_view.EndUpdate();
         }
 
         #endregion
@@ -601,7 +601,7 @@ namespace Valralio.Shared
         /// <summary>After every edit: action(this, column name or "").</summary>
         public void Set_After_Edit_Action(Action<object, string> action)
         {
-            fdn = action;
+            after_edit_action = action;
         }
 
         /// <summary>Row edits run action(list index, row index) instead of the object's own edit method.</summary>
@@ -613,13 +613,13 @@ namespace Valralio.Shared
         public void Set_Add_Button_Action(Action<int, int> action, string tooltip)
         {
             add_action = action;
-            tooltips.SetToolTip(ffo, tooltip);
+            tooltips.SetToolTip(add_button, tooltip);
         }
 
         public void Set_Remove_Button_Action(Action<int, int> action, string tooltip)
         {
-            fej = action;
-            tooltips.SetToolTip(ffq, tooltip);
+            remove_action = action;
+            tooltips.SetToolTip(remove_button, tooltip);
         }
 
         public void Set_Row_Selection_Changed_Action(Action<int> action)
@@ -633,24 +633,24 @@ namespace Valralio.Shared
 
         public object Get_Focused_Item()
         {
-            int idx = ffc.GetDataSourceRowIndex(ffc.FocusedRowHandle);
-            return fef != null && idx >= 0 && idx < fef.Count ? fef[idx] : null;
+            int idx = grid_view.GetDataSourceRowIndex(grid_view.FocusedRowHandle);
+            return data_list != null && idx >= 0 && idx < data_list.Count ? data_list[idx] : null;
         }
 
         public int Get_Focused_Row_Handle()
         {
-            return ffc.FocusedRowHandle;
+            return grid_view.FocusedRowHandle;
         }
 
         public void Set_Focused_Row_Handle(int handle)
         {
-            ffc.FocusedRowHandle = handle;
-            ffc.SelectRow(handle);
+            grid_view.FocusedRowHandle = handle;
+            grid_view.SelectRow(handle);
         }
 
         public int[] Get_Selected_Rows()
         {
-            return ffc.GetSelectedRows();
+            return grid_view.GetSelectedRows();
         }
 
         /// <summary>
@@ -665,12 +665,12 @@ namespace Valralio.Shared
 
         public void Save_Current_Focused_Position()
         {
-            saved_focused_row = ffc.FocusedRowHandle;
+            saved_focused_row = grid_view.FocusedRowHandle;
         }
 
         public void Restore_Focused_Position()
         {
-            if (saved_focused_row >= 0 && saved_focused_row < ffc.RowCount)
+            if (saved_focused_row >= 0 && saved_focused_row < grid_view.RowCount)
             {
                 Set_Focused_Row_Handle(saved_focused_row);
             }
@@ -695,37 +695,37 @@ namespace Valralio.Shared
 
             if (column_min_width > 0)
             {
-                ffc.BestFitColumns();
+                grid_view.BestFitColumns();
             }
 
-            if (parent_auto_resize && feh != null)
+            if (parent_auto_resize && parent_form != null)
             {
-                int rows = fef != null ? fef.Count : 0;
+                int rows = data_list != null ? data_list.Count : 0;
                 int height = 30 + 30 + (rows + 1) * 24;
                 if (max_height > 0)
                 {
                     height = Math.Min(height, max_height);
                 }
-                int top = feh.Top;
-                feh.ClientSize = new Size(Math.Max(feh.ClientSize.Width, 600), Math.Min(Math.Max(height, 200), Screen.FromControl(feh).WorkingArea.Height));
+                int top = parent_form.Top;
+                parent_form.ClientSize = new Size(Math.Max(parent_form.ClientSize.Width, 600), Math.Min(Math.Max(height, 200), Screen.FromControl(parent_form).WorkingArea.Height));
                 if (fix_top_side)
                 {
-                    feh.Top = top;
+                    parent_form.Top = top;
                 }
                 else if (start_at_center_screen)
                 {
-                    Rectangle area = Screen.FromControl(feh).WorkingArea;
-                    feh.Location = new Point(area.X + (area.Width - feh.Width) / 2, area.Y + (area.Height - feh.Height) / 2);
+                    Rectangle area = Screen.FromControl(parent_form).WorkingArea;
+                    parent_form.Location = new Point(area.X + (area.Width - parent_form.Width) / 2, area.Y + (area.Height - parent_form.Height) / 2);
                 }
             }
 
-            if (allow_maximise_form == false && feh != null)
+            if (allow_maximise_form == false && parent_form != null)
             {
-                feh.MaximizeBox = false;
+                parent_form.MaximizeBox = false;
             }
 
-            ffc.FocusedRowHandle = 0;
-            ffb.Focus();
+            grid_view.FocusedRowHandle = 0;
+            grid_control.Focus();
         }
 
         void handle_edit_mode_switch(object sender, EventArgs e)
@@ -734,7 +734,7 @@ namespace Valralio.Shared
             {
                 return;
             }
-            ITEM_EDIT_MODE mode = sender == ffg ? ITEM_EDIT_MODE.cell : ITEM_EDIT_MODE.row;
+            ITEM_EDIT_MODE mode = sender == cell_mode_button ? ITEM_EDIT_MODE.cell : ITEM_EDIT_MODE.row;
             if (mode != edit_mode)
             {
                 edit_mode = mode;
@@ -744,7 +744,7 @@ namespace Valralio.Shared
 
         void handle_key_down(object sender, KeyEventArgs e)
         {
-            if (ffc.ActiveEditor != null && e.KeyCode != Keys.Enter && e.KeyCode != Keys.Escape)
+            if (grid_view.ActiveEditor != null && e.KeyCode != Keys.Enter && e.KeyCode != Keys.Escape)
             {
                 return;
             }
@@ -787,22 +787,22 @@ namespace Valralio.Shared
                     break;
 
                 case Keys.Escape:
-                    if (ffc.ActiveEditor != null)
+                    if (grid_view.ActiveEditor != null)
                     {
                         break;
                     }
-                    if (fem.Length > 0)
+                    if (filter_text.Length > 0)
                     {
-                        fem = "";
-                        foreach (GridColumn c in ffc.Columns)
+                        filter_text = "";
+                        foreach (GridColumn c in grid_view.Columns)
                         {
                             c.FilterInfo = null;
                         }
                         display_filter_string();
                     }
-                    else if (close_parent_form_on_escape && feh != null)
+                    else if (close_parent_form_on_escape && parent_form != null)
                     {
-                        feh.Close();
+                        parent_form.Close();
                     }
                     e.Handled = true;
                     break;
@@ -811,7 +811,7 @@ namespace Valralio.Shared
 
         void handle_key_press(object sender, KeyPressEventArgs e)
         {
-            if (edit_mode != ITEM_EDIT_MODE.row || !allow_direct_type_filtering || ffc.ActiveEditor != null)
+            if (edit_mode != ITEM_EDIT_MODE.row || !allow_direct_type_filtering || grid_view.ActiveEditor != null)
             {
                 return;
             }
@@ -820,7 +820,7 @@ namespace Valralio.Shared
                 return;
             }
 
-            fem += e.KeyChar;
+            filter_text += e.KeyChar;
             display_filter_string();
             e.Handled = true;
         }
@@ -828,7 +828,7 @@ namespace Valralio.Shared
         void handle_click(object sender, EventArgs e)
         {
             MouseEventArgs mouse = e as MouseEventArgs;
-            GridHitInfo hit = ffc.CalcHitInfo(mouse != null ? mouse.Location : ffb.PointToClient(Control.MousePosition));
+            GridHitInfo hit = grid_view.CalcHitInfo(mouse != null ? mouse.Location : grid_control.PointToClient(Control.MousePosition));
             if (!hit.InRowCell)
             {
                 return;
@@ -836,15 +836,15 @@ namespace Valralio.Shared
 
             // A right click, or a click on the Enabled check box (the grid is read-only in row
             // mode), turns the row's item on or off where the list allows it.
-            if (toggle_enable_with_rightclick && (mouse?.Button == MouseButtons.Right || (mouse != null && ffc.FocusedColumn != null && ffc.FocusedColumn == Get_Column("Enabled"))))
+            if (toggle_enable_with_rightclick && (mouse?.Button == MouseButtons.Right || (mouse != null && grid_view.FocusedColumn != null && grid_view.FocusedColumn == Get_Column("Enabled"))))
             {
-                toggle_enable(ffc.GetDataSourceRowIndex(hit.RowHandle));
+                toggle_enable(grid_view.GetDataSourceRowIndex(hit.RowHandle));
                 return;
             }
 
-            row_selection_changed_action?.Invoke(ffc.FocusedRowHandle);
+            row_selection_changed_action?.Invoke(grid_view.FocusedRowHandle);
 
-            GridColumn column = ffc.FocusedColumn;
+            GridColumn column = grid_view.FocusedColumn;
             if (column == null)
             {
                 return;
@@ -853,14 +853,14 @@ namespace Valralio.Shared
             {
                 if (Get_Column(kv.Key) == column)
                 {
-                    kv.Value(ffc.GetDataSourceRowIndex(ffc.FocusedRowHandle), kv.Key);
+                    kv.Value(grid_view.GetDataSourceRowIndex(grid_view.FocusedRowHandle), kv.Key);
                     return;
                 }
             }
 
             if (edit_mode == ITEM_EDIT_MODE.cell && edit_cell_on_single_click)
             {
-                ffc.ShowEditor();
+                grid_view.ShowEditor();
             }
         }
 
@@ -871,18 +871,18 @@ namespace Valralio.Shared
                 return;
             }
 
-            GridHitInfo hit = ffc.CalcHitInfo(ffb.PointToClient(Control.MousePosition));
+            GridHitInfo hit = grid_view.CalcHitInfo(grid_control.PointToClient(Control.MousePosition));
             if (!hit.InRow)
             {
                 return;
             }
 
-            refresh_data_one_edit_mode_row_mode(ffc.GetDataSourceRowIndex(hit.RowHandle));
+            refresh_data_one_edit_mode_row_mode(grid_view.GetDataSourceRowIndex(hit.RowHandle));
         }
 
         void handle_row_cell_style(object sender, RowCellStyleEventArgs e)
         {
-            if (e.Column == null || fef == null)
+            if (e.Column == null || data_list == null)
             {
                 return;
             }
@@ -895,8 +895,8 @@ namespace Valralio.Shared
                 }
             }
 
-            int idx = ffc.GetDataSourceRowIndex(e.RowHandle);
-            if (idx < 0 || idx >= fef.Count)
+            int idx = grid_view.GetDataSourceRowIndex(e.RowHandle);
+            if (idx < 0 || idx >= data_list.Count)
             {
                 return;
             }
@@ -907,7 +907,7 @@ namespace Valralio.Shared
                     continue;
                 }
                 GridColumn condition = Get_Column(cc.condition_field);
-                object value = condition != null ? ffc.GetRowCellValue(e.RowHandle, condition) : null;
+                object value = condition != null ? grid_view.GetRowCellValue(e.RowHandle, condition) : null;
                 if (value != null && value.ToString() == cc.condition_value.ToString())
                 {
                     if (!cc.back_color.IsEmpty)
@@ -929,22 +929,22 @@ namespace Valralio.Shared
                 return;
             }
 
-            int target_row = ffc.GetDataSourceRowIndex(ffc.FocusedRowHandle);
-            int count_before = fef != null ? fef.Count : 0;
+            int target_row = grid_view.GetDataSourceRowIndex(grid_view.FocusedRowHandle);
+            int count_before = data_list != null ? data_list.Count : 0;
 
             add_action(add_remove_list_index, target_row);
 
-            ffb.DataSource = null;
-            ffb.DataSource = fef;
+            grid_control.DataSource = null;
+            grid_control.DataSource = data_list;
             apply_columns();
-            ffc.RefreshData();
+            grid_view.RefreshData();
 
             // focus goes to the new item, at the end of the list
-            if (fef != null && fef.Count > count_before)
+            if (data_list != null && data_list.Count > count_before)
             {
-                ffc.FocusedRowHandle = ffc.RowCount - 1;
+                grid_view.FocusedRowHandle = grid_view.RowCount - 1;
             }
-            ffc.Focus();
+            grid_view.Focus();
             update_mapping_labels();
         }
 
@@ -969,7 +969,7 @@ namespace Valralio.Shared
         /// </summary>
         void refresh_data_one_edit_mode_row_mode(int row_idx, int nested_row_idx = -1)
         {
-            if (fef == null || row_idx < 0 || row_idx >= fef.Count)
+            if (data_list == null || row_idx < 0 || row_idx >= data_list.Count)
             {
                 return;
             }
@@ -980,18 +980,18 @@ namespace Valralio.Shared
             }
             else
             {
-                object item = fef[row_idx];
+                object item = data_list[row_idx];
                 string name = Item_Edit_Method_Name.Replace("()", "").Trim();
                 MethodInfo method = item.GetType().GetMethod(name, Type.EmptyTypes) ?? item.GetType().GetMethod("Edit", Type.EmptyTypes);
                 method?.Invoke(item, null);
             }
 
-            ffb.RefreshDataSource();
-            ffc.RefreshData();
+            grid_control.RefreshDataSource();
+            grid_view.RefreshData();
 
-            if (fdn != null)
+            if (after_edit_action != null)
             {
-                fdn(this, "");
+                after_edit_action(this, "");
             }
         }
 
@@ -1001,11 +1001,11 @@ namespace Valralio.Shared
         /// </summary>
         void toggle_enable(int row_idx)
         {
-            if (fef == null || row_idx < 0 || row_idx >= fef.Count)
+            if (data_list == null || row_idx < 0 || row_idx >= data_list.Count)
             {
                 return;
             }
-            object item = fef[row_idx];
+            object item = data_list[row_idx];
             PropertyInfo p = item.GetType().GetProperty("Enabled");
             FieldInfo f = item.GetType().GetField("channel_enabled") ?? item.GetType().GetField("enabled");
             if (p != null && p.PropertyType == typeof(bool) && p.CanWrite)
@@ -1018,9 +1018,9 @@ namespace Valralio.Shared
                 return;
             item.GetType().GetField("CHANGED")?.SetValue(item, true);
 
-            ffb.RefreshDataSource();
-            ffc.RefreshData();
-            fdn?.Invoke(this, "Enabled");
+            grid_control.RefreshDataSource();
+            grid_view.RefreshData();
+            after_edit_action?.Invoke(this, "Enabled");
         }
 
         void select_from_list_cell(int row_idx, string column_name, List<object> options)
@@ -1037,19 +1037,19 @@ namespace Valralio.Shared
 
             if (sfl.result_index >= 0)
             {
-                ffc.SetRowCellValue(ffc.FocusedRowHandle, Get_Column(column_name), options[sfl.result_index]);
-                fdn?.Invoke(this, column_name);
+                grid_view.SetRowCellValue(grid_view.FocusedRowHandle, Get_Column(column_name), options[sfl.result_index]);
+                after_edit_action?.Invoke(this, column_name);
             }
         }
 
         /// <summary>Shows the row count (and the filter) in the filter label.</summary>
         void update_mapping_labels()
         {
-            if (fef == null)
+            if (data_list == null)
             {
                 return;
             }
-            tooltips.SetToolTip(ffk, ffc.RowCount.ToString() + " of " + fef.Count.ToString() + " items shown");
+            tooltips.SetToolTip(filter_label, grid_view.RowCount.ToString() + " of " + data_list.Count.ToString() + " items shown");
         }
 
         #endregion
