@@ -350,13 +350,13 @@ namespace Valralio.Shared
             if (target_row >= 1 &&
                 target_row < data_list.Count)
             {
-                object az = data_list[target_row];
+                object moved_item = data_list[target_row];
 
                 // Remove takes the first equal element, so with duplicate items an earlier copy
                 // may be the one moved.
-                data_list.Remove(az);
+                data_list.Remove(moved_item);
 
-                data_list.Insert(target_row - 1, az);
+                data_list.Insert(target_row - 1, moved_item);
 
                 grid_control.RefreshDataSource();
 
@@ -377,11 +377,11 @@ namespace Valralio.Shared
             if (target_row >= 0 &&
                 target_row < data_list.Count - 1)
             {
-                object az = data_list[target_row];
+                object moved_item = data_list[target_row];
 
-                data_list.Remove(az);
+                data_list.Remove(moved_item);
 
-                data_list.Insert(target_row + 1, az);
+                data_list.Insert(target_row + 1, moved_item);
 
                 grid_control.RefreshDataSource();
 
