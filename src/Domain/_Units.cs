@@ -924,7 +924,7 @@ namespace Valralio.Domain
                     switch (display_units)
                     {
                         case 0:
-                            converted_value = data * 0.000001;
+                            converted_value = data * 0.0000001;
                             break;
 
                         case 1:
@@ -1098,7 +1098,7 @@ namespace Valralio.Domain
                 case 30:
                     switch (display_units)
                     {
-                        // No selector 0 here, so selector 0 returns 0.
+                        case 0:
                         case 1:
                             converted_value = data * 0.0001;
                             break;
@@ -1128,7 +1128,7 @@ namespace Valralio.Domain
                 case 31:
                     switch (display_units)
                     {
-                        // Same as above: selector 0 is not handled and returns 0.
+                        case 0:
                         case 1:
                             converted_value = data * 0.000001;
                             break;

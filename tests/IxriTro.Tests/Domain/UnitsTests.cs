@@ -63,6 +63,16 @@ namespace IxriTro.Tests.Domain
         }
 
         [Fact]
+        public void V1_selector_0_converts_like_the_other_selectors_of_its_label()
+        {
+            // base 23 is 0.0000001 deg, 30 is 0.1 ms and 31 is 1 us; selector 0 is labelled deg and sec
+            Assert.Equal(_UNITS.Get_Real_Value_from_Base_v1(123456789, 23, 1), _UNITS.Get_Real_Value_from_Base_v1(123456789, 23, 0), 9);
+            Assert.Equal(0.5, _UNITS.Get_Real_Value_from_Base_v1(5000, 30, 0), 9);
+            Assert.Equal(_UNITS.UNITS.sec, _UNITS.Get_Base_Units_from_Internal_and_Display(31, 0));
+            Assert.Equal(0.25, _UNITS.Get_Real_Value_from_Base_v1(250000, 31, 0), 9);
+        }
+
+        [Fact]
         public void V1_selector_without_a_conversion_gives_zero()
         {
             Assert.Equal(0, _UNITS.Get_Real_Value_from_Base_v1(7, 18, 11));
