@@ -616,12 +616,9 @@ namespace Valralio.SDM_V1
 	
 			for (int i = 0; i < 32; i++)
 			{
-				// Each custom flag gets a one-bit mask of 2^i. Casting to UInt16 holds bits 0 to
-				// 15 only. For i of 16 to 31, Math.Pow gives 65536 or more, and the result of the
-				// cast is undefined by the language, so the upper sixteen flags do not get
-				// distinct bits. For example, i = 3 gives 8, while i = 16 gives 65536, which does
-				// not fit in 16 bits.
-				Valralio.DataTypes_v1.CUSTOM_Flag temp_flag = new Valralio.DataTypes_v1.CUSTOM_Flag((UInt16)Math.Pow(2, i), Valralio.Domain.DTYPEV1.INTERN);
+				// Each custom flag gets a one-bit mask in its map of 16: flags 0-15 are the bits
+				// of MAP1 and flags 16-31 those of MAP2, so i = 3 and i = 19 both give 8.
+				Valralio.DataTypes_v1.CUSTOM_Flag temp_flag = new Valralio.DataTypes_v1.CUSTOM_Flag((UInt16)Math.Pow(2, i % 16), Valralio.Domain.DTYPEV1.INTERN);
 				FLAGS_Custom.Add(temp_flag);
 			}
 	

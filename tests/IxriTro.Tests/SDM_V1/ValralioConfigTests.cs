@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using Valralio.DataTypes_v1;
 using Valralio.SDM_V1;
 using Xunit;
@@ -97,6 +98,14 @@ namespace IxriTro.Tests.SDM_V1
             Assert.StartsWith("SDM Logger Platform Ver: 2001\nCFG 1.18", text);
             Assert.Contains("\tHG_AN1:", text);
             Assert.Equal("", new SDM_700_Config().Get_Config_Info_Text());
+        }
+
+        [Fact]
+        public void The_PCAs_32_custom_flags_are_the_16_bits_of_their_two_maps()
+        {
+            var config = new PCA_2001_Config();
+
+            Assert.Equal(Enumerable.Range(0, 32).Select(i => (ushort)(1 << i % 16)), config.FLAGS_Custom.Cast<CUSTOM_Flag>().Select(f => f.flag_number));
         }
     }
 }
