@@ -658,7 +658,8 @@ namespace Valralio.SDM_V2.COMMS
             }
             if (found == false)
             {
-                rlist.Add(rmsg);
+                // A copy, so later frames refresh the list's row and not rmsg itself.
+                rlist.Add(new CAN_Message(rmsg.msg_type, rmsg.can_port_no, rmsg.id, rmsg.dlc, (byte[])rmsg.bytes.Clone(), rmsg.timestamp));
             }
             return list_was_empty;
         }
@@ -724,7 +725,7 @@ namespace Valralio.SDM_V2.COMMS
                         {
                             asc_format = 1;
                         }
-                        else if (raw_lines[0].Contains("date Tue May 02 16:22:35 am 2023"))
+                        else if (raw_lines[0].StartsWith("date "))
                         {
                             asc_format = 2;
                         }

@@ -505,14 +505,12 @@ namespace Valralio.SDM_V2.DataTypes
                     if (uint.TryParse(nval, System.Globalization.NumberStyles.Integer, System.Globalization.CultureInfo.InvariantCulture, out nv4)) prev_val = nv4;
                     break;
                 case DISPLAY_MODE.Hexadecimal:
-                    // The "HEX" tag and a "0x" prefix are removed before the "F"/"$" check. As a
-                    // result "0xF5" becomes "F5" and is taken as "add 5", not as the value 0xF5
-                    // (245).
+                    // The "HEX" tag is removed before the "F"/"$" check, and a "0x" prefix only
+                    // after it, so "0xF5" is the value 0xF5 (245) while "F5" adds 5.
                     nval = nval.Replace("HEX", "").Trim();
-                    if (nval.StartsWith("0x")) nval = nval.Replace("0x", "");
-                    // In hex mode a typed value that starts with F, such as "FF", is always
-                    // treated as an increment. Replace then leaves an empty string, which fails to
-                    // parse, so "FF" changes nothing.
+                    // In hex mode a typed value that starts with F, such as "FF", is treated as
+                    // an increment. Replace then leaves an empty string, which fails to parse, so
+                    // "FF" changes nothing; "0xFF" sets 0xFF.
                     if (nval.StartsWith("F"))
                     {
                         uint nv7 = prev_val;
@@ -527,6 +525,7 @@ namespace Valralio.SDM_V2.DataTypes
                         if (uint.TryParse(nval, System.Globalization.NumberStyles.HexNumber, System.Globalization.CultureInfo.InvariantCulture, out fval)) prev_val -= fval;
                         break;
                     }
+                    if (nval.StartsWith("0x")) nval = nval.Replace("0x", "");
 
                     // The initial value of nv is overwritten by TryParse; only a successful parse
                     // updates prev_val.

@@ -135,16 +135,17 @@ namespace IxriTro.Tests.COMMS
             item.ID = "7E0";
             item.DLC = "3";
             item.B0 = "02";
+            item.B1 = "0xF5";
             item.B2 = "0C";
             DEVICE_Comms.Set_Comms_Mode(1 | 16);
             Assert.Equal(0, DEVICE_Comms.Find_Device());
             Assert.Equal(0, DEVICE_Comms.Transmit_Can_Message(item.bus, item.dlc, item.id, item.bytes, true));
             byte[] p = dev.Transmitted_Can.Last();
-            Assert.Equal((1, 0x7E0u, 3, 0x02, 0x0C), (p[0], DeviceFrame.Get_UInt32(p, 1), p[5], p[7], p[9]));
+            Assert.Equal((1, 0x7E0u, 3, 0x02, 0xF5, 0x0C), (p[0], DeviceFrame.Get_UInt32(p, 1), p[5], p[7], p[8], p[9]));
         }
 
         [Theory]
-        [InlineData("log.asc", "date Tue May 02 16:22:35 am 2023\n0 0.010 1 100 Rx 8 11 22 33 44 55 66 77 88\n0 0.015 1 7E8 Rx 3 41 0C 1A\n0 0.020 1 100 Rx 8 11 22 33 44 55 66 77 99\n")]
+        [InlineData("log.asc", "date Thu Mar 05 09:41:07 am 2026\n0 0.010 1 100 Rx 8 11 22 33 44 55 66 77 88\n0 0.015 1 7E8 Rx 3 41 0C 1A\n0 0.020 1 100 Rx 8 11 22 33 44 55 66 77 99\n")]
         [InlineData("log.trc", ";$FILEVERSION=1.1\n00:00:00.010 100 11 22 33 44 55 66 77 88\n00:00:00.015 7E8 03 41 0C 1A 00 00 00 00\n00:00:00.020 100 11 22 33 44 55 66 77 99\n")]
         public void Imports_a_can_log_into_the_message_lists(string name, string content)
         {
@@ -166,6 +167,7 @@ namespace IxriTro.Tests.COMMS
             Assert.Equal(3, CAN.tool_rx_serial_msgs.Count);
             Assert.Equal(2, CAN.tool_rx_msgs.Count);
             Assert.Equal("99", ((CAN_Message)CAN.tool_rx_msgs[0]).B7);
+            Assert.Equal("88", ((CAN_Message)CAN.tool_rx_serial_msgs[0]).B7);
         }
     }
 }
