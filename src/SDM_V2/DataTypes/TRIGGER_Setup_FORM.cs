@@ -541,8 +541,8 @@ namespace Valralio.SDM_V2.DataTypes
 
         /// <summary>
         /// Returns true without asking when the tooth widths sum to a full period: 360 at a
-        /// resolution of 1, or 720 at a resolution of 0.5. Any other sum returns false without
-        /// asking. Only a resolution other than 1 or 0.5 reaches the dialog.
+        /// resolution of 1, or 720 at a resolution of 0.5. Any other sum, or another resolution,
+        /// asks whether to keep the offset anyway.
         /// </summary>
         private bool Verify_Offset()
         {
@@ -561,7 +561,6 @@ namespace Valralio.SDM_V2.DataTypes
                 {
                     return true;
                 }
-                return result;
             }
             else if (_setup.trigger_offset_resolution == 0.5M)
             {
@@ -569,7 +568,6 @@ namespace Valralio.SDM_V2.DataTypes
                 // This test is already covered by the line above, since start == 720 returned
                 // earlier.
                 if (_setup.crank_total_teeth == 720 && start == 720) return true;
-                return result;
             }
 
             if (MBox.WarningQuestion(

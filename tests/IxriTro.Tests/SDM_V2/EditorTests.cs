@@ -210,6 +210,24 @@ namespace IxriTro.Tests.SDM_V2
         }
 
         [Fact]
+        public void Escape_on_a_tooth_pattern_short_of_the_full_period_asks_before_closing()
+        {
+            c.DEV_has_combustion_channels = true;
+            c.Initialise_DataConfigTree(tree, new SharedImageCollection());
+            bool asked = false;
+            Open(Node("Engine Cycle"), "Trigger Setup", f =>
+            {
+                Sta.Find<DevExpress.XtraEditors.SpinEdit>(f, s => s.Name == "spinTeethCrank").Value = 7;
+                Sta.When_Shown("Tooth pattern does not match divisible period of 360 degrees or\n180 crank revolutions (720). This means the V2 Hardware can't\n" +
+                    "accept the Offset Setting.\nPrecise offset may not be attainable with this Tooth Pattern.\nChange Tooth pattern or use a different Offset?\n. " +
+                    "Are you sure you want to change the Offset Setting to an arbitrary number?", d => { asked = true; Sta.Click(d, "Yes"); });
+                Sta.Press(f, Keys.Escape);
+            });
+            Assert.True(asked);
+            Assert.Equal(7, c.trigger_setup.crank_total_teeth);
+        }
+
+        [Fact]
         public void Notes_trigger_a_bus_setting_and_a_function_setting_change_through_their_nodes()
         {
             Open(Node("Notes"), "Notes (8 Lines)", f => Sta.Find<DevExpress.XtraEditors.MemoEdit>(f, m => m.Visible).Text = "SERVICE DUE");
