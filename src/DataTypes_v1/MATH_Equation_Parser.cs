@@ -649,7 +649,7 @@ namespace Valralio.DataTypes_v1
             // This call rewrites op[LogicalIDX] into its packed form, so the name lookup through
             // funcs above must happen before it.
             Parse_Operand(LogicalIDX, left_operand, right_operand); //add left operand and right to make up operand argument
-            return argument;
+            return argument == "invalid operator" ? argument : "Valid";
         }
 
         static void Parse_Operand(string op_str, out byte op_type, out ushort op_code)
