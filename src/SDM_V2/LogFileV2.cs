@@ -1455,7 +1455,11 @@ namespace Valralio.SDM_V2
             if (Minimum_Ch_DecimationTimer[DecimationGroupIndex] >= Minimum_Ch_DecimationFactor[DecimationGroupIndex])
             {
                 timestamp_read = true;
+                uint row_offset = offset;
                 uint raw_timestamp = Get_uint_From_SDL(ref offset, true);
+                // Fewer than four bytes left: the reader does not advance, and there is no row.
+                if (offset == row_offset)
+                    return 0;
                 DateTime row_time = file_timestamp.AddMilliseconds(raw_timestamp * TimeStampMultiplier);
                 long diff = (long)raw_timestamp - raw_ch_timestamp;
 
@@ -1697,7 +1701,7 @@ namespace Valralio.SDM_V2
                     SipHash.siphash.siphash_compute(header2_key, header_page2, 256, 2, 4);
                 }
 
-                if (header_hash == HashFullFile)
+                if (header_hash == HashHeaderPortion)
                     result = 1;
                 else
                     result = 0;

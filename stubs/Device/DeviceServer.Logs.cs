@@ -60,9 +60,9 @@ namespace DeviceStandIn
             h.AddRange(new byte[16]);
             while (h.Count % LOG_PAGE != 0) h.Add(0);
 
-            // The header hash: SipHash-2-4 of the first page under an all-zero key.
-            ulong hash = SipHash.siphash.siphash_compute(new byte[16], h.ToArray(), LOG_PAGE, 2, 4);
-            for (int i = 0; i < 8; i++) h[hash_pos + i] = (byte)(hash >> (8 * i));
+            // The header portion's hash: SipHash-2-4 of the first page under an all-zero key.
+            ulong header_hash = SipHash.siphash.siphash_compute(new byte[16], h.ToArray(), LOG_PAGE, 2, 4);
+            for (int i = 0; i < 8; i++) h[hash_pos + 8 + i] = (byte)(header_hash >> (8 * i));
 
             // Data pages: sequence number, checksum, then 254 bytes of rows (timestamp u32 in ms
             // from the start, then the channels), zero after the last row.
@@ -72,6 +72,9 @@ namespace DeviceStandIn
                 Add32(rows, (uint)((r + 1) * interval_ms));
                 foreach (short v in samples[r]) Add16(rows, (ushort)v);
             }
+            // The full file's hash, of the rows; it also seeds the page checksums.
+            ulong hash = SipHash.siphash.siphash_compute(new byte[16], rows.ToArray(), rows.Count, 2, 4);
+            for (int i = 0; i < 8; i++) h[hash_pos + i] = (byte)(hash >> (8 * i));
             byte seq = 0;
             for (int done = 0; done < rows.Count; done += LOG_PAGE - 2, seq++)
             {

@@ -1,7 +1,10 @@
 extern alias standin;
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.IO;
+using System.Text;
+using System.Threading;
 using standin::DeviceStandIn;
 using Valralio.SDM_V2;
 using Valralio.SDM_V2.COMMS;
@@ -70,6 +73,35 @@ namespace IxriTro.Tests.SDM_V2
             Assert.Equal("2026-03-04 10:20:31,0.900,4090,80.9,0", lines[10]);
             File.Delete(csv);
             File.Delete(file);
+        }
+
+        [Fact]
+        public void A_flexlog_file_whose_last_row_ends_short_of_its_page_end_decodes()
+        {
+            // Flexlog header of a 900 (file type 1) started 2026-03-04 10:20:30, ms timestamps:
+            // one decimation group, one 32-bit channel in two slots sampled every row, no flags.
+            uint start = 30 | 20 << 6 | 10 << 12 | 4 << 17 | 3 << 22 | 26 << 26;
+            List<byte> file = new List<byte> { 0xAA, 900 >> 8, 900 & 255, 0, 1, (byte)(start >> 24), (byte)(start >> 16), (byte)(start >> 8), (byte)start, 0, 2, 0, 0, 1, 1, 0 };
+            file.AddRange(new byte[64 + 2]);
+            file[80] = file[81] = 1;
+            foreach (string name in new[] { "Distance", "" })
+            {
+                file.AddRange(Encoding.ASCII.GetBytes(name.PadRight(12, '\0')));
+                file.AddRange(new byte[] { 119, 0, 0, 0 });
+            }
+            // Rows of a timestamp and the 32-bit value; 6 bytes are left after the last one.
+            for (uint r = 1; file.Count + 8 <= 512; r++)
+                file.AddRange(new byte[] { 0, 0, (byte)(r * 100 >> 8), (byte)(r * 100), 0, 0, 0, (byte)r });
+            file.AddRange(new byte[512 - file.Count]);
+            LogFileV2 log = new LogFileV2();
+            bool loaded = false;
+
+            Thread decode = new Thread(() => loaded = log.Load_Binary_SDL_from_Memory(new MemoryStream(file.ToArray()))) { IsBackground = true };
+            decode.Start();
+
+            Assert.True(decode.Join(TimeSpan.FromSeconds(20)));
+            Assert.True(loaded);
+            Assert.Equal(49, log.Get_SDL_File_Table().Rows.Count);
         }
 
         [Fact]
