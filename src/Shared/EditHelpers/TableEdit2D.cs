@@ -835,7 +835,7 @@ namespace Valralio.Shared.EditHelpers
             }
 
             this.gridTable.BeginUpdate();
-            this.gridTable.ActiveFilterString = "Iif([ID] < " + this.spinBreakpoints.Value.ToString();
+            this.gridTable.ActiveFilterString = "[ID] < " + this.spinBreakpoints.Value.ToString();
             this.gridTable.EndUpdate();
             ResizeToContent();
 

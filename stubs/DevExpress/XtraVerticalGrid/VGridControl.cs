@@ -235,7 +235,7 @@ namespace DevExpress.XtraVerticalGrid
         public void EndUpdate()
         {
             if (updateLock > 0) updateLock--;
-            if (updateLock == 0) table.Invalidate();
+            if (updateLock == 0) LayoutRows();
         }
 
         public void BeginDataUpdate() => updateLock++;

@@ -38,5 +38,25 @@ namespace IxriTro.Tests.Shared.EditHelpers
             Assert.Equal(new double?[] { 1, 7, 3, 3 }, rows.Select(r => r.Output));
             Assert.Equal(new double[] { 1, 7, 3, 3 }, chart_outputs);
         }
+
+        [Fact]
+        public void Fewer_breakpoints_hide_the_rows_past_the_count()
+        {
+            List<object> table = new[] { 0.0, 10, 20, 30 }.Select((s, i) => (object)new MATH_Table_2D.Breakpoint { ID = i, SRC = s, Output = i + 1 }).ToList();
+            int records = 0;
+            Sta.Run(() =>
+            {
+                XtraForm form = new XtraForm { Text = "Table" };
+                form.Controls.Add(new TableEdit2D(table, form));
+                Sta.When_Shown("Table", f =>
+                {
+                    Sta.Find<SpinEdit>(f).Value = 2;
+                    records = Sta.Find<DataGridView>(f).ColumnCount;
+                    f.Close();
+                });
+                form.ShowDialog();
+            });
+            Assert.Equal(2, records);
+        }
     }
 }
