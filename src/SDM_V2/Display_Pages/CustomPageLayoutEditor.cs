@@ -14,6 +14,7 @@ namespace Valralio.SDM_V2.Display_Pages {
     public partial class CustomPageLayoutEditor : DevExpress.XtraEditors.XtraUserControl {
         private Valralio_Config_V2 config;
         private bool dragging;
+        private bool dragMoved;
         private Display_Page_V2 page;
         private DevExpress.Utils.SharedImageCollection iconImageCollection;
         private int lastX;
@@ -203,9 +204,9 @@ namespace Valralio.SDM_V2.Display_Pages {
         }
         private void ExpertButton_Click(object sender, EventArgs e) {
             DialogResult result=MBox.WarningQuestion("Goto Advanced Editing?","The Editing Module Is Intended For Use By Experts Only.\r\n\r\nDo You Wish To Continue?\r\n\r\nYes=Goto Advanced Editing\r\nNo=Remain In Default Editor\r\nCancel=Clear Current Layout And Remain In Default Editor", 1);
-            // Yes clears every object and marks the page changed only if it had objects; No and
-            // Cancel do nothing here.
-            if (result==DialogResult.Yes) {
+            // Cancel clears every object and marks the page changed only if it had objects; Yes and
+            // No do nothing here.
+            if (result==DialogResult.Cancel) {
                 if (page!=null) {
                     if (objects.Count>0) {
                         page.CHANGED=true;
@@ -251,7 +252,8 @@ namespace Valralio.SDM_V2.Display_Pages {
             if (refreshing) {
                 return;
             }
-            if (e.Button==System.Windows.Forms.MouseButtons.Left) {
+            // Only a drag that MouseDown started on an object moves it.
+            if (e.Button==System.Windows.Forms.MouseButtons.Left&&dragging) {
                 long elapsed=moveTimer.ElapsedMilliseconds;
                 // Returning early leaves lastX and lastY unchanged, so the movement skipped here
                 // is added to the next step rather than lost.
@@ -275,6 +277,7 @@ namespace Valralio.SDM_V2.Display_Pages {
                 }
                 if (selectedobjectindex!=-1&& (changeX!=0||changeY!=0)) {
                     ((BASE_Graph_Obj)objects[selectedobjectindex]).Apply_Location_Offset(changeX,changeY);
+                    dragMoved=true;
                     RefreshScreen();
                     Console.WriteLine("Move Object");
                 }
@@ -343,8 +346,7 @@ namespace Valralio.SDM_V2.Display_Pages {
             switch (e.Button) {
                 case MouseButtons.Left:
                 // The final offset since the last throttled move is applied on release, and only
-                // then is the page sent to the device. If the last step was already applied during
-                // the move, nothing is sent.
+                // then is the page marked changed and sent to the device, if the drag moved it.
                 if (dragging) {
                     MouseEventArgs mea=e;
                     ScreenToImage(out int screenX, out int screenY, mea);
@@ -362,8 +364,14 @@ namespace Valralio.SDM_V2.Display_Pages {
                     if (selectedobjectindex!=-1) {
                         if (changeX!=0||changeY!=0) {
                             ((BASE_Graph_Obj)objects[selectedobjectindex]).Apply_Location_Offset(changeX,changeY);
+                            dragMoved=true;
                             RefreshScreen();
                             Console.WriteLine("Move Object Done");
+                        }
+                        if (dragMoved) {
+                            if (page!=null) {
+                                page.CHANGED=true;
+                            }
                             SendToDevice();
                         }
                     }
@@ -372,6 +380,7 @@ namespace Valralio.SDM_V2.Display_Pages {
                     lastX=e.X;
                     lastY=e.Y;
                     dragging=false;
+                    dragMoved=false;
                 }
                 break;
                 case MouseButtons.Right:

@@ -124,6 +124,19 @@ namespace IxriTro.Tests.Display_Pages
         [Fact]
         public void The_editor_sends_the_layout_to_the_devices_scratchpad_as_it_changes()
         {
+            With_Device(dev =>
+            {
+                SDM_330_Config_V2 cfg = new SDM_330_Config_V2(0);
+                Display_Page_V2 page = (Display_Page_V2)cfg.Display_Pages[0];
+                Edit(page, editor => Add_Object(editor, "TEXT LABEL"));
+                Assert.Equal(page.Get_Bytes(), DEVICE_Comms.Read_Device_Config((uint)cfg.ADDR_CUSTOM_PAGE_SCRATCHPAD, page.Size_Bytes()));
+                Assert.Equal(2, dev.Reload_Count);
+            });
+        }
+
+        /// <summary>Runs act with a device stand-in found on Ethernet.</summary>
+        static void With_Device(Action<DeviceServer> act)
+        {
             DeviceServer dev = new DeviceServer();
             dev.Start(0);
             try
@@ -131,16 +144,66 @@ namespace IxriTro.Tests.Display_Pages
                 IxriTro.Properties.Settings.Default.eth_host = "127.0.0.1";
                 IxriTro.Properties.Settings.Default.eth_port = dev.Port;
                 DEVICE_Comms.Set_Comms_Mode(2 | 32);
-                SDM_330_Config_V2 cfg = new SDM_330_Config_V2(0);
-                Display_Page_V2 page = (Display_Page_V2)cfg.Display_Pages[0];
-                Edit(page, editor => Add_Object(editor, "TEXT LABEL"));
-                Assert.Equal(page.Get_Bytes(), DEVICE_Comms.Read_Device_Config((uint)cfg.ADDR_CUSTOM_PAGE_SCRATCHPAD, page.Size_Bytes()));
-                Assert.Equal(2, dev.Reload_Count);
+                act(dev);
             }
             finally
             {
                 dev.Stop();
             }
+        }
+
+        [Fact]
+        public void The_expert_button_clears_the_layout_only_on_cancel()
+        {
+            SDM_330_Config_V2 cfg = new SDM_330_Config_V2(0);
+            Display_Page_V2 page = (Display_Page_V2)cfg.Display_Pages[0];
+            Edit(page, editor =>
+            {
+                Add_Object(editor, "LINE");
+                Sta.When_Shown("Goto Advanced Editing?", d => Sta.Click(d, "Yes"));
+                Click(editor, "expertButton");
+                Assert.Single(page.Settings);
+                Sta.When_Shown("Goto Advanced Editing?", d => Sta.Click(d, "Cancel"));
+                Click(editor, "expertButton");
+                Assert.Empty(page.Settings);
+            });
+        }
+
+        [Fact]
+        public void Only_a_drag_that_starts_on_an_object_moves_it_and_the_move_goes_to_the_device()
+        {
+            With_Device(dev =>
+            {
+                SDM_330_Config_V2 cfg = new SDM_330_Config_V2(0);
+                Display_Page_V2 page = (Display_Page_V2)cfg.Display_Pages[0];
+                BASE_Graph_Obj box = null;
+                int start_x = 0;
+                Edit(page, editor =>
+                {
+                    Add_Object(editor, "BOX");
+                    box = (BASE_Graph_Obj)page.Settings.Single();
+                    start_x = box.X;
+                    page.CHANGED = false;
+                    Control picture = Sta.Find<DevExpress.XtraEditors.PictureEdit>(editor);
+                    Point middle = new Point(picture.Width / 2, picture.Height / 2);
+                    // A drag on empty space leaves the selected box where it is.
+                    Drag(picture, new Point(1, 1), new Point(middle.X + 40, 1));
+                    Assert.Equal(start_x, box.X);
+                    // A drag from the box's middle, released where the last move was seen.
+                    Drag(picture, middle, new Point(middle.X + 40, middle.Y));
+                });
+                Assert.True(box.X > start_x);
+                Assert.True(page.CHANGED);
+                Assert.Equal(page.Get_Bytes(), DEVICE_Comms.Read_Device_Config((uint)cfg.ADDR_CUSTOM_PAGE_SCRATCHPAD, page.Size_Bytes()));
+            });
+        }
+
+        static void Drag(Control picture, Point from, Point to)
+        {
+            Sta.Raise(picture, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, from.X, from.Y, 0));
+            System.Threading.Thread.Sleep(50);
+            Sta.Raise(picture, "OnMouseMove", new MouseEventArgs(MouseButtons.Left, 0, to.X, to.Y, 0));
+            Sta.Raise(picture, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, to.X, to.Y, 0));
         }
 
         [Fact]
