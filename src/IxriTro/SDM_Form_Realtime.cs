@@ -199,8 +199,10 @@ namespace IxriTro
             buffer[2] = (byte)(new_checksum >> 16);
             buffer[3] = (byte)(new_checksum >> 24);
 
-            // The checksum is written last, after the items and the directory.
-            num_errors += DEVICE_Comms.Write_Device_Configuration(buffer, config.ADDR_MEDIA_LIBRARY_CHECKSUM, 4);
+            // The checksum is written last, after the items and the directory, and only when they
+            // were all written, so a failed update is offered again.
+            if (num_errors == 0)
+                num_errors += DEVICE_Comms.Write_Device_Configuration(buffer, config.ADDR_MEDIA_LIBRARY_CHECKSUM, 4);
 
             if (media_updated > 0 || update_medis)
             {

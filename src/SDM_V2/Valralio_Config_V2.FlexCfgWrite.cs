@@ -125,7 +125,7 @@ namespace Valralio.SDM_V2
             //If there are GRAPH FACTORS saved
             if (DEV_has_onscreen_log_review && DEV_channel_log_review_factors)
             {
-                Write_FlexCfg_Entry(buf, ref cur_idx, CFGTYP.log_review_datasets, Calculate_Data_Log_Buffer(), self_bytes);
+                Write_FlexCfg_Entry(buf, ref cur_idx, CFGTYP.log_graph_channel_min_max, Calculate_Data_Log_Buffer(), self_bytes);
                 for (int t = 0; t < log_graph_fact.Count; t++)
                 {
                     DataChannel.TwoBytesFromShort(log_graph_fact[t][0], out self_buf[self_bytes + 0], out self_buf[self_bytes + 1]);
