@@ -209,7 +209,7 @@ namespace Valralio.SDM_V2.DataTypes
                             if (myrs232protocol.rx_list.Count >= 2)
                             {
                                 int newstart = 0;
-                                for (int i = 1; i < myrs232protocol.rx_list.Count - 1; i++)
+                                for (int i = 1; i < myrs232protocol.rx_list.Count; i++)
                                 {
                                     newstart = myrs232protocol.rx_list[i - 1].start_byte + myrs232protocol.rx_list[i - 1].length;
 

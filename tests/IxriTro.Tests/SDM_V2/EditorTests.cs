@@ -285,6 +285,24 @@ namespace IxriTro.Tests.SDM_V2
         }
 
         [Fact]
+        public void Rs232_channels_added_one_after_the_other_are_laid_end_to_end()
+        {
+            Sta.Run(() =>
+            {
+                Sta.When_Shown("", f =>
+                {
+                    When_Properties("Label", "RPM");
+                    Sta.Click(f, "&Add Item");
+                    When_Properties("Label", "TPS");
+                    Sta.Click(f, "&Add Item");
+                    f.Close();
+                });
+                c.DataConfig_Tree_Callback(Node("RS232 Messages", "RS232 Bus"));
+            });
+            Assert.Equal(new[] { 0, 2 }, ((RS232_Protocol)c.RS232_Buses[0]).rx_list.Select(ch => (int)ch.start_byte));
+        }
+
+        [Fact]
         public void A_math_channel_with_an_invalid_equation_is_refused_with_the_parsers_error()
         {
             var math = (MATH_Channel)c.MATH_Channels[0];
