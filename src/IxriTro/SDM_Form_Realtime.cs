@@ -355,18 +355,20 @@ namespace IxriTro
                     startInfo.Arguments = "\"" + ((Valralio_Config_V2)Valralio_Config).DEV_latest_USB_fw_filename + "\"";
                     run_process.StartInfo = startInfo;
                     Show_Wait_Form("Device Firmware Update", "");
+                    string line = "";
+                    run_process.OutputDataReceived += (s, e) => { if (e.Data != null) line = e.Data; };
                     run_process.Start();
+                    run_process.BeginOutputReadLine();
 
                     int wait_time = 0;
                     // The loop polls every 100 ms and pumps the UI so the wait form can repaint.
-                    // It stops after about 25 s even if the updater is still running. ReadLine
-                    // blocks until the updater prints a line or closes its output.
+                    // It stops after about 25 s even if the updater is still running. The updater's
+                    // lines are read as they come, and the wait form shows the last one.
                     while (!run_process.HasExited)
                     {
                         System.Threading.Thread.Sleep(100);
                         System.Windows.Forms.Application.DoEvents();
                         wait_time += 100;
-                        string line = run_process.StandardOutput.ReadLine();
                         Show_Wait_Form("Device Firmware Update", line);
                         if (wait_time > 25000)
                         {

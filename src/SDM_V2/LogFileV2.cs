@@ -2297,7 +2297,7 @@ namespace Valralio.SDM_V2
                 header.Add(0);
 
             //Pad to a full page
-            int padding = 256 - header.Count % 256;
+            int padding = (256 - header.Count % 256) % 256;
             for (int i = 0; i < padding; i++)
                 header.Add(0);
 
@@ -2365,6 +2365,7 @@ namespace Valralio.SDM_V2
 
                     int appended = 0;
                     int total = sb.Length;
+                    File.WriteAllText(filename, "");
                     while (sb.Length > 100000)
                     {
                         appended += 100000;
@@ -2409,6 +2410,7 @@ namespace Valralio.SDM_V2
             try
             {
                 StringBuilder sb = Get_CSV_of_this_SDL(special_time_format, null);
+                File.WriteAllText(fullfilename, "");
                 while (sb.Length > 100000)
                 {
                     string filename = fullfilename;

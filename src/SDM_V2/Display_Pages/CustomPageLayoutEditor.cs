@@ -44,7 +44,7 @@ namespace Valralio.SDM_V2.Display_Pages {
             customPageIndex=_custompageindex;
             pageIndex=_pageidx;
             objects=page.Settings;
-            lastSentBytes=new byte[1024+16];
+            lastSentBytes=new byte[0];
             hostForm=_parent_form;
             iconImageCollection=_iconimagecollection;
             if (hostForm!=null) {
@@ -159,7 +159,7 @@ namespace Valralio.SDM_V2.Display_Pages {
         }
         /// <summary>
         /// All columns are hidden except Selected. The grid is bound to objects, which is the same
-        /// list as page.Settings until the page is closed or left.
+        /// list as page.Settings until the page is closed.
         /// </summary>
         private void InitialiseGrid() {
             objectsGrid.DataSource=objects;
@@ -917,7 +917,7 @@ namespace Valralio.SDM_V2.Display_Pages {
             for (int i = 0; i < objects.Count; i++) {
                 ((BASE_Graph_Obj)objects[i]).SELECTED=false;
             }
-            page.Settings=objects.ToList();
+            page.Settings=objects;
         }
         private void LiveCheck_CheckedChanged(object sender, EventArgs e) {
             RefreshScreen();
@@ -1027,8 +1027,8 @@ namespace Valralio.SDM_V2.Display_Pages {
                     for (int i = 0; i<(tcurrents.Length/16); i++) {
                         bool changed=false;
                         // When the stored copy is shorter than this block, the block counts as
-                        // changed. The stored copy starts as 1040 zero bytes, so on the first send
-                        // only blocks holding a non-zero byte are written.
+                        // changed. The stored copy starts empty, so the first send writes every
+                        // block.
                         if (lastSentBytes.Length>=((i+1)*16)) {
                             for (int t = 0; t < 16; t++) {
                                 if (tcurrents[(i*16)+t]!=lastSentBytes[(i*16)+t]) {

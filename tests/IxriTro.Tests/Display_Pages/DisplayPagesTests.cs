@@ -128,9 +128,14 @@ namespace IxriTro.Tests.Display_Pages
             {
                 SDM_330_Config_V2 cfg = new SDM_330_Config_V2(0);
                 Display_Page_V2 page = (Display_Page_V2)cfg.Display_Pages[0];
-                Edit(page, editor => Add_Object(editor, "TEXT LABEL"));
+                Edit(page, editor => Add_Object(editor, "LINE"));
                 Assert.Equal(page.Get_Bytes(), DEVICE_Comms.Read_Device_Config((uint)cfg.ADDR_CUSTOM_PAGE_SCRATCHPAD, page.Size_Bytes()));
                 Assert.Equal(2, dev.Reload_Count);
+                // Opened again over another layout in the scratchpad, the first send replaces all of
+                // it, the line's zero bytes too.
+                DEVICE_Comms.Write_Device_Configuration(Enumerable.Repeat((byte)0xFF, page.Size_Bytes()).ToArray(), cfg.ADDR_CUSTOM_PAGE_SCRATCHPAD, page.Size_Bytes(), null, false, false);
+                Edit(page, editor => { });
+                Assert.Equal(page.Get_Bytes(), DEVICE_Comms.Read_Device_Config((uint)cfg.ADDR_CUSTOM_PAGE_SCRATCHPAD, page.Size_Bytes()));
             });
         }
 

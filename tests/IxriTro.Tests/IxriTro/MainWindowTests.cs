@@ -373,12 +373,13 @@ namespace IxriTro.Tests
         public void The_recorded_log_downloads_to_a_csv_file()
         {
             string csv = Path.Combine(dir, "log.CSV");
-            File.Delete(csv);
+            File.WriteAllText(csv, "an earlier export\n");
             With_Device_Window(SDM_V2.LogFileTests.Record(), f =>
             {
                 Sta.When_Shown("Save As", d =>
                 {
                     All<ComboBox>(d).First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = csv;
+                    Sta.When_Shown("Save", c => Sta.Click(c, "OK"));
                     Sta.Click(d, "Save");
                 });
                 Label link = All<Label>(f).First(l => l.Text == "Download Log");
